@@ -1,0 +1,31 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CarObserverDynamic : CarObserverPath {
+    public override void Enter(Transform parent) {
+        base.Enter(parent);
+
+        RaceManager raceManager = RaceManager.instance;
+        switch (viewStep) {
+            case 0:
+                {
+                    currentCarObserverLookAt = raceManager.playerCarStateComponent.carTransform;
+
+                    Transform start = raceManager.playerCarStateComponent.WayAwareness.current.Next.StartPoint;
+                    positionTo = positionFrom = start.position + Vector3.up * 2f;
+                    // The end point is moved sideways and along the race direction by a fifth of
+                    // the road width; racingReverse scales the forward part.
+                    positionTo += (-start.right + start.forward * raceManager.carStateComponent.racingReverse) * raceManager.carStateComponent.RoadWidth * 0.2f;
+                }
+                break;
+            default:
+                {
+                    currentCarObserverLookAt = raceManager.playerCarStateComponent.targetTransform;
+                    // Non-zero steps look at the player's target transform, moved to this path's
+                    // lookAtPosition.
+                    currentCarObserverLookAt.localPosition = lookAtPosition;
+                }
+                break;
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using UnityEngine;
+
+public class LapFont
+{
+	private GameObject go;
+
+	private int m_result;
+
+	private WMRaceWay m_raceway;
+
+	private static readonly string[] pagname = new string[]
+	{
+		"Prefab/Font/GO",
+		"Prefab/Font/LAP2",
+		"Prefab/Font/LAP3",
+		"Prefab/Font/Finish"
+	};
+
+	private static readonly Vector3 go_eulerAngles = new Vector3(0f, 180f, 0f);
+
+	public LapFont(WMRaceWay raceway)
+	{
+		this.m_raceway = raceway;
+		this.m_result = -1;
+		this.go = null;
+	}
+
+	/// <summary>
+	/// The lap argument indexes the banner table. The index is 0 for "GO", 1 and 2 for laps 2 and
+	/// 3, and 3 for "Finish".
+	/// </summary>
+	public void ShowLap(int lap)
+	{
+		// A repeated call for the same lap does nothing. Any lap above 3 has no banner.
+		if (this.m_result == lap || lap > 3)
+		{
+			return;
+		}
+		this.m_result = lap;
+		if (this.go != null)
+		{
+			UnityEngine.Object.DestroyImmediate(this.go);
+			this.go = null;
+		}
+		// On the level's last lap the finish banner is used. With a 2-lap level, lap 2 shows
+		// "Finish".
+		if (lap == RaceManager.levelConfig.lapNumber)
+		{
+			lap = 3;
+		}
+		GameObject gameObject = Resources.Load(LapFont.pagname[lap]) as GameObject;
+		this.go = (UnityEngine.Object.Instantiate(gameObject) as GameObject);
+		Transform transform = this.go.transform;
+		// The banner hangs 2.5 units above the start point and is turned 180° so it faces
+		// approaching cars.
+		transform.parent = this.m_raceway.startPoint;
+		transform.localPosition = Vector3.up * 2.5f;
+		transform.localEulerAngles = LapFont.go_eulerAngles;
+	}
+
+	public void Reset()
+	{
+		if (this.go != null)
+		{
+			UnityEngine.Object.DestroyImmediate(this.go);
+			this.go = null;
+		}
+		// -1 means that no banner has been shown yet.
+		this.m_result = -1;
+	}
+}

@@ -1,0 +1,79 @@
+using UnityEngine;
+
+public class MiniMap : AbstractWidget {
+    private const int _SIZE = 10;
+
+    public GameObject redPointer;
+    public GameObject pointer;
+
+    private RaceManager manager;
+
+    private Transform mapTran;
+    private Texture mapTexture;
+
+    private int vehicleCnt;
+
+    private Transform[] newPoints;
+    private Transform[] record;
+    private float offsetScale;
+    private Vector3 mapOrigin;
+
+    public void Setup(RaceResource res, RaceManager manager) {
+        this.manager = manager;
+
+        this.mapTexture = res.mapTexture;
+        mapTran = transform;
+
+        UITexture mapUITexture = base.GetComponent<UITexture>();
+        mapUITexture.mainTexture = mapTexture;
+        mapUITexture.width = mapTexture.width;
+        mapUITexture.height = mapTexture.height;
+
+        // Pixels per world unit, leaving _SIZE pixels of margin. A 210 px texture with offsets
+        // summing to 100 gives 2.
+        offsetScale = (mapUITexture.width - _SIZE) / (res.leftOffset + res.rightOffset);
+
+        // World point that lands at the texture's centre, y flipped for UI space.
+        mapOrigin.x = 0.5f * (mapUITexture.width - _SIZE) / offsetScale - res.leftOffset;
+        mapOrigin.y = -(0.5f * (mapUITexture.height - _SIZE) / offsetScale - res.topOffset);
+
+        vehicleCnt = RaceManager.GetPlayerCount();
+
+        GameObject child = null;
+
+        newPoints = new Transform[vehicleCnt];
+        record = new Transform[vehicleCnt];
+        for (int i = 0; i < vehicleCnt; i++) {
+            // Pointers pair by index with carStateComponents, so GetPlayerCount must not exceed
+            // that list.
+            if (manager.carStateComponents[i].IsAutoDriver) {
+                child = Object.Instantiate(redPointer) as GameObject;
+            } else {
+                child = Object.Instantiate(pointer) as GameObject;
+            }
+
+            child.transform.parent = mapTran;
+            child.transform.localPosition = Vector3.zero;
+            child.transform.localEulerAngles = Vector3.zero;
+            child.transform.localScale = Vector3.one;
+
+            newPoints[i] = child.transform;
+            record[i] = manager.carStateComponents[i].carTransform;
+        }
+    }
+
+    void OnDestroy() {
+      
+    }
+
+    void Update() {
+        for (int i = 0; i < vehicleCnt; i++) {
+            Vector3 vec = record[i].position;
+                // World x and z become map x and y; height is dropped.
+                vec.y = vec.z;
+                vec.z = 0f;
+                newPoints[i].localPosition = (vec - mapOrigin) * offsetScale;
+            
+        }
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class RaceConfig
+{
+	public static int LevelNumber = 1;
+
+	public int giftNumber;
+
+	public int racerNumber;
+
+	public int gearCount;
+
+	public int lapNumber;
+
+	public string sceneName;
+
+	public RaceConst.RoadDirection roadDir;
+
+	public VehicleInfo[] vehicles;
+
+	public int idManager_unlock_no;
+
+	public int popupMessage_EventDay;
+
+	public int popupMessage_Number;
+
+	public NewLevelInfo newLevelInfo;
+
+	public RaceConfig(NewLevelInfo NewLevelInfo, int numberOfGifts, int laps, int noOfCars, int selectedIndex, string scene, RaceConst.RoadDirection dir, VehicleInfo[] cars, int idManager_unlock_no, int popupMessage_EventDay, int popupMessage_Number)
+	{
+		this.newLevelInfo = NewLevelInfo;
+		this.giftNumber = numberOfGifts;
+		this.racerNumber = noOfCars;
+		this.lapNumber = laps;
+		this.sceneName = scene;
+		this.roadDir = dir;
+		this.vehicles = cars;
+		this.idManager_unlock_no = idManager_unlock_no;
+		this.gearCount = selectedIndex;
+		this.popupMessage_EventDay = popupMessage_EventDay;
+		this.popupMessage_Number = popupMessage_Number;
+	}
+
+	/// <summary>
+	/// The vehicles array holds rivals only, so the total racer count is this value plus 1.
+	/// </summary>
+	public int GetAICount()
+	{
+		if (this.vehicles == null)
+		{
+			return 0;
+		}
+		return this.vehicles.Length;
+	}
+
+	/// <summary>
+	/// Builds the rival list for a story level. The boss is added only while the story mode has no
+	/// clears.
+	/// </summary>
+	public static RaceConfig GetLevelConfig(NewLevelInfo newLevelInfo, VehicleInfo playerChoise)
+	{
+		List<VehicleInfo> list = new List<VehicleInfo>();
+		string text = null;
+		if (StoryModeManager.CurrentStoryModeInfo().clearCount <= 0)
+		{
+			text = StoryModeManager.NextChallangerWheelName;
+		}
+		int num = 0;
+		int num2 = 0;
+		// This is the number of rivals to fill, the racer count minus the hero. A boss takes up
+		// one of these slots.
+		int num3 = newLevelInfo.racerCount - 1;
+		if (text != null)
+		{
+			num2 = StoryModeManager.NextChallangerCarId;
+			list.Add(new VehicleInfo(false, "boss", "head", PainCarInfoManager.GetCarInfoById(num2), text));
+			num3--;
+			// With a boss present, random inserts start at index 1, so the boss always stays first
+			// in the list.
+			num = 1;
+		}
+		// Car ids 1 to 8 are tried in order. The hero's car and the boss's car are skipped, and
+		// the loop stops once every slot is filled.
+		for (int i = 1; i < 9 && num3 > 0; i++)
+		{
+			if (i != PainCarInfoManager.CurrentCarId() && i != num2)
+			{
+				// Random.Range with int arguments excludes the upper bound. An equal min and max
+				// returns min, so the first AI goes to index 0, or to 1 after the boss.
+				int index = UnityEngine.Random.Range(num, list.Count);
+				Debug.Log(string.Concat(new object[]
+				{
+					"insert index:",
+					PainCarInfoData.carInfos[i].carName,
+					",",
+					i,
+					", ",
+					index,
+					",",
+					list.Count,
+					",",
+					UnityEngine.Random.Range(0, list.Count)
+				}));
+				list.Insert(index, new VehicleInfo(false, "ai_" + i, "head", PainCarInfoData.carInfos[i], null));
+				num3--;
+			}
+		}
+		VehicleInfo[] vehicles = list.ToArray();
+		RaceConst.RoadDirection dir = newLevelInfo.positiveDirection ? RaceConst.RoadDirection.Pos : RaceConst.RoadDirection.Reverse;
+		// Gift, racer and gear counts are passed as 0. The racer total comes from the vehicles
+		// array instead.
+		return new RaceConfig(newLevelInfo, 0, newLevelInfo.lapCount, 0, 0, newLevelInfo.sceneName, dir, vehicles, 0, 0, 0);
+	}
+
+	public bool IsMountainRoad()
+	{
+		return this.sceneName.Equals("S03") || this.sceneName.Equals("S08");
+	}
+
+	public bool IsWideRoad()
+	{
+		return this.sceneName.Equals("S05");
+	}
+}

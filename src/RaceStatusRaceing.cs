@@ -1,0 +1,71 @@
+public class RaceStatusRaceing : RaceStatusItem
+{
+	private bool m_suspended;
+
+	public RaceStatusRaceing(RaceManager r, RaceStatus racestatus) : base(r, RaceStatus.Racing, racestatus)
+	{
+	}
+
+	/// <summary>
+	/// Coming from Paused only resumes the help. Any other former state counts as a real race
+	/// start.
+	/// </summary>
+	public override void Enter(RaceStatus formerstatus)
+	{
+		this.m_RaceManager.ResumeTheTime();
+		this.m_RaceManager.m_RaceUI.ShowRacingWindow(RaceStatus.Ready == formerstatus);
+		this.m_RaceManager.ScreenNeverSleep();
+		// Cars are frozen on entry even though time has just been resumed.
+		this.m_RaceManager.FreezeCars();
+		this.m_RaceManager.m_SoundCrontroller.SetBackgroundMusicVol(this.m_RaceManager.m_SoundCrontroller.backgroundVolume);
+		this.m_RaceManager.m_SoundCrontroller.SetEngineAudioVol(this.m_RaceManager.m_SoundCrontroller.engineVolume);
+		if (!RaceConst.bDebugWithOutTouch)
+		{
+			this.m_RaceManager.m_RaceUI.runningsprint.SetActive(true);
+		}
+		if (RaceStatus.Paused == formerstatus)
+		{
+			this.m_RaceManager.m_RaceUI.ContinueHelp();
+		}
+		else
+		{
+			this.m_RaceManager.OnRaceStart();
+		}
+		// A suspend that arrived while the race was running is applied again, so the clock stops
+		// once more after the resume above.
+		if (this.m_suspended)
+		{
+			this.Suspend();
+		}
+	}
+
+	public override void Leave(RaceStatus racestatus)
+	{
+		this.m_RaceManager.m_RaceUI.HideRacingWindow();
+	}
+
+	public override void Update()
+	{
+		this.m_RaceManager.UpdateStandings(false);
+	}
+
+	/// <summary>
+	/// Stops the game clock. Continue restarts it.
+	/// </summary>
+	public override void Suspend()
+	{
+		this.m_suspended = true;
+		this.m_RaceManager.StopTheTime();
+	}
+
+	public override bool IsSuspended()
+	{
+		return this.m_suspended;
+	}
+
+	public override void Continue()
+	{
+		this.m_suspended = false;
+		this.m_RaceManager.ResumeTheTime();
+	}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class RaceUI_Button : AbstractWidget
+{
+
+	/// <summary>
+	/// Toggles the object only when its state differs, so repeated calls do not re-trigger enable
+	/// or disable handling.
+	/// </summary>
+	public void SetActive(bool focus) {
+		if(thisGameObject == null) {
+			thisGameObject = gameObject;
+		}
+
+		if(thisGameObject.activeSelf != focus) {
+			thisGameObject.SetActive(focus);
+		}
+	}
+}
