@@ -102,13 +102,13 @@ public class AbstractController : MonoBehaviour {
 		}
 	}
 	public void DisableCarView(){
-		CommonController	gc	=	SceneConstant.carController;
+		CommonController	gc	=	SceneConstant.CommonController;
 		if(null != gc){
 			gc.DisableView();
 		}
 	}
 	public void EnableCarView(){
-		CommonController	gc	=	SceneConstant.carController;
+		CommonController	gc	=	SceneConstant.CommonController;
 		if(null != gc){
 			gc.EnableView();
 		}

@@ -25,11 +25,11 @@ public class AbstractWidget : MonoBehaviour {
 	public void AdaptView(){
 		if(needAdapt){
 			SwitchWidget sw = gameObject.GetComponent<SwitchWidget>();
-			if(null == sw || !sw.needSwitch){
-				transform.localPosition = Vector3.Scale(transform.localPosition,new Vector3(Constant.scaleWidth,Constant.scaleHeight,1));
-			}else if(sw.needSwitch){
-				transform.localPosition = sw.posit;
-				sw.scale = Vector3.Scale(sw.scale, new Vector3(Constant.scaleWidth,Constant.scaleHeight,1));
+			if(null == sw || !sw._from){
+				transform.localPosition = Vector3.Scale(transform.localPosition,new Vector3(Constant.hpScreenRatio,Constant.vpScreenRatio,1));
+			}else if(sw._from){
+				transform.localPosition = sw.from;
+				sw.to = Vector3.Scale(sw.to, new Vector3(Constant.hpScreenRatio,Constant.vpScreenRatio,1));
 			}
 		}
 		// needScale takes precedence over needStretch; uniform scaling keeps the aspect, while
@@ -37,30 +37,30 @@ public class AbstractWidget : MonoBehaviour {
 		if(needScale){
 			SwitchScaleWidget sw = gameObject.GetComponent<SwitchScaleWidget>();
 			Vector3 scale = transform.localScale;
-			if(null == sw || !sw.needSwitch){
-				transform.localScale = Vector3.Scale(transform.localScale,new Vector3(Constant.scaleScaling,Constant.scaleScaling,1));
+			if(null == sw || !(sw.runOnStart && sw.runDelay)){
+				transform.localScale = Vector3.Scale(transform.localScale,new Vector3(Constant.uiScale,Constant.uiScale,1));
 				scale = transform.localScale;
 			}else{
-				transform.localScale = sw.initScale;
-				sw.switchScale = Vector3.Scale(sw.switchScale, new Vector3(Constant.scaleScaling,Constant.scaleScaling,1));
-				scale = sw.switchScale;
+				transform.localScale = sw.to;
+				sw.from = Vector3.Scale(sw.from, new Vector3(Constant.uiScale,Constant.uiScale,1));
+				scale = sw.from;
 			}
 			UIButtonScale buttonScale = GetComponent<UIButtonScale>();
 			if(buttonScale){
 				// The button's resting scale is set to the adapted scale so pressing and releasing
 				// does not restore the unscaled size.
 				buttonScale.MScale = scale;
-				buttonScale.hover = Vector3.Scale(buttonScale.hover, new Vector3(Constant.scaleScaling,Constant.scaleScaling,1));
+				buttonScale.hover = Vector3.Scale(buttonScale.hover, new Vector3(Constant.uiScale,Constant.uiScale,1));
 			}
 			TweenScale tweenScale = GetComponent<TweenScale>();
 			// Tween endpoints are rescaled too; otherwise the first tween would jump back to the
 			// authored size.
 			if(null != tweenScale){
-				tweenScale.from = Vector3.Scale(tweenScale.from, new Vector3(Constant.scaleScaling ,Constant.scaleScaling,1));
-				tweenScale.to = Vector3.Scale(tweenScale.to, new Vector3(Constant.scaleScaling ,Constant.scaleScaling,1));
+				tweenScale.from = Vector3.Scale(tweenScale.from, new Vector3(Constant.uiScale ,Constant.uiScale,1));
+				tweenScale.to = Vector3.Scale(tweenScale.to, new Vector3(Constant.uiScale ,Constant.uiScale,1));
 			}
 		}else if(needStretch){
-			transform.localScale = Vector3.Scale(transform.localScale,new Vector3(Constant.scaleWidth,Constant.scaleHeight,1));
+			transform.localScale = Vector3.Scale(transform.localScale,new Vector3(Constant.hpScreenRatio,Constant.vpScreenRatio,1));
 		}
 	}
 	

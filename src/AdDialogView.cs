@@ -24,11 +24,11 @@ public class AdDialogView : AbstractView {
         close.SetDelegate(buySuccessedHandler);
         gotoBtn.SetDelegate(new UIEventListener.VoidDelegate(OnGotoHandler));
         // Both lookups run every time, so if both ids matched, the three-N2O sprite would win.
-        if (PainCarInfoManager.GetFullN2OShopInfo().id == shopinfo.id)
+        if (PainCarInfoManager.GetFullN2OShopInfo().key == shopinfo.key)
         {
             adText.spriteName = "AdFullN2O";
         }
-        if (PainCarInfoManager.GetThreeN2OShopInfo().id == shopinfo.id)
+        if (PainCarInfoManager.GetThreeN2OShopInfo().key == shopinfo.key)
         {
             adText.spriteName = "AdThreeN2O";
         }
@@ -38,7 +38,7 @@ public class AdDialogView : AbstractView {
     }
 
     private void OnGotoHandler(GameObject o){
-        BuyInfoModel.Buy(shopinfo.buyInfo, i18n.GetString(shopinfo.contentId), null, buyFailedHandler, buySuccessedHandler);
+        BuyInfoModel.Buy(shopinfo.buyInfo, i18n.GetString(shopinfo.nameKey), null, buyFailedHandler, buySuccessedHandler);
     }
 
     public void MoveOut() {

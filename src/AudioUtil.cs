@@ -11,7 +11,7 @@ public class AudioUtil{
 		if(null != go){
 			// 0 stops the music and 1 starts it; any other value leaves the current state
 			// unchanged.
-			switch(GameSettings.soundType){
+			switch(GameSettings.MusicSwith){
 			case 0:
 				if(go.audio.isPlaying)
 					go.audio.Stop();
@@ -44,7 +44,7 @@ public class AudioUtil{
 	/// playing.
 	/// </summary>
 	public static void PlaySoundEffect(AudioClip ac){
-		if(GameSettings.soundEffect == 1){
+		if(GameSettings.SoundSwitch == 1){
 			GameObject	go	=	GameObject.FindGameObjectWithTag("SoundEffect");
 			if(null != go){
 				go.audio.clip = ac;

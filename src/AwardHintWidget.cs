@@ -106,15 +106,15 @@ public class AwardHintWidget : AbstractWidget {
 	public void SetContent(StoryModeInfo info)
 	{
 		// ctX above 0 shows the diamond with the count; otherwise the label shows CommentList.
-		if (info.ctX > 0)
+		if (info.IsAccept > 0)
 		{
 			diamondRoot.SetActive(true);
-			cntLabel.text = info.ctX.ToString();
+			cntLabel.text = info.IsAccept.ToString();
 		}
 		else
 		{
 			diamondRoot.SetActive(false);
-			cntLabel.text = info.CommentList;
+			cntLabel.text = info.ExtraInfo4Coop;
 		}
 	}
 }

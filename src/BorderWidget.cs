@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Rescales a top or bottom edge background by Constant.Ratio and shifts it so the outer edge stays
+/// Rescales a top or bottom edge background by Constant.vpScreenRatio and shifts it so the outer edge stays
 /// put. Left and right do nothing.
 /// </summary>
 public class BorderWidget : MonoBehaviour
@@ -26,22 +26,22 @@ public class BorderWidget : MonoBehaviour
                 {
                     // The shift is half the height truncated, times (1 - Ratio): with height 100
                     // and Ratio 0.8 it is 50 * 0.2 = 10.
-                    this.transform.localPosition += new Vector3(0, ((int)(background.height / 2)) * (1 - Constant.Ratio), 0);
+                    this.transform.localPosition += new Vector3(0, ((int)(background.height / 2)) * (1 - Constant.vpScreenRatio), 0);
                 }else{
-                    switchWidget.basePosition += new Vector3(0, ((int)(background.height / 2)) * (1 - Constant.Ratio), 0);
+                    switchWidget.basePosition += new Vector3(0, ((int)(background.height / 2)) * (1 - Constant.vpScreenRatio), 0);
                 }
                 // The height is scaled after the shift because the shift reads the old height.
-                background.height = Mathf.RoundToInt(background.height * Constant.Ratio);
+                background.height = Mathf.RoundToInt(background.height * Constant.vpScreenRatio);
             }
             else if (isBottom)
             {
                 if (null == switchWidget)
                 {
-                    this.transform.localPosition -= new Vector3(0, ((int)(background.height / 2)) * (1 - Constant.Ratio), 0);
+                    this.transform.localPosition -= new Vector3(0, ((int)(background.height / 2)) * (1 - Constant.vpScreenRatio), 0);
                 }else{
-                    switchWidget.basePosition -= new Vector3(0, ((int)(background.height / 2)) * (1 - Constant.Ratio), 0);
+                    switchWidget.basePosition -= new Vector3(0, ((int)(background.height / 2)) * (1 - Constant.vpScreenRatio), 0);
                 }
-                background.height = Mathf.RoundToInt(background.height * Constant.Ratio);
+                background.height = Mathf.RoundToInt(background.height * Constant.vpScreenRatio);
             }
             else if (isLeft)
             {
@@ -53,7 +53,7 @@ public class BorderWidget : MonoBehaviour
         }
         if (null != switchWidget)
         {
-            switchWidget.isAdapted = true;
+            switchWidget.isNotBorder = true;
         }
     }
 }

@@ -172,6 +172,14 @@ public class BuyInfo {
             mVip = value;
         }
     }
+    //表中没有确认框文字一列，故不弹确认框，直接购买
+    public int dialogId
+    {
+        get
+        {
+            return -1;
+        }
+    }
 }
 public class BuyInfoData 
 {

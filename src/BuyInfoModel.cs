@@ -43,20 +43,20 @@ public class BuyInfoModel
         {
             return null;
         }
-        return BuyInfoData.infos[id];
+        return BuyInfoData.mAll[id];
     }
 
     /// <summary>
     /// Passing any extra args marks an inner step of the top-up chain; an empty args list starts a
     /// fresh outer purchase and resets the chain.
     /// </summary>
-    public static void Buy(int buyid, string name, AbstractController controller, Constant.VoidStringDelegate onSucceed, UIEventListener.VoidDelegate onCancel, params object[] args)
+    public static void Buy(int buyid, string name, AbstractController controller, Constant.VoidStringDelegate onSucceed, UIEventListener.VoidDelegate onCancel = null, params object[] args)
     {
         BuyInfo info = GetInfo(buyid);
         Buy(info, name, controller, onSucceed, onCancel, args);
     }
 
-    public static void Buy(BuyInfo info, string name, AbstractController controller, Constant.VoidStringDelegate onSucceed, UIEventListener.VoidDelegate onCancel, params object[] args)
+    public static void Buy(BuyInfo info, string name, AbstractController controller, Constant.VoidStringDelegate onSucceed, UIEventListener.VoidDelegate onCancel = null, params object[] args)
     {
         _buyInfo = info;
         _buyName = name;
@@ -82,22 +82,22 @@ public class BuyInfoModel
         }
         if (info != null)
         {
-            if (_buyInfo.currencyType.Equals(GameData.CurrencyTypeEnum.RMB.ToString()))
+            if (_buyInfo.PayType.Equals(GameData.CurrencyTypeEnum.RMB.ToString()))
             {
-                UMengConstant.OnEvent("Pay", string.Format("Goods_{0}_Start_{1}", Utils.FormatDoubleDigit(PaymentSettings.GetPayPointFromBuyID(_buyInfo.buyId)), Payment.channel));
+                UMengConstant.OnEvent("Pay", string.Format("Goods_{0}_Start_{1}", Utils.FormatDoubleDigit(PaymentSettings.GetPayPointFromBuyID(_buyInfo.ID)), Payment.curPayWayStr));
             }
             // A negative dialogId skips confirmation and charges at once.
             if (info.dialogId >= 0)
             {
                 // Real-money purchases skip the in-game confirm dialog when the payment channel
                 // does not require one.
-                if (_buyInfo.currencyType.Equals(GameData.CurrencyTypeEnum.RMB.ToString()) && !Payment.NeedShowConfirmDialog())
+                if (_buyInfo.PayType.Equals(GameData.CurrencyTypeEnum.RMB.ToString()) && !Payment.NeedShowConfirmDialog())
                 {
                     ShowPayLoading();
                 }
                 else
                 {
-                    ComponentConstant.CreateDialog(SceneConstant.commonController, controller, string.Format(i18n.GetString(info.dialogId), _buyName), BuyConfirm, BuyCancel).AppendBuyInfo(info);
+                    ComponentConstant.CreateDialog(SceneConstant.CommonController, controller, string.Format(i18n.GetString(info.dialogId), _buyName), BuyConfirm, BuyCancel).AppendBuyInfo(info);
                 }
             }
             else
@@ -121,8 +121,8 @@ public class BuyInfoModel
         // The -100 and -101 reason codes select the coin and diamond top-up offers in
         // BuyConfirmResult; any other failure shows a generic alert.
         int reason = -1000;
-        int needCount = _buyInfo.price;
-        if (_buyInfo.currencyType.Equals(GameData.CurrencyTypeEnum.COI.ToString()))
+        int needCount = _buyInfo.Value;
+        if (_buyInfo.PayType.Equals(GameData.CurrencyTypeEnum.COI.ToString()))
         {
             flag = GameSettings.SubCountCoin(needCount);
             if (!flag)
@@ -132,10 +132,10 @@ public class BuyInfoModel
             else
             {
                 ConsumptionManager.Consumption(GameData.CurrencyTypeEnum.COI, needCount);
-                UMengConstant.Buy(_buyInfo.name, 1, needCount);
+                UMengConstant.Buy(_buyInfo.GoodsId, 1, needCount);
             }
         }
-        else if (_buyInfo.currencyType.Equals(GameData.CurrencyTypeEnum.DIA.ToString()))
+        else if (_buyInfo.PayType.Equals(GameData.CurrencyTypeEnum.DIA.ToString()))
         {
             flag = GameSettings.SubCountDiamond(needCount);
             if (!flag)
@@ -147,10 +147,10 @@ public class BuyInfoModel
                 ConsumptionManager.Consumption(GameData.CurrencyTypeEnum.DIA, needCount);
                 // Diamonds are reported to analytics at 300 coins each, the same rate
                 // ExchangeCurrency uses.
-                UMengConstant.Buy(_buyInfo.name, 1, needCount * 300);
+                UMengConstant.Buy(_buyInfo.GoodsId, 1, needCount * 300);
             }
         }
-        else if (_buyInfo.currencyType.Equals(GameData.CurrencyTypeEnum.RMB.ToString()))
+        else if (_buyInfo.PayType.Equals(GameData.CurrencyTypeEnum.RMB.ToString()))
         {
             ShowPayLoading();
             return;
@@ -162,12 +162,12 @@ public class BuyInfoModel
     {
         if (result)
         {
-            string message = GetItem(_buyInfo.itemType, _buyInfo.count);
+            string message = GetItem(_buyInfo.Type, _buyInfo.CarId);
             // After at least one top-up, a success for a different buyId is the top-up itself, so
             // the original purchase is resumed instead of reporting success to the caller.
             if (_buyCount >= 1 && _originBuyInfo != null)
             {
-                if (_originBuyInfo.buyId != _buyInfo.buyId)
+                if (_originBuyInfo.ID != _buyInfo.ID)
                 {
                     _lackBuyInfo = _originBuyInfo;
                     _lackBuyName = _originBuyName;
@@ -188,41 +188,41 @@ public class BuyInfoModel
         }
         else
         {
-            CommonController commonController = SceneConstant.commonController;
+            CommonController commonController = SceneConstant.CommonController;
             // While a guide overlay is shown, failures raise no dialog and no cancel callback.
             if (!GameObject.FindGameObjectWithTag("ViewGuide"))
             {
                 if (reason == -100)
                 {
-                    UMengConstant.OnEvent("Lack", string.Format("{0}", _buyInfo.name));
+                    UMengConstant.OnEvent("Lack", string.Format("{0}", _buyInfo.GoodsId));
                     // Example: price 500 with 320 coins held gives remainCount 180, and the coin
                     // pack chosen is sized for that shortfall.
-                    int remainCount = _buyInfo.price - GameSettings.countCoin;
+                    int remainCount = _buyInfo.Value - GameSettings.CountCoin;
                     _shopInfo = ShopInfoModel.GetSuitedShopInfo(ShopInfo.TypeEnum.coin.ToString(), remainCount);
-                    if (_shopInfo.buyInfo.currencyType.Equals(GameData.CurrencyTypeEnum.DIA.ToString()))
+                    if (_shopInfo.buyInfo.PayType.Equals(GameData.CurrencyTypeEnum.DIA.ToString()))
                     {
-                        int exchangeResult = _shopInfo.buyInfo.price;
+                        int exchangeResult = _shopInfo.buyInfo.Value;
                         // If there are not enough diamonds for the coin pack, the displayed figure
                         // becomes the value of a diamond pack that would cover the diamond price
                         // instead.
-                        if (exchangeResult > GameSettings.countDiamond)
+                        if (exchangeResult > GameSettings.CountDiamond)
                         {
-                            exchangeResult = ShopInfoModel.GetSuitedShopInfo(ShopInfo.TypeEnum.diamond.ToString(), exchangeResult).buyInfo.value;
+                            exchangeResult = ShopInfoModel.GetSuitedShopInfo(ShopInfo.TypeEnum.diamond.ToString(), exchangeResult).buyInfo.CarId;
                         }
                         _originBuyInfo = _buyInfo;
                         _originBuyName = _buyName;
                         _originController = _controller;
                         _originOnSucceed = _onSucceed;
                         _originOnCancel = _onCancel;
-                        ComponentConstant.CreateDialog(commonController, _controller, string.Format(i18n.GetString(538), exchangeResult, i18n.GetString(_shopInfo.nameId)), BuyLackCurrencyConfirm, BuyLackCurrencyCancel);
+                        ComponentConstant.CreateDialog(commonController, _controller, string.Format(i18n.GetString(538), exchangeResult, i18n.GetString(_shopInfo.nameKey)), BuyLackCurrencyConfirm, BuyLackCurrencyCancel);
                     }
-                    else if (_shopInfo.buyInfo.currencyType.Equals(GameData.CurrencyTypeEnum.RMB.ToString()))
+                    else if (_shopInfo.buyInfo.PayType.Equals(GameData.CurrencyTypeEnum.RMB.ToString()))
                     {
                         // _isLackPay is set when a top-up was still not enough; the follow-up
                         // real-money top-up is then charged without asking again.
                         if (Payment.NeedShowConfirmDialog4ItemLack2Pay() && !_isLackPay)
                         {
-                            ComponentConstant.CreateDialog(commonController, _controller, string.Format(i18n.GetString(540), i18n.GetString(5), _shopInfo.buyInfo.value, i18n.GetString(5)), BuyLackCurrencyConfirm, BuyLackCurrencyCancel);
+                            ComponentConstant.CreateDialog(commonController, _controller, string.Format(i18n.GetString(540), i18n.GetString(5), _shopInfo.buyInfo.CarId, i18n.GetString(5)), BuyLackCurrencyConfirm, BuyLackCurrencyCancel);
                         }
                         else
                         {
@@ -232,12 +232,12 @@ public class BuyInfoModel
                 }
                 else if (reason == -101)
                 {
-                    UMengConstant.OnEvent("Lack", string.Format("{0}", _buyInfo.name));
-                    int remainDiamond = _buyInfo.price - GameSettings.countDiamond;
+                    UMengConstant.OnEvent("Lack", string.Format("{0}", _buyInfo.GoodsId));
+                    int remainDiamond = _buyInfo.Value - GameSettings.CountDiamond;
                     _shopInfo = ShopInfoModel.GetSuitedShopInfo(ShopInfo.TypeEnum.diamond.ToString(), remainDiamond);
                     if (Payment.NeedShowConfirmDialog4ItemLack2Pay() && !_isLackPay)
                     {
-                        ComponentConstant.CreateDialog(commonController, _controller, string.Format(i18n.GetString(540), i18n.GetString(6), _shopInfo.buyInfo.value, i18n.GetString(6)), BuyLackCurrencyConfirm, BuyLackCurrencyCancel);
+                        ComponentConstant.CreateDialog(commonController, _controller, string.Format(i18n.GetString(540), i18n.GetString(6), _shopInfo.buyInfo.CarId, i18n.GetString(6)), BuyLackCurrencyConfirm, BuyLackCurrencyCancel);
                     }
                     else
                     {
@@ -273,7 +273,7 @@ public class BuyInfoModel
             {
                 Object.DestroyImmediate(objArray[i]);
             }
-            ComponentConstant.CreateDialogLoading(SceneConstant.commonController, null, _controller, i18n.GetString(560));
+            ComponentConstant.CreateDialogLoading(SceneConstant.CommonController, null, _controller, i18n.GetString(560));
         }
         if (!GameObject.FindGameObjectWithTag("ObjPay"))
         {
@@ -281,12 +281,12 @@ public class BuyInfoModel
         }
         // Passes the origin purchase along with the current buyId so the payment side can tell a
         // top-up from a direct buy; the result comes back through BuyConfirmResult.
-        Payment.Pay(_isOuterBuy, _originBuyInfo, _buyInfo.buyId, BuyConfirmResult, null);
+        Payment.Pay(_isOuterBuy, _originBuyInfo, _buyInfo.ID, BuyConfirmResult, null);
     }
 
     protected static void BuyLackCurrencyConfirm(GameObject go)
     {
-        UMengConstant.OnEvent("Lack", string.Format("{0}_OK", _buyInfo.name));
+        UMengConstant.OnEvent("Lack", string.Format("{0}_OK", _buyInfo.GoodsId));
         // Saves the failed purchase before Buy overwrites the current fields with the top-up
         // purchase.
         _lackBuyInfo = _buyInfo;
@@ -294,7 +294,7 @@ public class BuyInfoModel
         _lackController = _controller;
         _lackOnSucceed = _onSucceed;
         _lackOnCancel = _onCancel;
-        Buy(_shopInfo.buyInfo, i18n.GetString(_shopInfo.nameId), _controller, BuyLackCurrencySuccess, _onCancel, new object[] { "InnerBuy" });
+        Buy(_shopInfo.buyInfo, i18n.GetString(_shopInfo.nameKey), _controller, BuyLackCurrencySuccess, _onCancel, new object[] { "InnerBuy" });
     }
 
     /// <summary>
@@ -303,23 +303,23 @@ public class BuyInfoModel
     /// </summary>
     protected static void BuyLackCurrencySuccess(string id)
     {
-        int needCount = _lackBuyInfo.price;
+        int needCount = _lackBuyInfo.Value;
         bool flag = false;
         string currencyKeyString = string.Empty;
         int remainCount = 0;
         ShopInfo info = null;
-        if (_lackBuyInfo.currencyType.Equals(GameData.CurrencyTypeEnum.COI.ToString()))
+        if (_lackBuyInfo.PayType.Equals(GameData.CurrencyTypeEnum.COI.ToString()))
         {
-            flag = GameSettings.countCoin >= needCount;
+            flag = GameSettings.CountCoin >= needCount;
             currencyKeyString = i18n.GetString(5);
-            remainCount = needCount - GameSettings.countCoin;
+            remainCount = needCount - GameSettings.CountCoin;
             info = ShopInfoModel.GetSuitedShopInfo(ShopInfo.TypeEnum.coin.ToString(), remainCount);
         }
-        else if (_lackBuyInfo.currencyType.Equals(GameData.CurrencyTypeEnum.DIA.ToString()))
+        else if (_lackBuyInfo.PayType.Equals(GameData.CurrencyTypeEnum.DIA.ToString()))
         {
-            flag = GameSettings.countDiamond >= needCount;
+            flag = GameSettings.CountDiamond >= needCount;
             currencyKeyString = i18n.GetString(6);
-            remainCount = needCount - GameSettings.countDiamond;
+            remainCount = needCount - GameSettings.CountDiamond;
             info = ShopInfoModel.GetSuitedShopInfo(ShopInfo.TypeEnum.diamond.ToString(), remainCount);
         }
         if (flag)
@@ -331,31 +331,31 @@ public class BuyInfoModel
             }
             else
             {
-                ComponentConstant.CreateDialog(SceneConstant.commonController, _controller, string.Format(i18n.GetString(542), currencyKeyString, _lackBuyName), BuyItemEnough, BuyCancel);
+                ComponentConstant.CreateDialog(SceneConstant.CommonController, _controller, string.Format(i18n.GetString(542), currencyKeyString, _lackBuyName), BuyItemEnough, BuyCancel);
             }
         }
         else
         {
             _isLackPay = true;
             string str4 = string.Empty;
-            if (_shopInfo.buyInfo.itemType.Equals(GameData.ItemTypeEnum.coin.ToString()))
+            if (_shopInfo.buyInfo.Type.Equals(GameData.ItemTypeEnum.coin.ToString()))
             {
                 str4 = i18n.GetString(5);
             }
-            else if (_shopInfo.buyInfo.itemType.Equals(GameData.ItemTypeEnum.diamond.ToString()))
+            else if (_shopInfo.buyInfo.Type.Equals(GameData.ItemTypeEnum.diamond.ToString()))
             {
                 str4 = i18n.GetString(6);
             }
             if (!string.IsNullOrEmpty(str4))
             {
-                ComponentConstant.CreateAlert(SceneConstant.commonController, _controller, string.Format(i18n.GetString(543), new object[] { _shopInfo.buyInfo.value, str4, remainCount, str4, _originBuyName }), ContinueBuyItemConfirm, ContinueBuyItemCancel);
+                ComponentConstant.CreateAlert(SceneConstant.CommonController, _controller, string.Format(i18n.GetString(543), new object[] { _shopInfo.buyInfo.CarId, str4, remainCount, str4, _originBuyName }), ContinueBuyItemConfirm, ContinueBuyItemCancel);
             }
         }
     }
 
     protected static void BuyLackCurrencyCancel(GameObject go)
     {
-        UMengConstant.OnEvent("Lack", string.Format("{0}_Cancel", _buyInfo.name));
+        UMengConstant.OnEvent("Lack", string.Format("{0}_Cancel", _buyInfo.GoodsId));
         BuyCancel(go);
     }
 

@@ -139,7 +139,7 @@ public class CarCamera : MonoBehaviour {
 	public void FixedUpdate() {
         Vector3 forward = carBodyTransform.forward;
 
-        if (car.IsDrift) {
+        if (car.driftState) {
             if (car.driftTime <= 0.1f) {
                 // During the first 0.1 s of a drift the damping rises toward 60, reaching it at
                 // 1/12 s, so the camera catches up quickly; after that it locks to the car's
@@ -221,7 +221,7 @@ public class CarCamera : MonoBehaviour {
         }
 
         //drift view
-        if (car.IsDrift && car.driftTime > 0.1f) {
+        if (car.driftState && car.driftTime > 0.1f) {
             float dt = 0f;
             float a = car.BodyRotationAngle;
             float smoothTime = 0.05f;

@@ -41,7 +41,7 @@ public class CarController : AbstractController
 
         // Shows the sign-in dialog once per calendar day, when the stored date is earlier than
         // today.
-        TimeSpan dayDiff = DateTime.Now.Date - DateTime.Parse(GameSettings.cwd);
+        TimeSpan dayDiff = DateTime.Now.Date - DateTime.Parse(GameSettings.DateTimeOfSignIn);
         int day = dayDiff.Days;
         if (day > 0)
         {
@@ -152,7 +152,7 @@ public class CarController : AbstractController
         {
             mCommonController.ShowOperateView();
         }
-        mView.mCarShow = mCommonController.mPainCarObj;
+        mView.mCarShow = mCommonController.carShowWidget;
         mView.UpdateCar();
     }
 

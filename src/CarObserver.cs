@@ -51,7 +51,7 @@ public class CarObserver : MonoBehaviour {
                     // Without looping the sequence hands control back to the chase camera, which
                     // stops this observer.
                     step = 0;
-                    RaceManager.instance.cameraStateComponent.StopCarObserver();
+                    RaceManager.instance.m_CarCamrea.StopCarObserver();
                     return;
                 }
             }
@@ -77,23 +77,23 @@ public class CarObserverCountDown : CarObserverPath {
         // Steps above 0 show the number THREE, TWO, ONE for steps 1 to 3; _NUMS holds only three
         // entries.
         if (viewStep > 0) {
-            Transform target = RaceManager.instance.playerCarStateComponent.carTransform;
+            Transform target = RaceManager.instance.m_heroCar.carTransform;
             ShowCountDownNum(viewStep - 1, target.TransformPoint(lookAtPosition), target.rotation);
         } else {
-            originParent.rotation = RaceManager.instance.carStateComponent.startPoint.rotation;
-            positionFrom = RaceManager.instance.carStateComponent.startPoint.position + Vector3.up * 5f;
+            originParent.rotation = RaceManager.instance.m_raceway.startPoint.rotation;
+            positionFrom = RaceManager.instance.m_raceway.startPoint.position + Vector3.up * 5f;
             positionTo = positionFrom - Vector3.up;
             
             // Step 0 is played in slow motion and then frozen after one real second by Forward.
             Time.timeScale = 0.1f;
             currentCarObserverLookAt = null;
 
-            RaceManager.instance.raceComponent.ShowAwardWindow(true);
+            RaceManager.instance.m_RaceUI.ShowAwardWindow(true);
         }
 
         if (viewStep == 1) {
-            RaceManager.instance.audioComponent.PlayToolSound(SoundController.SoundType.AUDIO_READYGO);
-            RaceManager.instance.audioComponent.PlayToolSound(SoundController.SoundType.AUDIO_CARMULTI, 0.5f);
+            RaceManager.instance.m_SoundCrontroller.PlayToolSound(SoundController.SoundType.AUDIO_READYGO);
+            RaceManager.instance.m_SoundCrontroller.PlayToolSound(SoundController.SoundType.AUDIO_CARMULTI, 0.5f);
         }
     }
 
@@ -121,7 +121,7 @@ public class CarObserverCountDown : CarObserverPath {
 
         // The last countdown step moves the race state on when its flash reaches black.
         if (viewStep == 3) {
-            RaceManager.instance.stateSwitcher.MoveStatusNext();
+            RaceManager.instance.CurrentStatusItem.MoveStatusNext();
         }
     }
 

@@ -9,18 +9,18 @@ public class CarObserverDynamic : CarObserverPath {
         switch (viewStep) {
             case 0:
                 {
-                    currentCarObserverLookAt = raceManager.playerCarStateComponent.carTransform;
+                    currentCarObserverLookAt = raceManager.m_heroCar.carTransform;
 
-                    Transform start = raceManager.playerCarStateComponent.WayAwareness.current.Next.StartPoint;
+                    Transform start = raceManager.m_heroCar.wayKnow.current.Next.StartPoint;
                     positionTo = positionFrom = start.position + Vector3.up * 2f;
                     // The end point is moved sideways and along the race direction by a fifth of
                     // the road width; racingReverse scales the forward part.
-                    positionTo += (-start.right + start.forward * raceManager.carStateComponent.racingReverse) * raceManager.carStateComponent.RoadWidth * 0.2f;
+                    positionTo += (-start.right + start.forward * raceManager.m_raceway.racingReverse) * raceManager.m_raceway.RoadWidth * 0.2f;
                 }
                 break;
             default:
                 {
-                    currentCarObserverLookAt = raceManager.playerCarStateComponent.targetTransform;
+                    currentCarObserverLookAt = raceManager.m_heroCar.viewTransform;
                     // Non-zero steps look at the player's target transform, moved to this path's
                     // lookAtPosition.
                     currentCarObserverLookAt.localPosition = lookAtPosition;

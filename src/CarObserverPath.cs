@@ -44,7 +44,7 @@ public class CarObserverPath {
         // The flash starts 0.2 s before the end so the cut to the next path happens behind it.
         if (!messaged && dt > duration - 0.2f) {
             messaged = true;
-            RaceManager.instance.raceComponent.FlashScreen(OnScreenBlack);
+            RaceManager.instance.m_RaceUI.FlashScreen(OnScreenBlack);
         }
     }
 

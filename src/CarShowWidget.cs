@@ -45,9 +45,9 @@ public class CarShowWidget : AbstractWidget
 
     public override void Start()
     {
-        // Start divides the inspector field of view by Constant.Ratio, so it must run only once
+        // Start divides the inspector field of view by Constant.vpScreenRatio, so it must run only once
         // per instance or the view keeps narrowing.
-        upgradeCameraObj.GetComponent<Camera>().fieldOfView /= Constant.Ratio;
+        upgradeCameraObj.GetComponent<Camera>().fieldOfView /= Constant.vpScreenRatio;
         // The background camera always copies the upgrade camera's field of view so both layers
         // frame the car the same way.
         backgroundCameraObj.GetComponent<Camera>().fieldOfView = upgradeCameraObj.GetComponent<Camera>().fieldOfView;
@@ -75,7 +75,7 @@ public class CarShowWidget : AbstractWidget
         //生成新的car
         Transform transform = this.CarShowModel.GetComponent<Transform>();
         //生成界面显示用车辆
-        GameObject viewCar = CarFacotry.CreateViewCar(carInfo.ctn, transform.localPosition, transform.localRotation);
+        GameObject viewCar = CarFacotry.CreateViewCar(carInfo.SkinName, transform.localPosition, transform.localRotation);
         //灯光转动效果
         if (!viewCar.GetComponent<CarLightRotation>())
         {
@@ -121,7 +121,7 @@ public class CarShowWidget : AbstractWidget
     /// </summary>
     public bool ViewUpgrade(bool cut)
     {
-        if (Rotate.isRotationable)
+        if (Rotate.isActiveVar)
         {
             // The current pose is saved as the tween start, and ViewNormal later tweens back to
             // it.
@@ -132,7 +132,7 @@ public class CarShowWidget : AbstractWidget
             screenshotStartAngles = Screenshot.transform.localEulerAngles;
             rotateStartAngles = Rotate.transform.localEulerAngles;
 
-            Rotate.isReset = true;
+            Rotate.isShowUpgradeViewVar = true;
 
             if (cut)
             {
@@ -141,8 +141,8 @@ public class CarShowWidget : AbstractWidget
                 upgradeCameraObj.transform.localEulerAngles = new Vector3(6.856901f, 121.9393f, 358.2538f);
 
                 cameraPositionDelta = new Vector3(-8.379142f, 2.300615f, 8.12749f) - cameraStartPosition;
-                // The target field of view is scaled by Constant.Ratio, matching Start.
-                fieldOfViewDelta = (15 / Constant.Ratio) - cameraStartFieldOfView;
+                // The target field of view is scaled by Constant.vpScreenRatio, matching Start.
+                fieldOfViewDelta = (15 / Constant.vpScreenRatio) - cameraStartFieldOfView;
                 screenshotPositionDelta = new Vector3(0, 0, 0) - screenshotStartPosition;
                 screenshotAnglesDelta = new Vector3(0, 0, 0) - screenshotStartAngles;
                 rotateAnglesDelta = new Vector3(0, 0, 0) - rotateStartAngles;
@@ -154,7 +154,7 @@ public class CarShowWidget : AbstractWidget
             {
                 upgradeCameraObj.transform.localEulerAngles = new Vector3(6.856901f, 121.9393f, 358.2538f);
                 upgradeCameraObj.transform.localPosition = new Vector3(-8.379142f, 2.300615f, 8.12749f);
-                upgradeCameraObj.GetComponent<Camera>().fieldOfView = 15 / Constant.Ratio;
+                upgradeCameraObj.GetComponent<Camera>().fieldOfView = 15 / Constant.vpScreenRatio;
                 backgroundCameraObj.GetComponent<Camera>().fieldOfView = upgradeCameraObj.GetComponent<Camera>().fieldOfView;
 
                 Screenshot.transform.localPosition = new Vector3(0, 0, 0);
@@ -162,13 +162,13 @@ public class CarShowWidget : AbstractWidget
                 Rotate.transform.localEulerAngles = new Vector3(0, 0, 0);
 
                 Rotate.Enabled();
-                Rotate.h_Offset = 0;
+                Rotate.viewAngleVar = 0;
 
                 Screenshot.SetActive(true);
             }
             CarShowModel.GetComponent<CarLightRotation>().ShowUpView();
         }
-        return Rotate.isRotationable;
+        return Rotate.isActiveVar;
     }
 
     /// <summary>
@@ -177,7 +177,7 @@ public class CarShowWidget : AbstractWidget
     /// </summary>
     public bool ViewNormal()
     {
-        if (Rotate.isRotationable)
+        if (Rotate.isActiveVar)
         {
             upgradeCameraObj.transform.localEulerAngles = cameraStartAngles;
             cameraPositionDelta = cameraStartPosition - upgradeCameraObj.transform.localPosition;
@@ -198,9 +198,9 @@ public class CarShowWidget : AbstractWidget
 
             CarShowModel.GetComponent<CarLightRotation>().BackShowView();
 
-            Rotate.isReset = false;
+            Rotate.isShowUpgradeViewVar = false;
         }
-        return Rotate.isRotationable;
+        return Rotate.isActiveVar;
     }
 
     //camera的插值
@@ -235,7 +235,7 @@ public class CarShowWidget : AbstractWidget
                 // Mouse rotation stays off for the whole tween and is turned back on in the final
                 // branch.
                 Rotate.Disabled();
-                Rotate.h_Offset = 0;
+                Rotate.viewAngleVar = 0;
 
                 Vector3 direction = new Vector3();
                 {
@@ -327,7 +327,7 @@ public class CarShowWidget : AbstractWidget
 
         // Integer field of view divided by Ratio; the zoom range below is plus or minus 5 around
         // the unscaled value, e.g. 50 to 60.
-        upgradeCameraObj.GetComponent<Camera>().fieldOfView = backgroundViewFieldOfView / Constant.Ratio;
+        upgradeCameraObj.GetComponent<Camera>().fieldOfView = backgroundViewFieldOfView / Constant.vpScreenRatio;
         backgroundCameraObj.GetComponent<Camera>().fieldOfView = upgradeCameraObj.GetComponent<Camera>().fieldOfView;
         Rotate.ResetFieldOfViewRange(backgroundViewFieldOfView - 5, backgroundViewFieldOfView + 5);
     }
@@ -346,7 +346,7 @@ public class CarShowWidget : AbstractWidget
     }
     public void ResetFieldOfView4OperateView()
     {
-        upgradeCameraObj.GetComponent<Camera>().fieldOfView = operateViewFieldOfView / Constant.Ratio;
+        upgradeCameraObj.GetComponent<Camera>().fieldOfView = operateViewFieldOfView / Constant.vpScreenRatio;
         backgroundCameraObj.GetComponent<Camera>().fieldOfView = upgradeCameraObj.GetComponent<Camera>().fieldOfView;
     }
     public void ShowOperateView()

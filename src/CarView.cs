@@ -116,16 +116,16 @@ public class CarView : AbstractView
         TweenPosition tweenPosInfo = prevButton.GetComponentInChildren<TweenPosition>();
         // Tween endpoints are authored for a reference screen and scaled by the screen
         // proportions, so the slide fits any resolution.
-        tweenPosInfo.from = Vector3.Scale(tweenPosInfo.from, new Vector3(Constant.WIDTH_PROPORTION, Constant.HEIGHT_PROPORTION, 1));
-        tweenPosInfo.to = Vector3.Scale(tweenPosInfo.to, new Vector3(Constant.WIDTH_PROPORTION, Constant.HEIGHT_PROPORTION, 1));
+        tweenPosInfo.from = Vector3.Scale(tweenPosInfo.from, new Vector3(Constant.hpScreenRatio, Constant.vpScreenRatio, 1));
+        tweenPosInfo.to = Vector3.Scale(tweenPosInfo.to, new Vector3(Constant.hpScreenRatio, Constant.vpScreenRatio, 1));
 
         TweenPosition tweenPosBuy = nextButton.GetComponentInChildren<TweenPosition>();
-        tweenPosBuy.from = Vector3.Scale(tweenPosBuy.from, new Vector3(Constant.WIDTH_PROPORTION, Constant.HEIGHT_PROPORTION, 1));
-        tweenPosBuy.to = Vector3.Scale(tweenPosBuy.to, new Vector3(Constant.WIDTH_PROPORTION, Constant.HEIGHT_PROPORTION, 1));
+        tweenPosBuy.from = Vector3.Scale(tweenPosBuy.from, new Vector3(Constant.hpScreenRatio, Constant.vpScreenRatio, 1));
+        tweenPosBuy.to = Vector3.Scale(tweenPosBuy.to, new Vector3(Constant.hpScreenRatio, Constant.vpScreenRatio, 1));
 
         operationBtn.SetDelegate(upgradeDel);
 
-        titleBar.backButton.SetDelegate(backBtnDel); 
+        titleBar.buttonBack.SetDelegate(backBtnDel); 
     }
 
     void Update()
@@ -169,30 +169,30 @@ public class CarView : AbstractView
         int currentChapterIndex = 0;
         // Boss sprites are named by chapter number; each chapter spans nine levels, so chapter 3
         // checks level 26.
-        if (StoryModeManager.cud > 0)
+        if (StoryModeManager.unlockChapterId > 0)
         {
             BossObj.SetActive(true);
             // On the last chapter, passing level 98 shows the sprite one past the final chapter
             // index.
-            if (StoryModeManager.cud == StoryModeInfoData.ࡖ.Length - 1 && StoryModeManager.IsPassedLevel(98))
+            if (StoryModeManager.unlockChapterId == StoryModeInfoData.ms_StoryModeInfos.Length - 1 && StoryModeManager.IsPassedLevel(98))
             {
-                bossIcon.spriteName = StoryModeInfoData.ࡖ.Length.ToString();
+                bossIcon.spriteName = StoryModeInfoData.ms_StoryModeInfos.Length.ToString();
             }
-            else if (StoryModeManager.IsPassedLevel(StoryModeManager.cud * 9 - 1))
+            else if (StoryModeManager.IsPassedLevel(StoryModeManager.unlockChapterId * 9 - 1))
             {
-                bossIcon.spriteName = StoryModeManager.cud.ToString();
+                bossIcon.spriteName = StoryModeManager.unlockChapterId.ToString();
             }
-            else if (StoryModeManager.cud < 5 && StoryModeManager.IsPassedLevel(53))
+            else if (StoryModeManager.unlockChapterId < 5 && StoryModeManager.IsPassedLevel(53))
             {
                 bossIcon.spriteName = "6";
             }
-            else if (StoryModeManager.cud < 8 && StoryModeManager.IsPassedLevel(80))
+            else if (StoryModeManager.unlockChapterId < 8 && StoryModeManager.IsPassedLevel(80))
             {
                 bossIcon.spriteName = "9";
             }
             else
             {
-                bossIcon.spriteName = (StoryModeManager.cud -1).ToString();
+                bossIcon.spriteName = (StoryModeManager.unlockChapterId -1).ToString();
             }
         }
         else

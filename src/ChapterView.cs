@@ -33,7 +33,7 @@ public class ChapterView : AbstractView {
 	private float screenWidth;			// of screen
 	private float screenHeight;			// of screen
 	
-	private int screenHeightStart = (int) (800 * Constant.HEIGHT_RATIO);
+	private int screenHeightStart = (int) (800 * Constant.vpScreenRatio);
 	
 	public CommonController commonController;
 	
@@ -50,24 +50,24 @@ public class ChapterView : AbstractView {
 	}
 	
 	void Start () {
-		titleBarInfo.bargmanBtn.SetDelegate(closeDelegate);
+		titleBarInfo.buttonBack.SetDelegate(closeDelegate);
 		titleBarInfo.SetNeededController(GetComponent<ChapterController>(), commonController);
 	}
 	
 	// Use this for initialization
 	public void Init () {
 		// One item per story entry, so item i sits at list index i.
-		for(int i = 0; i < StoryModeInfoData.storyInfoArray.Length; i++){
+		for(int i = 0; i < StoryModeInfoData.ms_StoryModeInfos.Length; i++){
 			ItemChapterWidget itemChapterWidget = ItemChapterWidget.Create(chapterGrid, i, chapterItemDelegate);
 			itemChapterList.Add(itemChapterWidget);
 		}
 		
 		// Centring happens only for chapters 3 to 8. Chapters 0 to 2 stay at the list start, and
 		// anything above 8 centres on item 8, so at least nine entries are needed.
-		if(StoryModeManager.cur_story > 2 && StoryModeManager.cur_story <= 8){
-			chapterGrid.GetComponent<UICenterOnChild>().closestObj = itemChapterList[StoryModeManager.cur_story].transform; 
+		if(StoryModeManager.currentChapterId > 2 && StoryModeManager.currentChapterId <= 8){
+			chapterGrid.GetComponent<UICenterOnChild>().closestObj = itemChapterList[StoryModeManager.currentChapterId].transform; 
 			chapterGrid.GetComponent<UICenterOnChild>().Recenter();
-		}else if(StoryModeManager.cur_story > 8){
+		}else if(StoryModeManager.currentChapterId > 8){
 			chapterGrid.GetComponent<UICenterOnChild>().closestObj = itemChapterList[8].transform; 
 			chapterGrid.GetComponent<UICenterOnChild>().Recenter();
 		}
@@ -78,12 +78,12 @@ public class ChapterView : AbstractView {
 		}
 		
 		// Clears the callback so the next store opening wires it again.
-		titleBarInfo.collectionDelegate = null;
+		titleBarInfo.buttonBackDelegate = null;
 	}
 	
 	private void DoCollection(GameObject gameObject){
 		titleBarInfo.OutView();
-		titleBarInfo.collectionDelegate = new UIEventListener.VoidDelegate(DoCollectionleClose);
+		titleBarInfo.buttonBackDelegate = new UIEventListener.VoidDelegate(DoCollectionleClose);
 		// The store opens only if no object tagged "ViewNewStore" exists, so repeated clicks
 		// create just one store.
 		GameObject prefab = GameObject.FindGameObjectWithTag("ViewNewStore");
@@ -125,7 +125,7 @@ public class ChapterView : AbstractView {
 		chapterPanel.GetComponent<UIPanel>().depth = 0;
 		titleBarInfo.GetComponent<SwitchWidget>().In();
 		
-		allPanel.GetComponent<SwitchWidget>().position = new Vector3(0, 0, 0);
+		allPanel.GetComponent<SwitchWidget>().localPosition = new Vector3(0, 0, 0);
 		mCanChoose = true;
 	}
 	
@@ -136,7 +136,7 @@ public class ChapterView : AbstractView {
 		chapterPanel.GetComponent<UIPanel>().depth = -2;
 		titleBarInfo.GetComponent<SwitchWidget>().Out();
 		
-		allPanel.GetComponent<SwitchWidget>().position = new Vector3(-1000, 0, 0);
+		allPanel.GetComponent<SwitchWidget>().localPosition = new Vector3(-1000, 0, 0);
 		
 		mCanChoose = false;
 	}

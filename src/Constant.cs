@@ -707,6 +707,20 @@ public static class Constant
     public static float vpScreenRatio = 1;
     public static float uiScale = 1;
 
+    // 支付开关：购买一律经过支付插件
+    public const bool IS_EXIST_PAY = true;
+    public const bool IS_USE_DEBUG = false;
+    public const bool IS_USE_TEST = false;
+    // 特效线复位时保留的横向位移比例为(1 - SKILLUPMAXEFF)
+    public const float SKILLUPMAXEFF = 1f;
+
+    // 联系方式(占位，并非真实联系方式)
+    public const string PLAYER_ID = "000-0000-0000";
+    public const string CELL_QQ = "00000000";
+    public const string QQ_GROUP = "00000000";
+    public const string E_MAIL = "support@example.com";
+    public const string CONTACT_US_URL = "www.example.com";
+
     /// <summary>
     /// Only changed by the timeEndOfLock setter in this class. isTimeLocked is separate from
     /// timeLocked and is not touched there.

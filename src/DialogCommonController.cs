@@ -58,7 +58,7 @@ public class DialogCommonController : AbstractController {
      * 在文字后面追加购买信息，一般是提示货币。如果列出多种货币，在此追加多次。
      */
     public DialogCommonController AppendBuyInfo(BuyInfo buyInfo) {
-        if (buyInfo != null && buyInfo.count > 0) {
+        if (buyInfo != null && buyInfo.Value > 0) {
             mView.AppendBuyInfo(buyInfo);
         }
         return this;

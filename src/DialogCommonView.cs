@@ -75,7 +75,7 @@ public class DialogCommonView : AbstractView {
 
     public void AppendBuyInfo(BuyInfo buyInfo) {
         Transform tickTran = null;
-        var ct = buyInfo.coin;
+        var ct = buyInfo.PayType;
         if (ct.Equals(GameData.CurrencyTypeEnum.RMB.ToString())) {
             UILabel rmb = NGUITools.AddWidget<UILabel>(dialog);
             rmb.trueTypeFont = dampFont;
@@ -111,7 +111,7 @@ public class DialogCommonView : AbstractView {
             uil.trueTypeFont = dampFont;
             uil.fontSize = 20;
             uil.fontStyle = FontStyle.Italic;
-            uil.text = buyInfo.count.ToString();
+            uil.text = buyInfo.Value.ToString();
             uil.overflowMethod = UILabel.Overflow.ResizeFreely;
             uil.pivot = UIWidget.Pivot.Left;
             uil.depth = texture.depth + 11;
@@ -120,7 +120,7 @@ public class DialogCommonView : AbstractView {
     }
 
     public void DisableScale() {
-        dialog.GetComponent<SwitchScaleWidget>().enableScale = false;
+        dialog.GetComponent<SwitchScaleWidget>().runDelay = false;
         mScaleEnble = false;
     }
 

@@ -26,7 +26,7 @@ public class DialogLoadingView : AbstractView {
     }
 
     public void DisableScale() {
-        dialog.GetComponent<SwitchScaleWidget>().enableScale = false;
+        dialog.GetComponent<SwitchScaleWidget>().runDelay = false;
         mScaleEnble = false;
     }
 

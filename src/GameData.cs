@@ -65,6 +65,10 @@ public class GameData
 	//车辆评分等级
 	public static string[] CarScoreLevel = new string[]{"C","B","A","S"};
 
+	//车辆属性条满值(最快车辆满级车速；稳定性条按8减稳定性绘制)
+	public const float MAX_SPEED = 280f;
+	public const int MAX_STABILITY = 8;
+
 	//道具图片名称前缀
 	public static string ITEM_IMG_PREFIX = "item_";
 

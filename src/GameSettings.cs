@@ -178,7 +178,7 @@ public class GameSettings
 			//加载静态数据
 			MetaData.LoadDatas();
 
-			Constant.SERVER_TIME = PlatformUtil.GetOnlineDemoTime();
+			Constant.timeEndOfLock = PlatformUtil.GetOnlineDemoTime();
 
 			//初始化状态管理数据
 			StoryModeManager.Init();
@@ -241,6 +241,19 @@ public class GameSettings
 			IsCharged = 1;
 		}
 	}
+
+	//是否看过视频
+	public static int isWatchVideo
+	{
+		get { return PlayerPrefs.GetInt("is_watch_video", 0); }
+		set { PlayerPrefs.SetInt("is_watch_video", value); }
+	}
+
+	//UI引导是否完成
+	public static bool m_UIGuideComplete;
+
+	//上次选择的车辆子类索引
+	public static int mLastSelectSubClassIndex;
 
 	#endregion
 
@@ -627,6 +640,12 @@ public class GameSettings
 			m_datFirstLaunchTime = value;
 			PlayerPrefs.SetString("first_launch_time", m_datFirstLaunchTime);
 		}
+	}
+
+	//首次启动后经过的分钟数
+	public static int playTimeAfterGameInited
+	{
+		get { return string.IsNullOrEmpty(m_datFirstLaunchTime) ? 0 : (int)((new TimeSpan(DateTime.Now.Ticks).TotalSeconds - double.Parse(m_datFirstLaunchTime)) / 60); }
 	}
 
 	//启动游戏的时间

@@ -14,7 +14,7 @@ public class HeadSelect : MonoBehaviour
         if (itemIcon.GetComponent<UIToggle>().value)
         {
             string spriteName = itemIcon.GetComponentInChildren<UISprite>().spriteName;
-            GameSettings.CurUserHead = spriteName;
+            GameSettings.HeroHead = spriteName;
         }
     }
 }

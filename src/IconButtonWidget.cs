@@ -51,12 +51,12 @@ public class IconButtonWidget : ImageButtonWidget
         {
             // currencyType is compared with enum names as strings; any other value leaves the
             // button unchanged.
-            if (buyInfo.currencyType.Equals(GameData.CurrencyTypeEnum.COI.ToString()))
+            if (buyInfo.PayType.Equals(GameData.CurrencyTypeEnum.COI.ToString()))
             {
                 fgIconSprite.gameObject.SetActive(true);
                 fgIconSprite.spriteName = coinSprite;
                 labelContent.pivot = UIWidget.Pivot.Left;
-                labelContent.text = buyInfo.val.ToString();
+                labelContent.text = buyInfo.Value.ToString();
                 // The x offsets for icon and label apply only to the btn_small2_color background.
                 if (bgSprite.spriteName.Equals(smallButton2Sprite))
                 {
@@ -64,24 +64,24 @@ public class IconButtonWidget : ImageButtonWidget
                     labelContent.transform.localPosition = new Vector3(-23, labelContent.transform.localPosition.y, labelContent.transform.localPosition.z);
                 }
             }
-            else if (buyInfo.currencyType.Equals(GameData.CurrencyTypeEnum.DIA.ToString()))
+            else if (buyInfo.PayType.Equals(GameData.CurrencyTypeEnum.DIA.ToString()))
             {
                 fgIconSprite.gameObject.SetActive(true);
                 fgIconSprite.spriteName = diamondSprite;
                 labelContent.pivot = UIWidget.Pivot.Left;
-                labelContent.text = buyInfo.val.ToString();
+                labelContent.text = buyInfo.Value.ToString();
                 if (bgSprite.spriteName.Equals(smallButton2Sprite))
                 {
                     fgIconSprite.transform.localPosition = new Vector3(-20, fgIconSprite.transform.localPosition.y, fgIconSprite.transform.localPosition.z);
                     labelContent.transform.localPosition = new Vector3(-2, labelContent.transform.localPosition.y, labelContent.transform.localPosition.z);
                 }
             }
-            else if (buyInfo.currencyType.Equals(GameData.CurrencyTypeEnum.RMB.ToString()))
+            else if (buyInfo.PayType.Equals(GameData.CurrencyTypeEnum.RMB.ToString()))
             {
                 fgIconSprite.gameObject.SetActive(false);
                 labelContent.pivot = UIWidget.Pivot.Center;
                 // RMB prices show no icon, only localized text 569 followed by the value, centred.
-                labelContent.text = i18n.GetString(569) + buyInfo.val;
+                labelContent.text = i18n.GetString(569) + buyInfo.Value;
                 if (bgSprite.spriteName.Equals(smallButton2Sprite))
                 {
                     labelContent.transform.localPosition = new Vector3(0, labelContent.transform.localPosition.y, labelContent.transform.localPosition.z);

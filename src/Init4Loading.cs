@@ -20,9 +20,9 @@ public class Init4Loading : MonoBehaviour
         }
 
         // With no next level set, the screen stays at 0%.
-        if (!string.IsNullOrEmpty(Constant.nextLevel))
+        if (!string.IsNullOrEmpty(Constant.replaceToScene))
         {
-            StartCoroutine(LoadNewLevel(Constant.nextLevel));
+            StartCoroutine(LoadNewLevel(Constant.replaceToScene));
         }
     }
 

@@ -33,7 +33,7 @@ public class ItemChapterWidget : AbstractWidget
         // the car's lock state decides, otherwise story progress does.
         if (9 > mIndex && PainCarInfoManager.GetCarInfoById(mIndex).UnlockCurrency() > 0)
         {
-            if (!PainCarInfoManager.GetCarInfoById(mIndex).isLocked)
+            if (!PainCarInfoManager.GetCarInfoById(mIndex).IsLocked)
             {
                 mLockSprite.gameObject.SetActive(false);
 
@@ -64,7 +64,7 @@ public class ItemChapterWidget : AbstractWidget
         // chapters keep the prefab's label.
         if (mIndex < 9)
         {
-            mCostLabel.text = string.Format(i18n.GetString(1052), PainCarInfoManager.GetCarInfoById(mIndex).chineseName);
+            mCostLabel.text = string.Format(i18n.GetString(1052), PainCarInfoManager.GetCarInfoById(mIndex).Name);
             if (PainCarInfoManager.GetCarInfoById(mIndex).UnlockCurrency() > 0)
             {
                 mCostLabel.gameObject.SetActive(true);
@@ -75,7 +75,7 @@ public class ItemChapterWidget : AbstractWidget
             }
         }
         // The dot is only switched on here, never off, so a reused item keeps a stale dot.
-        if (mIndex == StoryModeManager.mCurrentSelectChapter)
+        if (mIndex == StoryModeManager.currentChapterId)
         {
             mDotSprite.gameObject.SetActive(true);
         }
@@ -92,7 +92,7 @@ public class ItemChapterWidget : AbstractWidget
     }
     protected void SelectChapterInvoke()
     {
-        StoryModeManager.mCurSelectedChapter = mIndex;
+        StoryModeManager.currentChapterId = mIndex;
         // The callback is called with null, so it must not rely on its GameObject argument.
         mClickCallback(null);
     }

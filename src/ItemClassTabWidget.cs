@@ -89,7 +89,7 @@ public class ItemClassTabWidget : AbstractWidget
         mClickCallback = callback;
         mClassIndex = index;
         
-        string classSpriteName = GameData.CAR_CLASS[index].ToLowerInvariant();
+        string classSpriteName = GameData.CarScoreLevel[index].ToLowerInvariant();
         mClassSprite.spriteName = CLASS_IMAGE_NAME + classSpriteName;    //"ico_carClass_a";
         mBigClassSprite.spriteName = BIG_CLASS_IMAGE_NAME + classSpriteName;
 
@@ -102,13 +102,13 @@ public class ItemClassTabWidget : AbstractWidget
         
         for (int i = 0; i < size; i++)
         {
-            UISprite index = NGUITools.AddSprite(mListParent, mClassAtlas, mIndexName);
-            index.transform.localPosition = new Vector3((i - factor) * 10, 0, 0);
-            index.depth = 15;
-            index.height = indexHeight;
-            index.width = indexWidth;
-            index.alpha = NOT_SELECTED_ALPHA;
-            mIndexList.Add(index);
+            UISprite dot = NGUITools.AddSprite(mListParent, mClassAtlas, mIndexName);
+            dot.transform.localPosition = new Vector3((i - factor) * 10, 0, 0);
+            dot.depth = 15;
+            dot.height = indexHeight;
+            dot.width = indexWidth;
+            dot.alpha = NOT_SELECTED_ALPHA;
+            mIndexList.Add(dot);
         }
 
         return this;

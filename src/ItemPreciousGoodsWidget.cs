@@ -64,11 +64,11 @@ public class ItemPreciousGoodsWidget : AbstractWidget
         // Only coin-type shop entries send analytics, and only for coin or gift purchases.
         if (mshopInfo.typeKey.Equals(ShopInfo.TypeEnum.coin.ToString()))
         {
-            if (mbuyInfo.type.Equals(GameData.ItemTypeEnum.coin.ToString()))
+            if (mbuyInfo.Type.Equals(GameData.ItemTypeEnum.coin.ToString()))
             {
                 UMengConstant.OnEvent("Exchange", string.Format("Shop_Coin_{0}", Utils.FormatDoubleDigit(this.mindex + 1)));
             }
-            else if (mbuyInfo.type.Equals(GameData.ItemTypeEnum.gift.ToString()))
+            else if (mbuyInfo.Type.Equals(GameData.ItemTypeEnum.gift.ToString()))
             {
                 // Every gift purchase reports the same label, whatever its index.
                 UMengConstant.OnEvent("Exchange", string.Format("Shop_ToolGroup_{0}", Utils.FormatDoubleDigit(1)));

@@ -21,16 +21,16 @@ public class ItemProfileWidget : AbstractWidget
         UMengConstant.CheckFirstPersonalView();
         
         // Snapshots taken before editing, so Callback can report what changed.
-        oldHeadName = GameSettings.headName;
-		oldProfileName = GameSettings.profileName;
+        oldHeadName = GameSettings.HeroName;
+		oldProfileName = GameSettings.HeroHead;
 		
-		inputName.value = GameSettings.headName;
+		inputName.value = GameSettings.HeroName;
 		
 		foreach (UIToggle toggle in objHeadRoot.GetComponentsInChildren<UIToggle>()) 
 		{
 			// The head whose sprite name equals the saved profile name is checked; none matches if
 			// nothing is saved.
-			if (GameSettings.profileName.Equals(toggle.GetComponentInChildren<UISprite>().spriteName)) 
+			if (GameSettings.HeroHead.Equals(toggle.GetComponentInChildren<UISprite>().spriteName)) 
 			{
 				toggle.value = true;
 				break;
@@ -51,11 +51,11 @@ public class ItemProfileWidget : AbstractWidget
 				newName = newName.Substring (0, 8);
 				inputName.value = newName;
 			}
-			GameSettings.headName = newName;
+			GameSettings.HeroName = newName;
 		} else 
 		{
 			// An empty result restores the last saved name instead of storing blank.
-			inputName.value = GameSettings.headName;
+			inputName.value = GameSettings.HeroName;
 		}
 	}
 	

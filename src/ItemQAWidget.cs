@@ -32,7 +32,7 @@ public class ItemQAWidget : AbstractWidget
         item.transform.localScale = parent.transform.localScale;
         item.transform.localEulerAngles = parent.transform.localEulerAngles;
         // Questions are numbered from one.
-        item.GetComponent<ItemQAWidget>().SetQuestion((1 + index) + "." + i18n.GetString(HelpInfoData.HELP_INFO_DATA_LIST[index].question));
-        item.GetComponent<ItemQAWidget>().SetAnswer(i18n.GetString(HelpInfoData.HELP_INFO_DATA_LIST[index].answer));
+        item.GetComponent<ItemQAWidget>().SetQuestion((1 + index) + "." + i18n.GetString(HelpInfoData.helpInfoArray[index].ContentIndex));
+        item.GetComponent<ItemQAWidget>().SetAnswer(i18n.GetString(HelpInfoData.helpInfoArray[index].HeadIndex));
     }
 }

@@ -67,25 +67,25 @@ public class ItemSettingWidget : AbstractWidget
     {
 		controlWay.InitDelegate (onBack, onCancel);
 		// Without accelerometer input the control mode is forced to 1 and the switch is disabled.
-		if(!GameSettings.isAcceOpen)
+		if(!GameSettings.SensorEnable)
 		{
-			GameSettings.controlWay = 1;
+			GameSettings.ControlWay = 1;
 		}
 		// Any positive stored value shows as on; zero or below shows as off. The same rule holds
 		// for the other switches.
-		if (GameSettings.controlWay > 0) {
+		if (GameSettings.ControlWay > 0) {
 			controlWay.TurnOn();
 		} else {
 			controlWay.TurnOff();
 		}
-		if(!GameSettings.isAcceOpen) controlWay.Disabled();
+		if(!GameSettings.SensorEnable) controlWay.Disabled();
 		
     }
 	
 	public void InitDriveView(UIEventListener.VoidDelegate onBack, UIEventListener.VoidDelegate onCancel)
 	{
 		driveView.InitDelegate (onBack, onCancel);
-		if (GameSettings.driveView > 0) {
+		if (GameSettings.DriveView > 0) {
 			driveView.TurnOn();
 		} else {
 			driveView.TurnOff();
@@ -95,7 +95,7 @@ public class ItemSettingWidget : AbstractWidget
 	public void InitMusicSwitch(UIEventListener.VoidDelegate onBack, UIEventListener.VoidDelegate onCancel)
 	{
 		musicSwitch.InitDelegate (onBack, onCancel);
-		if (GameSettings.musicSwitch > 0) {
+		if (GameSettings.MusicSwith > 0) {
 			musicSwitch.TurnOn();
 		} else {
 			musicSwitch.TurnOff();
@@ -105,7 +105,7 @@ public class ItemSettingWidget : AbstractWidget
 	public void InitSoundSwitch(UIEventListener.VoidDelegate onBack, UIEventListener.VoidDelegate onCancel)
 	{
 		soundSwitch.InitDelegate (onBack, onCancel);
-		if (GameSettings.soundSwitch > 0) {
+		if (GameSettings.SoundSwitch > 0) {
 			soundSwitch.TurnOn();
 		} else {
 			soundSwitch.TurnOff();
@@ -115,7 +115,7 @@ public class ItemSettingWidget : AbstractWidget
 	public void InitFluencySwitch(UIEventListener.VoidDelegate onBack, UIEventListener.VoidDelegate onCancel)
 	{
 		fluencySwitch.InitDelegate (onBack, onCancel);
-		if (GameSettings.fluencySwitch > 0) {
+		if (GameSettings.FluencySwitch > 0) {
 			fluencySwitch.TurnOn();
 		} else {
 			fluencySwitch.TurnOff();
@@ -124,26 +124,26 @@ public class ItemSettingWidget : AbstractWidget
 	
 	public void ControlKey(GameObject obj)
 	{
-        GameSettings.controlWay = 1;
-		OnSettingChanged ("control_way", GameSettings.controlWay);
+        GameSettings.ControlWay = 1;
+		OnSettingChanged ("control_way", GameSettings.ControlWay);
 	}
 	
 	public void ControlGravity(GameObject obj)
 	{
-        GameSettings.controlWay = 0;
-		OnSettingChanged ("control_way", GameSettings.controlWay);
+        GameSettings.ControlWay = 0;
+		OnSettingChanged ("control_way", GameSettings.ControlWay);
 	}
 
 	public void DriveViewStandard (GameObject obj)
 	{
-        GameSettings.driveView = 1;
-		OnSettingChanged ("drive_view", GameSettings.driveView);
+        GameSettings.DriveView = 1;
+		OnSettingChanged ("drive_view", GameSettings.DriveView);
 	}
 	
 	public void DriveViewOverlook(GameObject obj)
 	{
-        GameSettings.driveView = 0;
-		OnSettingChanged ("drive_view", GameSettings.driveView);
+        GameSettings.DriveView = 0;
+		OnSettingChanged ("drive_view", GameSettings.DriveView);
 	}
 	
 	public void MusicSwitchOn(GameObject obj)
@@ -156,8 +156,8 @@ public class ItemSettingWidget : AbstractWidget
           tweenVolume.enabled = true;
           objSpace.audio.Play();
         }
-        GameSettings.musicSwitch = 1;
-        OnSettingChanged ("music_switch", GameSettings.musicSwitch);
+        GameSettings.MusicSwith = 1;
+        OnSettingChanged ("music_switch", GameSettings.MusicSwith);
 	}
 	
 	public void MusicSwitchOff (GameObject obj)
@@ -166,8 +166,8 @@ public class ItemSettingWidget : AbstractWidget
         {
             objSpace.audio.Stop();
         }
-        GameSettings.musicSwitch = 0;
-        OnSettingChanged ("music_switch", GameSettings.musicSwitch);
+        GameSettings.MusicSwith = 0;
+        OnSettingChanged ("music_switch", GameSettings.MusicSwith);
 	}
 	
 	public void SoundSwitchOn(GameObject obj)
@@ -175,15 +175,15 @@ public class ItemSettingWidget : AbstractWidget
 		// NGUI sound volume is what the UI click sounds use, so muting here silences them right
 		// away.
 		NGUITools.soundVolume = 1f;
-        GameSettings.soundSwitch = 1;
-        OnSettingChanged ("sound_switch", GameSettings.soundSwitch);
+        GameSettings.SoundSwitch = 1;
+        OnSettingChanged ("sound_switch", GameSettings.SoundSwitch);
 	}
 	
 	public void SoundSwitchOff (GameObject obj)
 	{
 		NGUITools.soundVolume = 0f;
-        GameSettings.soundSwitch = 0;
-        OnSettingChanged ("sound_switch", GameSettings.soundSwitch);
+        GameSettings.SoundSwitch = 0;
+        OnSettingChanged ("sound_switch", GameSettings.SoundSwitch);
 	}
 	
 	public void FluencySwitchOn(GameObject obj)
@@ -191,15 +191,15 @@ public class ItemSettingWidget : AbstractWidget
 		// Smooth mode uses quality level 1 and off uses level 2; both must exist in the project's
 		// quality list.
 		QualitySettings.SetQualityLevel(1);
-        GameSettings.fluencySwitch = 1;
-        OnSettingChanged ("fluency_switch", GameSettings.fluencySwitch);
+        GameSettings.FluencySwitch = 1;
+        OnSettingChanged ("fluency_switch", GameSettings.FluencySwitch);
 	}
 	
 	public void FluencySwitchOff(GameObject obj)
 	{
 		QualitySettings.SetQualityLevel(2);
-        GameSettings.fluencySwitch = 0;
-        OnSettingChanged ("fluency_switch", GameSettings.fluencySwitch);
+        GameSettings.FluencySwitch = 0;
+        OnSettingChanged ("fluency_switch", GameSettings.FluencySwitch);
 	}
 	
 	private void FeedbackButtonClick(GameObject obj)

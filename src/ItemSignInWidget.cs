@@ -22,18 +22,18 @@ public class ItemSignInWidget : AbstractWidget
 
     public ItemSignInWidget ShowItem(int currentIndex, int index, bool canGetAwards)
     {
-        DailyInfo data = DailyInfoData.daily_info_list[currentIndex];
+        DailyInfo data = DailyInfoData.DailyInfos[currentIndex];
         mDayLabel.text = string.Format(i18n.GetString(1), currentIndex + 1);
-        sprite.spriteName = data.prize_pic;
+        sprite.spriteName = data.Icon;
         // A car reward unlocks car 6 as soon as the item is drawn, not when it is claimed.
-        if (data.awards == GameData.ItemTypeEnum.car.ToString())
+        if (data.Type == GameData.ItemTypeEnum.car.ToString())
         {
             PainCarInfo carInfo = PainCarInfoManager.GetCarInfoById(6);
             carInfo.UnlockCarImmediately();
         }
         else
         {
-            mValueLabel.text = string.Format(i18n.GetString(2), i18n.GetString(data.prize_desc), data.prize_value);
+            mValueLabel.text = string.Format(i18n.GetString(2), i18n.GetString(data.SignInWords), data.Amount);
         }
 
         // Earlier days always show as collected.

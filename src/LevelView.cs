@@ -38,7 +38,7 @@ public class LevelView : AbstractView {
 	}
 	
 	void Start () {
-		titleBarInfo.bargmanBtn.SetDelegate(closeDelegate);
+		titleBarInfo.buttonBack.SetDelegate(closeDelegate);
 		titleBarInfo.SetNeededController(GetComponent<LevelController>(), commonController);
 	}
 	
@@ -54,7 +54,7 @@ public class LevelView : AbstractView {
 		
 		// A latest level of 1 to 6 centres on the item one further on, so 3 centres item 4. Above
 		// 6 it centres item 7, and 0 or less leaves the list at its start.
-		int tempInt = StoryModeManager.LatestUnlockLevelInChapter(StoryModeManager.cur_chapter);
+		int tempInt = StoryModeManager.LatestUnlockLevelInChapter(StoryModeManager.currentChapterId);
 		if(tempInt > 0 && tempInt <= 6){
 			gridItem.GetComponent<UICenterOnChild>().closestObj = itemLevelList[tempInt + 1].transform; 
 			gridItem.GetComponent<UICenterOnChild>().Recenter();

@@ -27,9 +27,9 @@ public class LoadingController : AbstractController
 		// The sound starts 0.6 seconds after Start, not at once.
 		base.Invoke("StartInvoke", 0.6f);
 		// Nothing loads when no scene name is set, and the screen then stays at 0%.
-		if (!string.IsNullOrEmpty(Constant.loadingLevelName))
+		if (!string.IsNullOrEmpty(Constant.replaceToScene))
 		{
-			base.StartCoroutine(this.LoadLevel(Constant.loadingLevelName));
+			base.StartCoroutine(this.LoadLevel(Constant.replaceToScene));
 		}
 	}
 

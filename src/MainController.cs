@@ -90,13 +90,13 @@ public class MainController : AbstractController
 
         // Accelerometer is treated as present once any nonzero reading arrives; the flag is never
         // cleared here.
-        if (false == GameSettings.isAcceOpen)
+        if (false == GameSettings.SensorEnable)
         {
             Vector3 targetDir = new Vector3(0,0,0);
 
             if (false == targetDir.Equals(Input.acceleration))
             {
-                GameSettings.isAcceOpen = true;
+                GameSettings.SensorEnable = true;
             }
         }
 

@@ -45,7 +45,7 @@ public class MainView : AbstractView
         if (null != objBackground)
         {
             // Only 1 and 0 act; any other value leaves playback as it is.
-            switch (GameSettings.musicSwitch)
+            switch (GameSettings.MusicSwith)
             {
                 case 1:
                     if (!objBackground.audio.isPlaying)

@@ -46,7 +46,7 @@ public class MiniMap : AbstractWidget {
         for (int i = 0; i < vehicleCnt; i++) {
             // Pointers pair by index with carStateComponents, so GetPlayerCount must not exceed
             // that list.
-            if (manager.carStateComponents[i].IsAutoDriver) {
+            if (manager.m_cars[i].autoDrive) {
                 child = Object.Instantiate(redPointer) as GameObject;
             } else {
                 child = Object.Instantiate(pointer) as GameObject;
@@ -58,7 +58,7 @@ public class MiniMap : AbstractWidget {
             child.transform.localScale = Vector3.one;
 
             newPoints[i] = child.transform;
-            record[i] = manager.carStateComponents[i].carTransform;
+            record[i] = manager.m_cars[i].carTransform;
         }
     }
 

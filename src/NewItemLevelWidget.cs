@@ -35,10 +35,10 @@ public class NewItemLevelWidget : AbstractWidget
     {
         if (null != mLevelInfo)
         {
-            mTitleLabel.text = mLevelInfo.name;
-            mDescLabel.text = mLevelInfo.desc;
+            mTitleLabel.text = mLevelInfo.TaskName;
+            mDescLabel.text = mLevelInfo.DdString;
             mBoardSprite.spriteName = (mIndex + 1).ToString();
-            if (StoryModeManager.IsUnlockLevel(mLevelInfo.story_level.level_id))
+            if (StoryModeManager.IsUnlockLevel(mLevelInfo.NewLevelInfo.CircuitIndex))
             {
                 mMaskSprite.gameObject.SetActive(false);
                 SetDelegate(levelState);
@@ -49,13 +49,13 @@ public class NewItemLevelWidget : AbstractWidget
             }
 
             // Chapter and level numbers are shown one-based.
-            mIndexLabel.text = (StoryModeManager.mCurSelectedChapter + 1).ToString();
+            mIndexLabel.text = (StoryModeManager.currentChapterId + 1).ToString();
             mNameLabel.text = (mIndex + 1).ToString();
             //根据关卡是否完结加上黄色五角星
             for (int i = 0; i < 3; ++i)
             {
                 // Three star slots; empty slots get an empty sprite name.
-                if (i < mLevelInfo.star)
+                if (i < mLevelInfo.Star_level)
                 {
                     starSprite[i].spriteName = "Star";
                 }
@@ -64,7 +64,7 @@ public class NewItemLevelWidget : AbstractWidget
                     starSprite[i].spriteName = string.Empty;
                 }
             }
-            mIconSprite.spriteName = mLevelInfo.preivew_url;
+            mIconSprite.spriteName = mLevelInfo.OptionString;
             // A rank of 0 means not yet placed, so reward text is shown instead of a best record.
             if (0 == mLevelInfo.rank)
             {
@@ -73,15 +73,15 @@ public class NewItemLevelWidget : AbstractWidget
                 //根据具体需求文档，分别显示不同奖有效期
                 if (mIndex == 0)
                 {
-                    mRankLabel.text = string.Format(i18n.GetString(1031), PainCarInfoManager.GetCarInfoById(mLevelInfo.car_id).chineseName);
+                    mRankLabel.text = string.Format(i18n.GetString(1031), PainCarInfoManager.GetCarInfoById(mLevelInfo.Level).Name);
                 }
                 if (mIndex == 2)
                 {
-                    mRankLabel.text = string.Format(i18n.GetString(1029), PainCarInfoManager.GetCarInfoById(mLevelInfo.car_id).chineseName);
+                    mRankLabel.text = string.Format(i18n.GetString(1029), PainCarInfoManager.GetCarInfoById(mLevelInfo.Level).Name);
                 }
                 if (mIndex == 5)
                 {
-                    mRankLabel.text = string.Format(i18n.GetString(1030), PainCarInfoManager.GetCarInfoById(mLevelInfo.car_id).chineseName);
+                    mRankLabel.text = string.Format(i18n.GetString(1030), PainCarInfoManager.GetCarInfoById(mLevelInfo.Level).Name);
                 }
             }
             else
@@ -95,25 +95,25 @@ public class NewItemLevelWidget : AbstractWidget
     #region event method
     void levelState(GameObject go)
     {
-        StoryModeManager.mSelectedLevelId = mLevelInfo.story_level.level_id;
+        StoryModeManager.currentLevelId = mLevelInfo.NewLevelInfo.CircuitIndex;
         Invoke("StartGameInvoke", 0.5f);
     }
 
     protected void StartGameInvoke()
     {
-        NewLevelInfo levelData = mLevelInfo.story_level;
+        NewLevelInfo levelData = mLevelInfo.NewLevelInfo;
         PainCarInfo carInfo = PainCarInfoManager.GetCurrentCarInfo();
         // Level id 0 always races with a fixed car from the compete list.
-        if (0 == levelData.level_id)
+        if (0 == levelData.CircuitIndex)
         {
-            carInfo = PainCarInfoData.COMPETE_LEVELS1_CAR_INFO_LIST[8];
+            carInfo = PainCarInfoData.Infos[8];
         }
         // The car's display colour is used for the race.
         carInfo.current_color_id = carInfo.cars_show_color_id;
-        UMengConstant.CheckPlayLevelViaPlay(levelData.level_id); //检查玩过的关卡busiz
-        VehicleInfo player1 = new VehicleInfo(true, GameSettings.mSelectGear, GameSettings.mSelectHandle, carInfo, null);
+        UMengConstant.CheckPlayLevelViaPlay(levelData.CircuitIndex); //检查玩过的关卡busiz
+        VehicleInfo player1 = new VehicleInfo(true, GameSettings.HeroName, GameSettings.HeroHead, carInfo, null);
         //由UI设定
-        RaceManager.StartLevel(RaceConfig.GetLevelConfig(levelData, player1), player1, levelData.desc);
+        RaceManager.StartLevel(RaceConfig.GetLevelConfig(levelData, player1), player1, levelData.PositionOfTip);
     }
     #endregion
 
@@ -121,7 +121,7 @@ public class NewItemLevelWidget : AbstractWidget
     {
         // Reads the currently selected chapter, so mCurSelectedChapter must be set before creating
         // items.
-        mLevelInfo = StoryModeInfoData.STORY_MODE_DATA[StoryModeManager.mCurSelectedChapter][index];
+        mLevelInfo = StoryModeInfoData.ms_StoryModeInfos[StoryModeManager.currentChapterId][index];
         mIndex = index;
         mClickCallback = callback;
         AdaptView();

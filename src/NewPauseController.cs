@@ -7,9 +7,9 @@ public class NewPauseController : AbstractController
 	private void Awake()
     {
 		view = GetComponent<NewPauseView>();
-        view.onResume = new UIEventListener.VoidDelegate (this.OnResumeButtonClick);
-        view.onRestart = new UIEventListener.VoidDelegate (this.OnRestartButtonClick);
-        view.onLaunch = new UIEventListener.VoidDelegate (this.OnLaunchButtonClick);
+        view.mContinueFun = new UIEventListener.VoidDelegate (this.OnResumeButtonClick);
+        view.mRestartFun = new UIEventListener.VoidDelegate (this.OnRestartButtonClick);
+        view.mShowSettingFun = new UIEventListener.VoidDelegate (this.OnLaunchButtonClick);
     }
 	
 	private void Start()
@@ -27,19 +27,19 @@ public class NewPauseController : AbstractController
 	private void OnResumeButtonClick(GameObject obj)
 	{
         UMengConstant.Resume();
-        RaceManager.instance.raceController.ContinueRace();
+        RaceManager.instance.m_RaceUI.ContinueRace();
 	}
 
 	private void OnRestartButtonClick (GameObject obj)
 	{
         UMengConstant.Resume();
-		RaceManager.instance.raceController.RestartRace ();
+		RaceManager.instance.m_RaceUI.RestartRace ();
 	}
 	
     private void OnLaunchButtonClick (GameObject obj)
     {
         UMengConstant.Resume();
-        SceneConstant.ShowCommonScene(SceneConstant.EnumCommonScene.SHOP);
+        SceneConstant.ShowCommonScene((int)SceneConstant.SceneEnum.Car);
     }
 
 	public override void Back(GameObject obj)

@@ -55,7 +55,7 @@ public class NewPauseView : AbstractView
     void RefreshBtnStatus()
     {
        
-        int volume = GameSettings.SoundEffect;
+        int volume = GameSettings.SoundSwitch;
         if (volume > 0)
         {
             mIsSoundOn = true;
@@ -65,7 +65,7 @@ public class NewPauseView : AbstractView
             mIsSoundOn = false;
         }
 
-        volume = GameSettings.MusicVolume;
+        volume = GameSettings.MusicSwith;
         if (volume > 0)
         {
             mIsMusicOn = true;
@@ -98,7 +98,7 @@ public class NewPauseView : AbstractView
                 mbgObject.GetComponent<TweenVolume>().enabled = true;
             }
             // The stored value is always written as exactly 1 or 0.
-            GameSettings.MusicVolume = 1;
+            GameSettings.MusicSwith = 1;
         }
         else
         {
@@ -106,7 +106,7 @@ public class NewPauseView : AbstractView
             {
                 mbgObject.audio.Stop();
             }
-            GameSettings.MusicVolume = 0;
+            GameSettings.MusicSwith = 0;
         }
     }
 
@@ -120,12 +120,12 @@ public class NewPauseView : AbstractView
             // NGUI's own UI sound volume is changed together with the saved setting, so button
             // clicks go silent at once.
             NGUITools.soundVolume = 1;
-            GameSettings.SoundEffect = 1;
+            GameSettings.SoundSwitch = 1;
         }
         else
         {
             NGUITools.soundVolume = 0;
-            GameSettings.SoundEffect = 0;
+            GameSettings.SoundSwitch = 0;
         }
     }
 }

@@ -16,10 +16,10 @@ public class NewResultController : AbstractController
     private void Awake()
     {
         _view = base.GetComponent<NewResultView>();
-        _view.Continue = ResultInterfaceHandlerContinue;
-        _view.Next = ResultInterfaceHandlerContinue;
-        _view.Back = OnBackToMenu;
-        _view.Retry = OnRetry;
+        _view.DelNil = ResultInterfaceHandlerContinue;
+        _view.DelNext = ResultInterfaceHandlerContinue;
+        // Home (shown on a win) and Restart (on a loss) share one view delegate.
+        _view.DelRestartAndHome = go => { if (go == _view.But_Home.gameObject) OnBackToMenu(go); else OnRetry(go); };
     }
 
     private void Start()
@@ -56,10 +56,10 @@ public class NewResultController : AbstractController
             RaceRegister register = registers[i];
             // The racer with canWin set is the player; if several have it, the last one wins. If
             // none has it, _playerRegister stays null and UpdateResult fails.
-            if (register.racer.canWin)
+            if (register.vehicle.m_auto)
             {
                 _playerRegister = register;
-                _carInfo = register.racer.carInfo;
+                _carInfo = register.vehicle.m_playerGarageInfo;
             }
         }
         UpdateResult();
@@ -69,24 +69,24 @@ public class NewResultController : AbstractController
     {
         // Level 98 is the last level that may advance, so the index never runs past the data
         // table.
-        if (StoryModeManager.levelIndex < 98)
+        if (StoryModeManager.currentLevelId < 98)
         {
             // At the last of each nine-level group (index%9==8), if the next car still costs
             // currency to unlock, the next group of nine is skipped.
-            if ((((StoryModeManager.carIndex + 1) < PainCarInfoData.infos.Length) && (PainCarInfoManager.GetCarInfoById(StoryModeManager.carIndex + 1).UnlockCurrency() > 0)) && ((StoryModeManager.levelIndex % 9) == 8))
+            if ((((StoryModeManager.currentChapterId + 1) < PainCarInfoData.Infos.Length) && (PainCarInfoManager.GetCarInfoById(StoryModeManager.currentChapterId + 1).UnlockCurrency() > 0)) && ((StoryModeManager.currentLevelId % 9) == 8))
             {
-                StoryModeManager.levelIndex += 9;
+                StoryModeManager.currentLevelId += 9;
             }
-            StoryModeManager.levelIndex++;
+            StoryModeManager.currentLevelId++;
             PainCarInfo info = PainCarInfoManager.GetCarInfoById(0);
             // A locked car falls back to car 0 for the next race.
-            if (!_carInfo.isLocked)
+            if (!_carInfo.IsLocked)
             {
                 info = _carInfo;
             }
-            NewLevelInfo infoById = NewLevelInfoData.infos[StoryModeManager.levelIndex];
-            VehicleInfo m_vehicleInfo = new VehicleInfo(true, GameSettings.vehicleSettings, GameSettings.tuningSource, info, null);
-            RaceManager.StartLevel(RaceConfig.GetLevelConfig(infoById, m_vehicleInfo), m_vehicleInfo, infoById.raceType);
+            NewLevelInfo infoById = NewLevelInfoData.infoOfNewChapter[StoryModeManager.currentLevelId];
+            VehicleInfo m_vehicleInfo = new VehicleInfo(true, GameSettings.HeroName, GameSettings.HeroHead, info, null);
+            RaceManager.StartLevel(RaceConfig.GetLevelConfig(infoById, m_vehicleInfo), m_vehicleInfo, infoById.PositionOfTip);
         }
     }
 
@@ -98,7 +98,7 @@ public class NewResultController : AbstractController
     private void OnRetry(GameObject go)
     {
         Remove();
-        RaceManager.instance.root.RestartRace();
+        RaceManager.instance.m_RaceUI.RestartRace();
     }
 
     private void UpdateResult()
@@ -109,7 +109,7 @@ public class NewResultController : AbstractController
         int num = 3 - _playerRegister.rank;
         if (num > 0)
         {
-            StoryModeManager.CurrentStoryModeInfo().star = num;
+            StoryModeManager.CurrentStoryModeInfo().Star_level = num;
         }
         // Only first place counts as a win; the rank < 3 check adds nothing.
         if ((_playerRegister.rank < 3) && (_playerRegister.rank == 0))
@@ -118,7 +118,7 @@ public class NewResultController : AbstractController
         }
         _view.UpdateResult(isSuccessed, num, _playerRegister.rank + 1);
         // 0x12 is 18, so the analytics label cycles through 0 to 17.
-        UMengConstant.OnEvent("FPS", string.Format("Race_{0}_FPS_{1}", Utils.FormatDoubleDigit(StoryModeManager.levelIndex % 0x12), UMengConstant.FormatFPS()));
+        UMengConstant.OnEvent("FPS", string.Format("Race_{0}_FPS_{1}", Utils.FormatDoubleDigit(StoryModeManager.currentLevelId % 0x12), UMengConstant.FormatFPS()));
         if (isSuccessed)
         {
             NGUITools.PlaySound(winSound, NGUITools.soundVolume);

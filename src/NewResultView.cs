@@ -79,7 +79,7 @@ public class NewResultView : AbstractView
     /// </summary>
     protected void OnAnimationFinish(GameObject go)
     {
-        if (mSuccess && StoryModeManager.CurrentStoryModeInfo().IsKeyMission)
+        if (mSuccess && StoryModeManager.CurrentStoryModeInfo().IsAccomplished)
         {
             But_Overt.gameObject.SetActive(true);
         }
@@ -90,12 +90,12 @@ public class NewResultView : AbstractView
         }
 
         // These chapters never show Overt, even when the key-mission branch above turned it on.
-        if (StoryModeManager.CurrentSelectedChapter == 8 || StoryModeManager.CurrentSelectedChapter == 5 || StoryModeManager.CurrentSelectedChapter == StoryModeInfoData.ChapterInfos.Length - 1)
+        if (StoryModeManager.currentChapterId == 8 || StoryModeManager.currentChapterId == 5 || StoryModeManager.currentChapterId == StoryModeInfoData.ms_StoryModeInfos.Length - 1)
         {
             But_Overt.gameObject.SetActive(false);
         }
         //胜利并且关数等于8时播放胜利音效。
-        if (mSuccess && ((StoryModeManager.CurrentSelectedLevelId % 9) == 8))
+        if (mSuccess && ((StoryModeManager.currentLevelId % 9) == 8))
         {
             ResultPanel.SetActive(true);
             Invoke("PlaySound", 1);
@@ -144,7 +144,7 @@ public class NewResultView : AbstractView
     {
         // With a free skin pass the coin and unlock-description panel plays before the benefit
         // panels, except on the last level and levels 81 and 54.
-        if (KeyMissionFreeSkinPass && StoryModeManager.CurrentSelectedLevelId != NewLevelInfoData.LevelInfos.Length - 1 && StoryModeManager.CurrentSelectedLevelId != 81 && StoryModeManager.CurrentSelectedLevelId != 54)
+        if (KeyMissionFreeSkinPass && StoryModeManager.currentLevelId != NewLevelInfoData.infoOfNewChapter.Length - 1 && StoryModeManager.currentLevelId != 81 && StoryModeManager.currentLevelId != 54)
         {
             OnAnimationBenefitCoinMoveOutDone();
         }
@@ -152,7 +152,7 @@ public class NewResultView : AbstractView
         {
             StartBenefitAnimation(null);
         }
-        else if (StoryModeManager.CurrentStoryModeInfo().BenefitCoin > 0)
+        else if (StoryModeManager.CurrentStoryModeInfo().IsAccept > 0)
         {
             StartBenefitCoinAnimation(null);
         }
@@ -168,7 +168,7 @@ public class NewResultView : AbstractView
     /// </summary>
     private void OnAnimationBenefitCoinMoveOutDone()
     {
-        if (StoryModeManager.CurrentStoryModeInfo().IsKeyMission)
+        if (StoryModeManager.CurrentStoryModeInfo().IsAccomplished)
         {
             ASBenefitCoinPanelDescrip.delOnAnimationMoveOutFinish = StartBenefitAnimation;
             ASBenefitCoinPanelDes.MoveInAndOut(-300f, 220f, 0.2f, 3f, 0f);
@@ -193,7 +193,7 @@ public class NewResultView : AbstractView
         {
             StartBenefitCarAnimation(null);
         }
-        else if (StoryModeManager.CurrentStoryModeInfo().BenefitCoin > 0)
+        else if (StoryModeManager.CurrentStoryModeInfo().IsAccept > 0)
         {
             StartBenefitCoinAnimation(null);
         }
@@ -231,7 +231,7 @@ public class NewResultView : AbstractView
     public void UpdateResult(bool bSuccess, int nStar, int nTime)
     {
         // Chapter icons are named from one, chapter indexes from zero.
-        IconSprite.spriteName = (StoryModeManager.CurrentSelectedChapter + 1).ToString();
+        IconSprite.spriteName = (StoryModeManager.currentChapterId + 1).ToString();
 
         mSuccess = bSuccess;
         if (bSuccess)
@@ -241,14 +241,14 @@ public class NewResultView : AbstractView
         else
         {
             ResultSuccessLabel.text = i18n.GetString((int)I18nConstant.SR_RESULT_FAILURE);
-            UMengConstant.CheckLoseLevel(StoryModeManager.CurrentSelectedLevelId);
+            UMengConstant.CheckLoseLevel(StoryModeManager.currentLevelId);
         }
 
         if (bSuccess)
         {
-            if ((StoryModeManager.CurrentStoryModeInfo().Info.LevelInfoId % 9) == 8)
+            if ((StoryModeManager.CurrentStoryModeInfo().NewLevelInfo.CircuitIndex % 9) == 8)
             {
-                if ((StoryModeManager.CurrentSelectedChapter < 9 && PainCarInfoManager.GetCarInfoById(StoryModeManager.CurrentSelectedChapter).UnlockCurrency() > 0))
+                if ((StoryModeManager.currentChapterId < 9 && PainCarInfoManager.GetCarInfoById(StoryModeManager.currentChapterId).UnlockCurrency() > 0))
                 {
                     But_Overt.gameObject.SetActive(false);
                 }
@@ -288,29 +288,29 @@ public class NewResultView : AbstractView
         {
             if (bSuccess)
             {
-                PainCarInfo info = PainCarInfoData.CarInfos[StoryModeManager.CurrentSelectedChapter];
+                PainCarInfo info = PainCarInfoData.Infos[StoryModeManager.currentChapterId];
                 // The ninth level of a chapter (index % 9 == 0) unlocks a car that needs no
                 // currency.
-                if (info.HaveUnlockAwardCarMission && info.UnlockCurrency() == 0 && StoryModeManager.CurrentSelectedLevelId % 9 == 0)
+                if (info.IsLocked && info.UnlockCurrency() == 0 && StoryModeManager.currentLevelId % 9 == 0)
                 {
                     info.UnlockCarImmediately();
                     LabelBenefitPanelDescrip.text = i18n.GetString((int)I18nConstant.STR_MISSION_COMPLETE_UNLOCK_CAR);
-                    LabelCarAwardName.text = info.CarName;
+                    LabelCarAwardName.text = info.Name;
                     KeyMissionCarPass = true;
                 }
 
                 // Later checks overwrite the award labels set by earlier ones when several apply.
-                if (!info.IsPrimarySkinUnlock() && StoryModeManager.CurrentSelectedLevelId % 9 == 2)
+                if (!info.IsPrimarySkinUnlock() && StoryModeManager.currentLevelId % 9 == 2)
                 {
                     LabelBenefitPanelDescrip.text = i18n.GetString((int)I18nConstant.STR_MISSION_COMPLETE_UNLOCK_SKIN);
-                    LabelCarAwardName.text = string.Format(i18n.GetString((int)I18nConstant.STR_DIALOG_SKIN_UNLOCK_MESSAGE), info.CarName);
+                    LabelCarAwardName.text = string.Format(i18n.GetString((int)I18nConstant.STR_DIALOG_SKIN_UNLOCK_MESSAGE), info.Name);
                     KeyMissionCarPass = true;
                 }
 
-                if (!info.IsFinalSkinUnlock() && StoryModeManager.CurrentSelectedLevelId % 9 == 5)
+                if (!info.IsFinalSkinUnlock() && StoryModeManager.currentLevelId % 9 == 5)
                 {
                     LabelBenefitPanelDescrip.text = i18n.GetString((int)I18nConstant.STR_MISSION_COMPLETE_UNLOCK_SKIN);
-                    LabelCarAwardName.text = string.Format(i18n.GetString((int)I18nConstant.STR_SELECT_CAR_MESSAGE), info.CarName);
+                    LabelCarAwardName.text = string.Format(i18n.GetString((int)I18nConstant.STR_SELECT_CAR_MESSAGE), info.Name);
                     KeyMissionCarPass = true;
                 }
             }
@@ -322,32 +322,32 @@ public class NewResultView : AbstractView
 
         if (bSuccess)
         {
-            Debug.Log("StoryModeManager.CurrentStoryModeInfo().IsKeyMission : " + StoryModeManager.CurrentStoryModeInfo().IsKeyMission);
-            Debug.Log("!StoryModeManager.IsUnlockChapter(StoryModeManager.CurrentSelectedChapter + 1) : " + !StoryModeManager.IsUnlockChapter(StoryModeManager.CurrentSelectedChapter + 1));
-            Debug.Log("!StoryModeManager.IsUnlockLevel(StoryModeManager.CurrentStoryModeInfo().Info.LevelInfoId + 1)" + !StoryModeManager.IsUnlockLevel(StoryModeManager.CurrentStoryModeInfo().Info.LevelInfoId + 1));
-            if (StoryModeManager.CurrentStoryModeInfo().IsKeyMission && StoryModeManager.CurrentSelectedChapter + 1 < StoryModeInfoData.ChapterInfos.Length && !StoryModeManager.IsUnlockChapter(StoryModeManager.CurrentSelectedChapter + 1))
+            Debug.Log("StoryModeManager.CurrentStoryModeInfo().IsAccomplished : " + StoryModeManager.CurrentStoryModeInfo().IsAccomplished);
+            Debug.Log("!StoryModeManager.IsUnlockChapter(StoryModeManager.currentChapterId + 1) : " + !StoryModeManager.IsUnlockChapter(StoryModeManager.currentChapterId + 1));
+            Debug.Log("!StoryModeManager.IsUnlockLevel(StoryModeManager.CurrentStoryModeInfo().NewLevelInfo.CircuitIndex + 1)" + !StoryModeManager.IsUnlockLevel(StoryModeManager.CurrentStoryModeInfo().NewLevelInfo.CircuitIndex + 1));
+            if (StoryModeManager.CurrentStoryModeInfo().IsAccomplished && StoryModeManager.currentChapterId + 1 < StoryModeInfoData.ms_StoryModeInfos.Length && !StoryModeManager.IsUnlockChapter(StoryModeManager.currentChapterId + 1))
             {
                 // 解锁了下一章
-                if ((StoryModeManager.CurrentSelectedChapter + 1 < PainCarInfoData.CarInfos.Length) && PainCarInfoManager.GetCarInfoById(StoryModeManager.CurrentSelectedChapter + 1).UnlockCurrency() > 0)
+                if ((StoryModeManager.currentChapterId + 1 < PainCarInfoData.Infos.Length) && PainCarInfoManager.GetCarInfoById(StoryModeManager.currentChapterId + 1).UnlockCurrency() > 0)
                 {
                     // Chapter numbers shown here are one more than the chapter to unlock because
                     // the next chapter is given one-based.
-                    LabelUnlockCarName.text = string.Format(i18n.GetString(((int)I18nConstant.STR_UNLOCK_LOCK_CAR)), StoryModeManager.CurrentSelectedChapter + 3);
-                    LabelBenefitCoinPanelDescrip.text = string.Format(i18n.GetString((int)I18nConstant.STR_UNLOCK_NEXT_CHAPTER), StoryModeManager.CurrentSelectedChapter + 3, 1);
+                    LabelUnlockCarName.text = string.Format(i18n.GetString(((int)I18nConstant.STR_UNLOCK_LOCK_CAR)), StoryModeManager.currentChapterId + 3);
+                    LabelBenefitCoinPanelDescrip.text = string.Format(i18n.GetString((int)I18nConstant.STR_UNLOCK_NEXT_CHAPTER), StoryModeManager.currentChapterId + 3, 1);
                 }
-                else if (!((StoryModeManager.CurrentSelectedChapter + 1 < PainCarInfoData.CarInfos.Length) && PainCarInfoManager.GetCarInfoById(StoryModeManager.CurrentSelectedChapter).UnlockCurrency() > 0))
+                else if (!((StoryModeManager.currentChapterId + 1 < PainCarInfoData.Infos.Length) && PainCarInfoManager.GetCarInfoById(StoryModeManager.currentChapterId).UnlockCurrency() > 0))
                 {
-                    LabelUnlockCarName.text = string.Format(i18n.GetString(((int)I18nConstant.STR_UNLOCK_LOCK_CAR)), StoryModeManager.CurrentSelectedChapter + 2);
-                    LabelBenefitCoinPanelDescrip.text = string.Format(i18n.GetString((int)I18nConstant.STR_UNLOCK_NEXT_CHAPTER), StoryModeManager.CurrentSelectedChapter + 2, 1);
+                    LabelUnlockCarName.text = string.Format(i18n.GetString(((int)I18nConstant.STR_UNLOCK_LOCK_CAR)), StoryModeManager.currentChapterId + 2);
+                    LabelBenefitCoinPanelDescrip.text = string.Format(i18n.GetString((int)I18nConstant.STR_UNLOCK_NEXT_CHAPTER), StoryModeManager.currentChapterId + 2, 1);
                 }
             }
-            else if ((StoryModeManager.CurrentStoryModeInfo().Info.LevelInfoId % 9) + 1 < 9)
+            else if ((StoryModeManager.CurrentStoryModeInfo().NewLevelInfo.CircuitIndex % 9) + 1 < 9)
             {
-                if (!StoryModeManager.IsUnlockLevel(StoryModeManager.CurrentStoryModeInfo().Info.LevelInfoId + 1) || StoryModeManager.CurrentSelectedChapter == StoryModeManager.MaxUnlockChapter)
+                if (!StoryModeManager.IsUnlockLevel(StoryModeManager.CurrentStoryModeInfo().NewLevelInfo.CircuitIndex + 1) || StoryModeManager.currentChapterId == StoryModeManager.unlockChapterId)
                 {
                     // Example: LevelInfoId 10 gives next level 11, shown as chapter 11 / 9 + 1 =
                     // 2, level 11 % 9 + 1 = 3.
-                    LabelBenefitCoinPanelDescrip.text = string.Format(i18n.GetString((int)I18nConstant.STR_UNLOCK_NEXT_CHAPTER), ((StoryModeManager.CurrentStoryModeInfo().Info.LevelInfoId + 1) / 9) + 1, ((StoryModeManager.CurrentStoryModeInfo().Info.LevelInfoId + 1) % 9) + 1);
+                    LabelBenefitCoinPanelDescrip.text = string.Format(i18n.GetString((int)I18nConstant.STR_UNLOCK_NEXT_CHAPTER), ((StoryModeManager.CurrentStoryModeInfo().NewLevelInfo.CircuitIndex + 1) / 9) + 1, ((StoryModeManager.CurrentStoryModeInfo().NewLevelInfo.CircuitIndex + 1) % 9) + 1);
                 }
             }
             // Must come after the lock checks above, which read the state before this call unlocks
@@ -356,12 +356,12 @@ public class NewResultView : AbstractView
         }
 
         // 更新玩家金币
-        GameSettings.m_NumCoin += BenefitCoin;
+        GameSettings.CountCoin += BenefitCoin;
 
         // Levels with a coin reward or a car award take the move-in-and-out title path so a
         // benefit panel can follow; otherwise the title stays in and OnAnimationFinish runs when
         // it arrives.
-        if (!KeyMissionCarPass && StoryModeManager.CurrentStoryModeInfo().BenefitCoin == 0)
+        if (!KeyMissionCarPass && StoryModeManager.CurrentStoryModeInfo().IsAccept == 0)
         {
             StartPlayAnimation();
         }
@@ -378,7 +378,7 @@ public class NewResultView : AbstractView
     {
         // Levels with no configured coin reward return zero here, which sends UpdateResult into
         // the car and skin unlock branch.
-        if (StoryModeManager.CurrentStoryModeInfo().BenefitCoin == 0)
+        if (StoryModeManager.CurrentStoryModeInfo().IsAccept == 0)
         {
             return 0;
         }
@@ -386,6 +386,6 @@ public class NewResultView : AbstractView
         // Coin reward falls by a tenth of the configured amount per second used: with BenefitCoin
         // 300, 3 seconds gives (1.1 - 0.3) * 300 = 240. From 11 seconds on the result is zero or
         // negative, and the cast truncates toward zero.
-        return (int)((1.1 - (nUseTime * 0.1)) * StoryModeManager.CurrentStoryModeInfo().BenefitCoin);
+        return (int)((1.1 - (nUseTime * 0.1)) * StoryModeManager.CurrentStoryModeInfo().IsAccept);
     }
 }

@@ -37,7 +37,7 @@ public class NewSettingView : AbstractView
     /// </summary>
     void RefreshBtnStatus()
     {
-        int volume = GameSettings.SoundEffect;
+        int volume = GameSettings.SoundSwitch;
         if (volume > 0)
         {
             mIsSoundOn = true;
@@ -47,7 +47,7 @@ public class NewSettingView : AbstractView
             mIsSoundOn = false;
         }
 
-        volume = GameSettings.MusicVolume;
+        volume = GameSettings.MusicSwith;
         if (volume > 0)
         {
             mIsMusicOn = true;
@@ -78,7 +78,7 @@ public class NewSettingView : AbstractView
                 mbgObject.GetComponent<TweenVolume>().enabled = true;
                 mbgObject.audio.Play();
             }
-            GameSettings.MusicVolume = 1;
+            GameSettings.MusicSwith = 1;
         }
         else
         {
@@ -86,7 +86,7 @@ public class NewSettingView : AbstractView
             {
                 mbgObject.audio.Stop();
             }
-            GameSettings.MusicVolume = 0;
+            GameSettings.MusicSwith = 0;
         }
     }
 
@@ -99,12 +99,12 @@ public class NewSettingView : AbstractView
         {
             // The NGUI sound volume and the saved flag are kept in step, always at 1 or 0.
             NGUITools.soundVolume = 1;
-            GameSettings.SoundEffect = 1;
+            GameSettings.SoundSwitch = 1;
         }
         else
         {
             NGUITools.soundVolume = 0;
-            GameSettings.SoundEffect = 0;
+            GameSettings.SoundSwitch = 0;
         }
     }
 }

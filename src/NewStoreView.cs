@@ -11,7 +11,7 @@ public class NewStoreView : AbstractView
     private void Awake()
     {
         // Reads the balance in Awake so the label is correct on the first frame.
-        this.labelDia.text = GameSettings.CountDia.ToString();
+        this.labelDia.text = GameSettings.CountDiamond.ToString();
     }
 
     private void Start()
@@ -26,6 +26,6 @@ public class NewStoreView : AbstractView
 
     public void OnChanged(GameObject go)
     {
-        this.labelDia.text = GameSettings.CountDia.ToString();
+        this.labelDia.text = GameSettings.CountDiamond.ToString();
     }
 }

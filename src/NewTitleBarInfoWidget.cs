@@ -37,7 +37,7 @@ public class NewTitleBarInfoWidget : AbstractWidget
 	private void InitStore ()
 	{
 		buttonStore.SetDelegate (_SHOW_STORE);
-		labelItem.text = GameSettings.proStageMax.ToString ();
+		labelItem.text = GameSettings.CountCoin.ToString ();
 	}
 	
 	private void InitSignin ()
@@ -55,7 +55,7 @@ public class NewTitleBarInfoWidget : AbstractWidget
 	/// </summary>
 	public void UpdateData ()
 	{
-		labelItem.text = GameSettings.proStageMax.ToString ();
+		labelItem.text = GameSettings.CountCoin.ToString ();
 	}
 
 	private void _BACK (GameObject button)

@@ -422,6 +422,10 @@ public class PainCarInfo
         get { return this.mLocked; }
     }
 
+    //展示用颜色与比赛用颜色
+    public int cars_show_color_id { get; set; }
+    public int current_color_id { get; set; }
+
     public int BuyId()
     {
         return mBuyId;
@@ -436,7 +440,7 @@ public class PainCarInfo
         {
             if (mCurrentLevel < mMaxLevel)
             {
-                return BuyInfoModel.GetInfo(mSkillId[mCurrentLevel]).cuj;
+                return BuyInfoModel.GetInfo(mSkillId[mCurrentLevel]).Value;
             }
             return 0;
         }
@@ -445,7 +449,7 @@ public class PainCarInfo
     {
         if (mBuyId >= 0)
         {
-            return BuyInfoModel.GetInfo(mBuyId).cuj;
+            return BuyInfoModel.GetInfo(mBuyId).Value;
         }
         return 0;
     }

@@ -68,9 +68,9 @@ public class PainCarInfoManager {
 	public static void ChangeCar(int offset){
 		currentCarId += offset;
 		if(currentCarId < 0){
-			currentCarId = PainCarInfoData.carInfoArray.Length - 1;
+			currentCarId = PainCarInfoData.Infos.Length - 1;
 		}
-		if(currentCarId > PainCarInfoData.carInfoArray.Length - 1){
+		if(currentCarId > PainCarInfoData.Infos.Length - 1){
 			currentCarId = 0;
 		}
 		
@@ -79,17 +79,17 @@ public class PainCarInfoManager {
 	}
 	
 	public static PainCarInfo GetCurrentCarInfo(){
-		return PainCarInfoData.carInfoArray[currentCarId];
+		return PainCarInfoData.Infos[currentCarId];
 	}
 	
 	/// <summary>
 	/// Out-of-range ids return null instead of throwing, so callers must check.
 	/// </summary>
 	public static PainCarInfo GetCarInfoById(int carId){
-		if(carId < 0 || carId >= PainCarInfoData.carInfoArray.Length){
+		if(carId < 0 || carId >= PainCarInfoData.Infos.Length){
 			return null;
 		}
-		return PainCarInfoData.carInfoArray[carId];
+		return PainCarInfoData.Infos[carId];
 	}
 	
 	/// <summary>

@@ -34,7 +34,7 @@ public class PauseController : AbstractController
         UMengConstant.Resume();
 
         //通知比赛管理器继续游戏
-        RaceManager.instance.inRaceController.ContinueRace();
+        RaceManager.instance.m_RaceUI.ContinueRace();
     }
 
     /**重新开始游戏*/
@@ -43,7 +43,7 @@ public class PauseController : AbstractController
         UMengConstant.Resume();
 
         //通知比赛管理器重新开始游戏
-        RaceManager.instance.inRaceController.RestartRace();
+        RaceManager.instance.m_RaceUI.RestartRace();
     }
 
     /**暂停打开设置*/
@@ -52,7 +52,7 @@ public class PauseController : AbstractController
         // The race session is resumed for analytics before the settings window opens.
         UMengConstant.Resume();
 
-        RaceManager.instance.inRaceController.ShowSettingWindow();
+        RaceManager.instance.m_RaceUI.ShowSettingWindow();
     }
 
     /**直接退出比赛*/

@@ -41,9 +41,9 @@ public class PayResult : MonoBehaviour
             {
                
                 BuyInfo buyInfo = BuyInfoModel.GetInfo(Payment.curBuyID);
-                UMengConstant.Pay(buyInfo.price, buyInfo.price*10*300);
+                UMengConstant.Pay(buyInfo.Value, buyInfo.Value*10*300);
                 UMengConstant.OnEvent("Pay", string.Format("Goods_{0}_OK_{1}", Utils.FormatDoubleDigit(Payment.curBuyPoint), Payment.curPayWayStr));
-                if (GameSettings.chargeState == -1)
+                if (GameSettings.IsCharged == -1)
                 {
                     UMengConstant.OnEvent("Buy", string.Format("Goods_{0}_Buy_{1}", Utils.FormatDoubleDigit(Payment.curBuyPoint), Utils.FormatDoubleDigit(GameSettings.playTimeAfterGameInited)));
                     UMengConstant.OnEvent("Visit", "Buy");
@@ -54,14 +54,14 @@ public class PayResult : MonoBehaviour
                     BuyInfo info = Payment.lackInfo;
                     if (info != null)
                     {
-                        UMengConstant.OnEvent("Lack", string.Format("{0}_Success", info.lackStr_English));
+                        UMengConstant.OnEvent("Lack", string.Format("{0}_Success", info.GoodsId));
                     }
                 }
 
             }
             else
             {
-                if (GameSettings.chargeState == -1)
+                if (GameSettings.IsCharged == -1)
                 {
                     GameSettings.Charged();
                 }
@@ -94,7 +94,7 @@ public class PayResult : MonoBehaviour
                 BuyInfo info = Payment.lackInfo;
                 if (info != null)
                 {
-                    UMengConstant.OnEvent("Lack", string.Format("{0}_Failed", info.lackStr_English));
+                    UMengConstant.OnEvent("Lack", string.Format("{0}_Failed", info.GoodsId));
                 }
             }
 

@@ -47,12 +47,12 @@ public class PersonalInfoController : AbstractController
                 personalInfoView.SetInputName(sname);
             }
 
-            GameSettings.UserName = sname;
+            GameSettings.HeroName = sname;
 
         }
         else
         {
-            personalInfoView.SetInputName(GameSettings.UserName);
+            personalInfoView.SetInputName(GameSettings.HeroName);
         }
     }
 

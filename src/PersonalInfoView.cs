@@ -19,11 +19,11 @@ public class PersonalInfoView : AbstractView
     void Start()
     {
         // The saved name and avatar are restored when the screen opens.
-        mNameInput.value = GameSettings.UserName;
+        mNameInput.value = GameSettings.HeroName;
         UIToggle[] toggles = mHeadsRoot.GetComponentsInChildren<UIToggle>();
         foreach (UIToggle tog in toggles)
         {
-            string spriteName = GameSettings.CurUserHead;
+            string spriteName = GameSettings.HeroHead;
             // The first toggle whose sprite matches the saved avatar is checked. If no sprite
             // matches, every toggle keeps its prefab state.
             if (spriteName.Equals(tog.GetComponentInChildren<UISprite>().spriteName))

@@ -74,7 +74,7 @@ public class PreciousView : AbstractView
             itemShopInfo = value;
             // The setters write labels at once, so the labels they touch must be assigned before
             // these properties are set.
-            labelLimit.text = itemShopInfo.buyInfo.value.ToString();
+            labelLimit.text = itemShopInfo.buyInfo.Value.ToString();
         }
     }
 
@@ -84,10 +84,10 @@ public class PreciousView : AbstractView
         set
         {
             itemShopInfo3 = value;
-            labelLightCar.text = itemShopInfo3.buyInfo.value.ToString();
+            labelLightCar.text = itemShopInfo3.buyInfo.Value.ToString();
             // labelDiaBuy sits beside BuyWidget, which buys ItemShopInfo, yet it shows
             // ItemShopInfo3's price.
-            labelDiaBuy.text = itemShopInfo3.buyInfo.value.ToString();
+            labelDiaBuy.text = itemShopInfo3.buyInfo.Value.ToString();
         }
     }
 
@@ -97,7 +97,7 @@ public class PreciousView : AbstractView
         set
         {
             itemShopInfo10 = value;
-            labelDiaBuyAs.text = itemShopInfo10.buyInfo.value.ToString();
+            labelDiaBuyAs.text = itemShopInfo10.buyInfo.Value.ToString();
         }
     }
 
@@ -146,7 +146,7 @@ public class PreciousView : AbstractView
 
     public void OnChanged(GameObject go)
     {
-        RedLabel.text = GameSettings.CountDia.ToString();
+        RedLabel.text = GameSettings.CountDiamond.ToString();
         BlueLabel.text = GameSettings.CountCoin.ToString();
     }
 

@@ -20,11 +20,11 @@ public class PreloadController : AbstractController
 	private void Start()
 	{
 		GameSettings.LoadData();
-		if (string.IsNullOrEmpty(GameSettings.StartLoginTime))
+		if (string.IsNullOrEmpty(GameSettings.DateTimeOfLaunch))
 		{
 			// The first launch time is stored as total seconds since DateTime ticks began and is
 			// only set when empty. It is written to GameSettings but not saved here.
-			GameSettings.StartLoginTime = new TimeSpan(DateTime.Now.Ticks).TotalSeconds.ToString();
+			GameSettings.DateTimeOfLaunch = new TimeSpan(DateTime.Now.Ticks).TotalSeconds.ToString();
 		}
 		AudioUtil.PlaySoundEffect(this.mView.music);
 		this.mLevelName = "MainScene";

@@ -28,6 +28,22 @@ public class RaceConfig
 
 	public NewLevelInfo newLevelInfo;
 
+	// type is a RaceConst.RaceMode value; the story levels are circuit races.
+	public class RaceModeInfo
+	{
+		public int type = (int)RaceConst.RaceMode.Circuit;
+	}
+
+	// resId picks the rival portrait shown with race messages.
+	public class RoleInfo
+	{
+		public int resId;
+	}
+
+	public RaceModeInfo raceMode = new RaceModeInfo();
+
+	public RoleInfo role = new RoleInfo();
+
 	public RaceConfig(NewLevelInfo NewLevelInfo, int numberOfGifts, int laps, int noOfCars, int selectedIndex, string scene, RaceConst.RoadDirection dir, VehicleInfo[] cars, int idManager_unlock_no, int popupMessage_EventDay, int popupMessage_Number)
 	{
 		this.newLevelInfo = NewLevelInfo;
@@ -63,18 +79,18 @@ public class RaceConfig
 	{
 		List<VehicleInfo> list = new List<VehicleInfo>();
 		string text = null;
-		if (StoryModeManager.CurrentStoryModeInfo().clearCount <= 0)
+		if (StoryModeManager.CurrentStoryModeInfo().Star_level <= 0)
 		{
-			text = StoryModeManager.NextChallangerWheelName;
+			text = StoryModeManager.currentBossId;
 		}
 		int num = 0;
 		int num2 = 0;
 		// This is the number of rivals to fill, the racer count minus the hero. A boss takes up
 		// one of these slots.
-		int num3 = newLevelInfo.racerCount - 1;
-		if (text != null)
+		int num3 = newLevelInfo.PositionOfStar - 1;
+		if (!string.IsNullOrEmpty(text))
 		{
-			num2 = StoryModeManager.NextChallangerCarId;
+			num2 = StoryModeManager.currentChapterId;
 			list.Add(new VehicleInfo(false, "boss", "head", PainCarInfoManager.GetCarInfoById(num2), text));
 			num3--;
 			// With a boss present, random inserts start at index 1, so the boss always stays first
@@ -93,7 +109,7 @@ public class RaceConfig
 				Debug.Log(string.Concat(new object[]
 				{
 					"insert index:",
-					PainCarInfoData.carInfos[i].carName,
+					PainCarInfoData.Infos[i].Name,
 					",",
 					i,
 					", ",
@@ -103,15 +119,15 @@ public class RaceConfig
 					",",
 					UnityEngine.Random.Range(0, list.Count)
 				}));
-				list.Insert(index, new VehicleInfo(false, "ai_" + i, "head", PainCarInfoData.carInfos[i], null));
+				list.Insert(index, new VehicleInfo(false, "ai_" + i, "head", PainCarInfoData.Infos[i], null));
 				num3--;
 			}
 		}
 		VehicleInfo[] vehicles = list.ToArray();
-		RaceConst.RoadDirection dir = newLevelInfo.positiveDirection ? RaceConst.RoadDirection.Pos : RaceConst.RoadDirection.Reverse;
+		RaceConst.RoadDirection dir = newLevelInfo.GetCar ? RaceConst.RoadDirection.Positive : RaceConst.RoadDirection.Reverse;
 		// Gift, racer and gear counts are passed as 0. The racer total comes from the vehicles
 		// array instead.
-		return new RaceConfig(newLevelInfo, 0, newLevelInfo.lapCount, 0, 0, newLevelInfo.sceneName, dir, vehicles, 0, 0, 0);
+		return new RaceConfig(newLevelInfo, 0, RaceConst.MAX_LAP_COUNT, 0, 0, newLevelInfo.NameOfCoopPlayer, dir, vehicles, 0, 0, 0);
 	}
 
 	public bool IsMountainRoad()

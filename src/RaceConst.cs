@@ -41,6 +41,28 @@ public class RaceConst
     public const bool ENABLE_COMBO_STEP = true;
     public const bool ENABLE_NITRO_FREE_TIME = true;
 
+    //调试开关：跳过教程预览、慢速比赛、不显示触摸操作
+    public static bool bDebug = false;
+    public static bool bDebugSlowSpeed = false;
+    public static bool bDebugWithOutTouch = false;
+    //教程只教氮气（跳过操作方式选择）
+    public static bool FIRST_NITRO = false;
+
+    public const float KMH2M_PER_SECOND = 1f / 3.6f;
+    //漂移时车身最大偏转角度
+    public const float MAX_ROTATION_ANGLE_DRIFT = 40f;
+
+    /// <summary>
+    /// The race tutorial runs on the first level (level id 0).
+    /// </summary>
+    public static bool cyf
+    {
+        get
+        {
+            return StoryModeManager.currentLevelId == 0;
+        }
+    }
+
 
     /// <summary>
     /// 地图坐标的长

@@ -192,7 +192,7 @@ public class RaceManager : MonoBehaviour
 				raceData = RaceManager.levelConfig.vehicles[i - 1];
 			}
 			this.m_cars[i] = this.CreateVehicle(i, raceData, spawnPosition.position, spawnPosition.rotation, i != RaceManager.heroPosition, true);
-			this.m_registers[i] = this.m_cars[i].m_Register;
+			this.m_registers[i] = this.m_cars[i].raceInfo;
 			if (raceData.owner.Equals("boss"))
 			{
 				this.finishBoss = raceData.m_prefabName;
@@ -269,7 +269,7 @@ public class RaceManager : MonoBehaviour
 
 	public void SwitchCameraView()
 	{
-		GameSettings.CameraPerspective = ((!this.m_CarCamrea.bFront) ? 1 : 0);
+		GameSettings.DriveView = ((!this.m_CarCamrea.isThirdView) ? 1 : 0);
 		this.m_CarCamrea.SwitchView();
 	}
 
@@ -282,7 +282,7 @@ public class RaceManager : MonoBehaviour
 	{
 		for (int i = 0; i < this.m_raceNumber; i++)
 		{
-			WMSpawnPointInfo spawnPosition = this.m_raceway.GetSpawnPosition(this.m_cars[i].m_raceOrder);
+			WMSpawnPointInfo spawnPosition = this.m_raceway.GetSpawnPosition(this.m_cars[i].raceId);
 			this.m_cars[i].Restart(spawnPosition.position, spawnPosition.rotation);
 		}
 		this.SwitchStatus(RaceStatus.Idle);

@@ -10,9 +10,9 @@ public class RaceRegister
 
     public void UpdateResult(WMCar carClass)
     {
-        this.rank = carClass.rank;
-        this.scores = carClass.scores;
-        this.lap = carClass.lap;
+        this.rank = carClass.position;
+        this.scores = carClass.passTotalTime;
+        this.lap = carClass.currentNum;
     }
 
     public VehicleInfo vehicle;

@@ -42,12 +42,12 @@ public class RaceStatusCountDown : RaceStatusItem
 		// Tool sounds go on playing only when the race starts straight after the countdown.
 		if (nextStatus != RaceStatus.Racing)
 		{
-			manager.carSound.StopToolSound();
+			manager.m_SoundCrontroller.StopToolSound();
 		}
 
-        manager.heroSatus.ShowLap(0);
+        manager.m_LapFont.ShowLap(0);
 
-		RaceManager.instance.heroCamera.StopCarObserver();
+		RaceManager.instance.m_CarCamrea.StopCarObserver();
 	}
 
 

@@ -12,31 +12,31 @@ public class RaceStatusPaused : RaceStatusItem
 	public override void Enter( RaceStatus prevStatus)
 	{
 		this.manager.StopTheTime();
-		this.manager.showCourse.HideRacingWindow();
-		this.manager.showCourse.ShowPauseWindow();
+		this.manager.m_RaceUI.HideRacingWindow();
+		this.manager.m_RaceUI.ShowPauseWindow();
 
 		manager.RestoreSleepMode();
 
-		manager.carSound.PauseBackgroundMusic();
+		manager.m_SoundCrontroller.PauseBackgroundMusic();
 
 
         // Pausing before the race ends the help; pausing later only suspends it.
-        if (prevStatus == RaceStatus.BeforeRace)
+        if (prevStatus == RaceStatus.Idle)
         {
-            manager.showCourse.StopHelp();
+            manager.m_RaceUI.StopHelp();
         }
         else
         {
-            manager.showCourse.SuspendHelp();
+            manager.m_RaceUI.SuspendHelp();
         }
 	}
 	
 	public override void Leave( RaceStatus nextStatus)
 	{
 		// Going back to the pre-race stage leaves background music paused.
-		if (nextStatus != RaceStatus.BeforeRace)
+		if (nextStatus != RaceStatus.Idle)
 		{
-			manager.carSound.ResumeBackgroundMusic();
+			manager.m_SoundCrontroller.ResumeBackgroundMusic();
 		}
 	}
 }

@@ -26,19 +26,19 @@ public class RaceStatusPreview : RaceStatusItem
 	public override void Enter(RaceStatus formerstatus)
 	{
 		this.m_lastDt = 0f;
-		this.m_RaceManager.StopTheTime();
+		this.manager.StopTheTime();
 		this.m_startTime = Time.realtimeSinceStartup;
-		this.m_RaceManager.m_SoundCrontroller.PlayBackgroundMusic();
-		this.m_RaceManager.m_SoundCrontroller.SetBackgroundMusicVol(0.1f);
-		this.m_RaceManager.ScreenNeverSleep();
-		this.m_RaceManager.m_LapFont.Reset();
-		this.m_RaceManager.m_RaceUI.runningsprint.SetActive(false);
-		this.bPreview = this.m_RaceManager.m_RaceUI.ShowHelp();
+		this.manager.m_SoundCrontroller.PlayBackgroundMusic();
+		this.manager.m_SoundCrontroller.SetBackgroundMusicVol(0.1f);
+		this.manager.ScreenNeverSleep();
+		this.manager.m_LapFont.Reset();
+		this.manager.m_RaceUI.runningsprint.SetActive(false);
+		this.bPreview = this.manager.m_RaceUI.ShowHelp();
 		// When no help is shown, or in debug, the race moves straight on to the countdown.
 		if (!this.bPreview || RaceConst.bDebug)
 		{
 			this.MoveStatusNext();
-			this.m_RaceManager.m_CarCamrea.StartCountDownCarObserver();
+			this.manager.m_CarCamrea.StartCountDownCarObserver();
 		}
 	}
 

@@ -12,24 +12,24 @@ public class RaceStatusRaceing : RaceStatusItem
 	/// </summary>
 	public override void Enter(RaceStatus formerstatus)
 	{
-		this.m_RaceManager.ResumeTheTime();
-		this.m_RaceManager.m_RaceUI.ShowRacingWindow(RaceStatus.Ready == formerstatus);
-		this.m_RaceManager.ScreenNeverSleep();
+		this.manager.ResumeTheTime();
+		this.manager.m_RaceUI.ShowRacingWindow(RaceStatus.Ready == formerstatus);
+		this.manager.ScreenNeverSleep();
 		// Cars are frozen on entry even though time has just been resumed.
-		this.m_RaceManager.FreezeCars();
-		this.m_RaceManager.m_SoundCrontroller.SetBackgroundMusicVol(this.m_RaceManager.m_SoundCrontroller.backgroundVolume);
-		this.m_RaceManager.m_SoundCrontroller.SetEngineAudioVol(this.m_RaceManager.m_SoundCrontroller.engineVolume);
+		this.manager.FreezeCars();
+		this.manager.m_SoundCrontroller.SetBackgroundMusicVol(this.manager.m_SoundCrontroller.backgroundVolume);
+		this.manager.m_SoundCrontroller.SetEngineAudioVol(this.manager.m_SoundCrontroller.engineVolume);
 		if (!RaceConst.bDebugWithOutTouch)
 		{
-			this.m_RaceManager.m_RaceUI.runningsprint.SetActive(true);
+			this.manager.m_RaceUI.runningsprint.SetActive(true);
 		}
 		if (RaceStatus.Paused == formerstatus)
 		{
-			this.m_RaceManager.m_RaceUI.ContinueHelp();
+			this.manager.m_RaceUI.ContinueHelp();
 		}
 		else
 		{
-			this.m_RaceManager.OnRaceStart();
+			this.manager.OnRaceStart();
 		}
 		// A suspend that arrived while the race was running is applied again, so the clock stops
 		// once more after the resume above.
@@ -41,12 +41,12 @@ public class RaceStatusRaceing : RaceStatusItem
 
 	public override void Leave(RaceStatus racestatus)
 	{
-		this.m_RaceManager.m_RaceUI.HideRacingWindow();
+		this.manager.m_RaceUI.HideRacingWindow();
 	}
 
 	public override void Update()
 	{
-		this.m_RaceManager.UpdateStandings(false);
+		this.manager.UpdateStandings(false);
 	}
 
 	/// <summary>
@@ -55,7 +55,7 @@ public class RaceStatusRaceing : RaceStatusItem
 	public override void Suspend()
 	{
 		this.m_suspended = true;
-		this.m_RaceManager.StopTheTime();
+		this.manager.StopTheTime();
 	}
 
 	public override bool IsSuspended()
@@ -66,6 +66,6 @@ public class RaceStatusRaceing : RaceStatusItem
 	public override void Continue()
 	{
 		this.m_suspended = false;
-		this.m_RaceManager.ResumeTheTime();
+		this.manager.ResumeTheTime();
 	}
 }

@@ -10,13 +10,13 @@ public class RaceStatusStoped : RaceStatusItem
 	/// </summary>
 	public override void Enter(RaceStatus formerstatus)
 	{
-		this.m_RaceManager.UpdateStandings(true);
-		int racerNumber = this.m_RaceManager.RacerNumber;
-		WMCar[] cars = this.m_RaceManager.m_cars;
+		this.manager.UpdateStandings(true);
+		int racerNumber = this.manager.RacerNumber;
+		WMCar[] cars = this.manager.m_cars;
 		for (int i = 0; i < racerNumber; i++)
 		{
 			cars[i].OnRaceStoped();
 		}
-		this.m_RaceManager.m_RaceUI.ShowFinishedWindow();
+		this.manager.m_RaceUI.ShowFinishedWindow();
 	}
 }

@@ -7,7 +7,7 @@ using System.Text;
 public abstract class RaceUIBase : AbstractController, ItemSettingWidget.SettingChangedListener, PE_IUserInput, RaceUI
 {
     /// <summary>
-    /// These values do not match GameSettings.controlType: controlType 0 selects SensorMode, 1
+    /// These values do not match GameSettings.ControlWay: controlType 0 selects SensorMode, 1
     /// ScreenMode and 2 ScreenMode2.
     /// </summary>
     public enum InputMode
@@ -139,8 +139,8 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
             return;
         }
         
-        if (mGameLogic.mRaceStatus != RaceStatus.Racing
-            && mGameLogic.mRaceStatus != RaceStatus.Ready)
+        if (mGameLogic.CurrentStatus != RaceStatus.Racing
+            && mGameLogic.CurrentStatus != RaceStatus.Ready)
         {
             return;
         }
@@ -165,7 +165,7 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
         {
             // Back only requests a pause while racing and not already suspended; the pause itself
             // runs at the top of the next Update.
-            if ((mGameLogic.mRaceStatus == RaceStatus.Racing) && !mGameLogic.IsSuspended())
+            if ((mGameLogic.CurrentStatus == RaceStatus.Racing) && !mGameLogic.IsSuspended())
             {
                 mIsPauseReq = true;
             }
@@ -182,7 +182,7 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
     /// </summary>
     void OnApplicationPause()
     {
-        switch (mGameLogic.mRaceStatus)
+        switch (mGameLogic.CurrentStatus)
         {
             case RaceStatus.Idle:
             case RaceStatus.Ready:
@@ -190,8 +190,8 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
                 if (!mGameLogic.IsSuspended())
                 {
                     mIsPauseReq = true;
-                    mGameLogic.mCarGameManager.OnPauseGame();
-                    mGameLogic.mCarGameManager.StopBackgroundMusic();
+                    mGameLogic.m_SoundCrontroller.OnPauseGame();
+                    mGameLogic.m_SoundCrontroller.StopBackgroundMusic();
                 }
                 break;
 
@@ -263,19 +263,19 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
 
     public void SwitchInputScreen()
     {
-        GameSettings.controlType = 1;
+        GameSettings.ControlWay = 1;
         SwitchInputMode(InputMode.ScreenMode, false);
     }
 
     public void SwitchInputScreen2()
     {
-        GameSettings.controlType = 2;
+        GameSettings.ControlWay = 2;
         SwitchInputMode(InputMode.ScreenMode2, false);
     }
 
     public void SwitchInputSensor()
     {
-        GameSettings.controlType = 0;
+        GameSettings.ControlWay = 0;
         SwitchInputMode(InputMode.SensorMode, false);
     }
 
@@ -328,7 +328,7 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
     {
         if (null == mSettingController)
         {
-            mSettingController = OptionController.Create(mPauseController);
+            mSettingController = OptionController.Create(mPauseController, (int)OptionController.OptionEnum.SETTING, null);
             OptionController.SetSettingListener(this);
         }
     }
@@ -354,7 +354,7 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
     public void UpdateControlWay(bool force)
     {
         InputMode mode = InputMode.ScreenMode;
-        switch (GameSettings.controlType)
+        switch (GameSettings.ControlWay)
         {
             case 1:
                 mode = InputMode.ScreenMode;
@@ -394,7 +394,7 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
     {
         FlashScreen(delegate(GameObject go)
         {
-            mGameLogic.mCarGameManager.StartFinishedCarObserver();
+            mGameLogic.m_CarCamrea.StartFinishedCarObserver();
             ShowSettlementWindow();
         });
     }
@@ -403,7 +403,7 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
     {
         if (mSettlementController == null)
         {
-			mSettlementController = NewResultController.Create(mGameLogic.mRaceMode);
+			mSettlementController = NewResultController.Create(mGameLogic.m_registers);
         }
     }
 

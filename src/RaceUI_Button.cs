@@ -8,12 +8,12 @@ public class RaceUI_Button : AbstractWidget
 	/// or disable handling.
 	/// </summary>
 	public void SetActive(bool focus) {
-		if(thisGameObject == null) {
-			thisGameObject = gameObject;
+		if(target == null) {
+			target = gameObject;
 		}
 
-		if(thisGameObject.activeSelf != focus) {
-			thisGameObject.SetActive(focus);
+		if(target.activeSelf != focus) {
+			target.SetActive(focus);
 		}
 	}
 }

@@ -16,6 +16,8 @@ public class RaceUI_ButtonX : AbstractWidget
 	public Rect rectAction;
 	public float pressTime;
 	public bool active = true;
+	// Off while the tutorial handles this button: presses are tracked but the callbacks are not called.
+	public bool callback_path = true;
 	
 	private PressedCallback pressedCallback;
 	private ReleasedCallback releasedCallback;
@@ -59,7 +61,7 @@ public class RaceUI_ButtonX : AbstractWidget
 			// event; later frames only add to pressTime.
 			if(thisFinger == -1) {
 				thisFinger = fingerId;
-				if(releasedCallback != null) {
+				if(releasedCallback != null && callback_path) {
 					if(spriteTarget != null && displayPress) {
 						ShowPressed(true);
 					}
@@ -68,7 +70,7 @@ public class RaceUI_ButtonX : AbstractWidget
 			}
 
 			pressTime += Time.deltaTime;
-			if(pressedCallback != null) {
+			if(pressedCallback != null && callback_path) {
 				pressedCallback(this);
 			}
 			return true;
@@ -94,7 +96,7 @@ public class RaceUI_ButtonX : AbstractWidget
 	public void ReleaseTouch() {
 		thisFinger = -1;
 		pressTime = 0;
-		if(releasedCallback != null) {
+		if(releasedCallback != null && callback_path) {
 			if(spriteTarget != null && displayPress) {
 				ShowPressed(false);
 			}

@@ -73,7 +73,7 @@ public class RaceUI_LabelWriter : AbstractWidget
 				label.text = target.Substring(0, charIndexes[currentCharCount - 1]);
 
 				if(currentCharCount == charCount) {
-					completeCallback(thisGameObject);
+					completeCallback(base.target);
 				}
 			}
 		}

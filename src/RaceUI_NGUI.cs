@@ -50,6 +50,16 @@ public class RaceUI_NGUI : RaceUIBase
 
 	public GameObject symbolReady;
 
+	// Shown while racing; the drift help and pause buttons are revealed by the tutorial.
+	public GameObject runningsprint;
+	public GameObject btnGravityLeftWing;
+	public GameObject btnPause;
+
+	// Held steer side (-1, 0, 1), the steer that grows while it is held, and brake/drift held.
+	public float steeringWheel;
+	public float gyroTurnValue;
+	public bool driftWay;
+
 	public GameObject finishedWindow;
 
 	public AwardHintWidget awardHint;
@@ -92,27 +102,27 @@ public class RaceUI_NGUI : RaceUIBase
 		base.Setup(raceManager);
 
 		// Set Rank
-		int rank = StoryModeManager.cuc + 1;
+		int rank = StoryModeManager.currentChapterId + 1;
 		// Two-digit ranks use the hundreds sprite for the tens digit; single digits hide it.
 		if(rank > 9) {
-			spriteSymbol100.spriteName = RaceConst.cji[rank / 10];
-			spriteSymbol10.spriteName = RaceConst.cji[rank % 10];
+			spriteSymbol100.spriteName = RaceConst.arrSpeedFont[rank / 10];
+			spriteSymbol10.spriteName = RaceConst.arrSpeedFont[rank % 10];
 		}
 		else {
 			spriteSymbol100.cachedGameObject.SetActive(false);
-			spriteSymbol10.spriteName = RaceConst.cji[rank];
+			spriteSymbol10.spriteName = RaceConst.arrSpeedFont[rank];
 		}
 
-		spriteSymbol1.spriteName = RaceConst.cji[StoryModeManager.ࡷ % 9 + 1];
+		spriteSymbol1.spriteName = RaceConst.arrSpeedFont[StoryModeManager.currentLevelId % 9 + 1];
 		spriteMap.spriteName = "num_speed_" + RaceManager.GetPlayerCount();
 
 		UpdateControlWay(true);
 		
 		UpdateCameraView();
 
-		miniMap.Setup(raceManager.trackPointPositions, raceManager);
+		miniMap.Setup(raceManager.m_RaceResource, raceManager);
 
-		if(!RaceConst.cyi) {
+		if(!RaceConst.IsShowNitroMax) {
 			myNitro.ShowLocks(true);
 		}
 
@@ -129,12 +139,12 @@ public class RaceUI_NGUI : RaceUIBase
 
 	public override void Reset() {
 		ResetValue();
-		spriteMap.spriteName = RaceConst.cji[RaceManager.GetPlayerCount()];
+		spriteMap.spriteName = RaceConst.arrSpeedFont[RaceManager.GetPlayerCount()];
 
 		lableTime[LABLE_TIME].color = Color.white;
 		lableTime[LABLE_TIME].text = "00:00.00";
 		livNum10 = livNum1 = livNum100 = 0;
-		spriteTime.spriteName = spriteSpilt.spriteName = spriteSpilt2.spriteName = RaceConst.cji[0];
+		spriteTime.spriteName = spriteSpilt.spriteName = spriteSpilt2.spriteName = RaceConst.arrSpeedFont[0];
 		for(int i = 1; i <= LABLE_CUR_LAP; i++) {
 			lableTime[i].cachedGameObject.SetActive(false);
 		}
@@ -155,22 +165,22 @@ public class RaceUI_NGUI : RaceUIBase
 	private void UpdateSymbols() {
 		// Splits the speed into hundreds, tens and units, e.g. 187 gives 1, 8 and 7; a sprite is
 		// only reassigned when its digit changes.
-		int value = (int)(((WMB1)heroCar).carSpeedKM * RaceConst.ࠀ);
+		int value = (int)(((WMB1)mWatchCar).carSpeedKM * RaceConst.DEFAULT_SPEED_RATIO);
 		int hundred = value / 100;
 		if(hundred != livNum100) {
 			livNum100 = hundred;
-			spriteTime.spriteName = RaceConst.cji[livNum100];
+			spriteTime.spriteName = RaceConst.arrSpeedFont[livNum100];
 		}
 		value = value % 100;
 		int ten = value / 10;
 		if(ten != livNum10) {
 			livNum10 = ten;
-			spriteSpilt.spriteName = RaceConst.cji[value / 10];
+			spriteSpilt.spriteName = RaceConst.arrSpeedFont[value / 10];
 		}
 		int level = value % 10;
 		if(level != livNum1) {
 			livNum1 = level;
-			spriteSpilt2.spriteName = RaceConst.cji[livNum1];
+			spriteSpilt2.spriteName = RaceConst.arrSpeedFont[livNum1];
 		}
 	}
 
@@ -188,28 +198,28 @@ public class RaceUI_NGUI : RaceUIBase
 
 		UpdateSymbols();
 
-		int cLap = heroCar.cLap;
+		int cLap = mWatchCar.currentNum;
 		// Lap time goes in hundredths of a second; the lap index must stay within the three lap
 		// labels.
-		driftTextArray[cLap] = RaceUIBase.FormatSeconds(cLap + 1, (int)(heroCar.lapRunningTime[cLap] * 100));
+		driftTextArray[cLap] = RaceUIBase.FormatSeconds(cLap + 1, (int)(mWatchCar.passTotalTime[cLap] * 100));
 		lableTime[cLap].text = driftTextArray[cLap];
 		
-		if(lastGearBoxValue != heroCar.gearBoxValue) {
-			lastGearBoxValue = heroCar.gearBoxValue;
+		if(lastGearBoxValue != mGameLogic.m_heroCar.gearNumber) {
+			lastGearBoxValue = mGameLogic.m_heroCar.gearNumber;
 			// Gear values are shifted by one for the sprite lookup, so gear -1 maps to index 0.
-			spriteSymbolKh.spriteName = RaceConst.cji[lastGearBoxValue + 1];
+			spriteSymbolKh.spriteName = RaceConst.arrSpeedFont[lastGearBoxValue + 1];
 		}
 
-		myNitro.fillPercentage = heroCar.nitroTime;
+		myNitro.fillPercentage = mWatchCar.trueNitro;
 	}
 
 	protected void UpdateCameraView() {
-		nitroController.SetCameraView(GameSettings.ࣀ == 1, false);
+		mGameLogic.SetCameraView(GameSettings.DriveView == 1, false);
 		UpdateCameraIcon();
 	}
 
 	void UpdateCameraIcon() {
-		switch(GameSettings.ࣀ)
+		switch(GameSettings.DriveView)
 		{
 		case 0:
 			spriteLap.spriteName = "btn_cameraB";
@@ -221,7 +231,7 @@ public class RaceUI_NGUI : RaceUIBase
 	}
 
 	public override void SwitchCameraView() {
-		nitroController.SwitchCameraView();
+		mGameLogic.SwitchCameraView();
 		UpdateCameraIcon();
 	}
 
@@ -233,7 +243,7 @@ public class RaceUI_NGUI : RaceUIBase
 		buttonRight.Show(new Vector3(392f, -106f, 0f), new Rect(0f, 326f, 170f, 214f));
 		buttonBrake.Show(new Vector3(-224f, -212f, 0f), new Rect(0f, 326f, 120f, 214f));
 		buttonHandBrake.Show(new Vector3(224f, -212f, 0f), new Rect(0f, 326f, 120f, 214f));
-		heroCar.SetDriver(RaceConst.DriverMode.ScreenMode, this);
+		mWatchCar.SetDriver(RaceConst.DriverMode.ScreenMode, this);
 	}
 	
 	protected override void ShowInputScreen2() {
@@ -242,7 +252,7 @@ public class RaceUI_NGUI : RaceUIBase
 		buttonRight.Show(new Vector3(-222f, -200f, 0f), new Rect(0f, 326f, 170f, 214f));
 		buttonBrake.SetActive(false);
 		buttonHandBrake.Show(new Vector3(339f, -200f, 0f), new Rect(0f, 326f, 120f, 214f));
-		heroCar.SetDriver(RaceConst.DriverMode.ScreenMode, this);
+		mWatchCar.SetDriver(RaceConst.DriverMode.ScreenMode, this);
 	}
 
 	protected override void ShowInputSensor() {
@@ -251,7 +261,7 @@ public class RaceUI_NGUI : RaceUIBase
 		buttonRight.SetActive(false);
 		buttonBrake.Show(new Vector3(-339f, -200f, 0f), new Rect(0f, 326f, 300f, 214f));
 		buttonHandBrake.Show(new Vector3(339f, -200f, 0f), new Rect(0f, 326f, 300f, 214f));
-		heroCar.SetDriver(RaceConst.DriverMode.SensorMode, this);
+		mWatchCar.SetDriver(RaceConst.DriverMode.SensorMode, this);
 	}
 
 	public override void ShowCountDown(int count) {
@@ -279,12 +289,12 @@ public class RaceUI_NGUI : RaceUIBase
 	public void SwitchInputImp() {
 		// Cycles Screen, Screen2, then sensor only when the setting allows it, otherwise back to
 		// Screen.
-		switch(inputMode) {
+		switch(mInputMode) {
 		case InputMode.ScreenMode:
 			SwitchInputScreen2();
 			break;
 		case InputMode.ScreenMode2:
-			if(GameSettings.ࠈ) {
+			if(GameSettings.SensorEnable) {
 				SwitchInputSensor();
 			}
 			else {
@@ -360,12 +370,12 @@ public class RaceUI_NGUI : RaceUIBase
 		else {
 			driftWay = false;
 			CancelInvoke("TurnOnBlackLights");
-			heroCar.TurnOnBlackLights(p1);
+			mWatchCar.TurnOnBlackLights(p1);
 		}
 	}
 
 	protected void TurnOnBlackLights() {
-		heroCar.TurnOnBlackLights(true);
+		mWatchCar.TurnOnBlackLights(true);
 	}
 
 	public override bool ShowHelp() {
@@ -410,55 +420,55 @@ public class RaceUI_NGUI : RaceUIBase
 	}
 
 	public override void NitroFire() {
-		if(nitroController.currentStatus != RaceStatus.Racing) {
+		if(mGameLogic.CurrentStatus != RaceStatus.Racing) {
 			return;
 		}
 		// Firing needs at least one full nitro unit; otherwise an offer may be shown.
-		if(heroCar.nitroTime >= 0.99f) {
-			heroCar.FireNitro();
+		if(mWatchCar.trueNitro >= 0.99f) {
+			mWatchCar.FireNitro();
 		}
 		else {
-			if(!RaceConst.cyi) {
+			if(!RaceConst.IsShowNitroMax) {
 				ShowThreeNitroOffer();
 			}
-			else if(!((WMB1)heroCar).carNitro) {
+			else if(!((WMB1)mWatchCar).carNitro) {
 				ShowFullNitroOffer();
 			}
 		}
 	}
 
 	private void OnNitrosUnlocked(string p0) {
-		nitroController.UnlockNitros();
+		mGameLogic.UnlockNitros();
 		myNitro.ShowLocks(false);
-		heroCar.FullNitro2Value(3);
+		mWatchCar.FullNitro2Value(3);
 		ComponentConstant.RemoveDialogAd();
 		
-		nitroController.Continue();
+		mGameLogic.Continue();
 	}
 
 	private void OnAdDialogClosed(GameObject go) {
 		ComponentConstant.RemoveDialogAd();
-		nitroController.Continue();
+		mGameLogic.Continue();
 	}
 
 	private void OnNitroRefilled(string p0) {
-		heroCar.FullNitro2Value(3);
+		mWatchCar.FullNitro2Value(3);
 		ComponentConstant.RemoveDialogAd();
-		nitroController.Continue();
+		mGameLogic.Continue();
 	}
 
 	private void ShowThreeNitroOffer() {
 		// Offers are skipped before that progress value reaches 14 and while the race is already
 		// suspended, so dialogs do not stack.
-		if(StoryModeManager.CurrentStoryModeInfo().ctt.ctr < 14) {
+		if(StoryModeManager.CurrentStoryModeInfo().NewLevelInfo.CircuitIndex < 14) {
 			return;
 		}
-		if(nitroController.IsSuspended()) {
+		if(mGameLogic.IsSuspended()) {
 			return;
 		}
 
 		// The race stays suspended until a dialog callback calls Continue.
-		nitroController.Suspend();
+		mGameLogic.Suspend();
 		ShopInfo shopInfo = PainCarInfoManager.GetThreeN2OShopInfo();
 		AdDialogController adc = ComponentConstant.CreateAdDialog(symbolReady, null, shopInfo, new UIEventListener.VoidDelegate(OnAdDialogClosed), new Constant.VoidStringDelegate(OnNitrosUnlocked));
 		// The dialog is enlarged by a quarter after creation.
@@ -466,14 +476,14 @@ public class RaceUI_NGUI : RaceUIBase
 	}
 
 	void ShowFullNitroOffer() {
-		if(StoryModeManager.CurrentStoryModeInfo().ctt.ctr < 14) {
+		if(StoryModeManager.CurrentStoryModeInfo().NewLevelInfo.CircuitIndex < 14) {
 			return;
 		}
-		if(nitroController.IsSuspended()) {
+		if(mGameLogic.IsSuspended()) {
 			return;
 		}
 		
-		nitroController.Suspend();
+		mGameLogic.Suspend();
 		ShopInfo shopInfo = PainCarInfoManager.GetFullN2OShopInfo();
 		AdDialogController adc = ComponentConstant.CreateAdDialog(symbolReady, null, shopInfo, new UIEventListener.VoidDelegate(OnAdDialogClosed), new Constant.VoidStringDelegate(OnNitroRefilled));
 		adc.transform.localScale = adc.transform.localScale * 1.25f;
@@ -494,16 +504,16 @@ public class RaceUI_NGUI : RaceUIBase
 	}
 
 	public void ShowDriftHelp() {
-		nitroController.Suspend();
+		mGameLogic.Suspend();
 		driftHelpController = NewHelpController.Create(new UIEventListener.VoidDelegate(OnDriftHelpClosed));
 	}
 
 	void OnDriftHelpClosed(GameObject go) {
-		nitroController.Continue();
+		mGameLogic.Continue();
 	}
 
 	public override void ShowShitMessage(StrategyManager.HeroEvent heroEvent) {
-		if(nitroController.currentStatus == RaceStatus.Racing) {
+		if(mGameLogic.CurrentStatus == RaceStatus.Racing) {
 			switch(heroEvent) {
 			case StrategyManager.HeroEvent.CrashRoadSide:
 				hurtScreen.SetActive(true);

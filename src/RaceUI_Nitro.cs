@@ -55,7 +55,7 @@ public class RaceUI_Nitro : AbstractWidget {
 	private void NitroFull() {
 		if(gameObject.activeSelf) {
 			// Effects run only while the gauge is visible.
-			RaceManager.instance.ckm.PlayToolSound(SoundController.SoundType.AUDIO_NITROFULL);
+			RaceManager.instance.m_SoundCrontroller.PlayToolSound(SoundController.SoundType.AUDIO_NITROFULL);
 			if(!nitroFullEffect.enabled) {
 				nitroFullEffect.enabled = true;
 			}

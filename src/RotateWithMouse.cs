@@ -44,10 +44,10 @@ public class RotateWithMouse : MonoBehaviour
         // from 100 to 800, so touches on top and bottom bars do not turn the car.
         open1Pos = (1.0f / 9) * Screen.height;
         open2Pos = (8.0f / 9) * Screen.height;
-        // Both zoom limits are divided by Constant.screenScale once here. Values passed to
+        // Both zoom limits are divided by Constant.vpScreenRatio once here. Values passed to
         // ResetFieldOfViewRange are divided the same way.
-        limitBottomfieldOfView = limitBottomfieldOfView / Constant.screenScale;
-        limitTopfieldOfView = limitTopfieldOfView / Constant.screenScale;
+        limitBottomfieldOfView = limitBottomfieldOfView / Constant.vpScreenRatio;
+        limitTopfieldOfView = limitTopfieldOfView / Constant.vpScreenRatio;
     }
 
     void Update()
@@ -396,12 +396,12 @@ public class RotateWithMouse : MonoBehaviour
     }
     /// <summary>
     /// The first argument sets the lower field-of-view limit and the second the upper one. Both are
-    /// divided by Constant.screenScale.
+    /// divided by Constant.vpScreenRatio.
     /// </summary>
     public void ResetFieldOfViewRange(float topValue, float bottomValue)
     {
-        limitBottomfieldOfView = topValue / Constant.screenScale;
-        limitTopfieldOfView = bottomValue / Constant.screenScale;
+        limitBottomfieldOfView = topValue / Constant.vpScreenRatio;
+        limitTopfieldOfView = bottomValue / Constant.vpScreenRatio;
     }
     public void ResetAngleRange(float topValue, float bottomValue)
     {
@@ -504,15 +504,15 @@ public class RotateWithMouse : MonoBehaviour
         if (num <= 3)
         {
             isRotatePutoff = true;
-            xAngle = Random.Range(-1, 2) * Constant.screenScale;
-            yAngle = Random.Range(-1, 2) * Constant.screenScale;
-            zoomAngle = Random.Range(-1, 2) * Constant.screenScale;
+            xAngle = Random.Range(-1, 2) * Constant.vpScreenRatio;
+            yAngle = Random.Range(-1, 2) * Constant.vpScreenRatio;
+            zoomAngle = Random.Range(-1, 2) * Constant.vpScreenRatio;
         }
         else
         {
             isRotatePutoff = false;
-            moveXValue = Random.Range(-1, 2) * Constant.screenScale;
-            moveYValue = Random.Range(-1, 2) * Constant.screenScale;
+            moveXValue = Random.Range(-1, 2) * Constant.vpScreenRatio;
+            moveYValue = Random.Range(-1, 2) * Constant.vpScreenRatio;
         }
         GameObject maskObj = GameObject.FindGameObjectWithTag("ItemMask");
         if (null != maskObj)

@@ -12,7 +12,7 @@ public class ScreenNitro : AbstractWidget {
 		frameCount = 0;
 		speed = 2;
 		// The texture follows the camera view setting.
-		if(GameSettings.ࣀ == 1) {
+		if(GameSettings.DriveView == 1) {
 			sprite.mainTexture = Resources.Load("Textures/screenNitro") as Texture2D;
 		} else {
 			sprite.mainTexture = Resources.Load("Textures/screenNitro_owner") as Texture2D;

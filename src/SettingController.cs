@@ -64,26 +64,26 @@ public class SettingController : AbstractController
 
     public void ControlKey(GameObject go)
     {
-        GameSettings.m_GameOperationMode = (int)GameOperationMode.CONTROL_KEY;
-        _OnSettingChanged("control_way", GameSettings.m_GameOperationMode);
+        GameSettings.ControlWay = (int)GameSettings.ControlWayEnum.KEY;
+        _OnSettingChanged("control_way", GameSettings.ControlWay);
     }
 
     public void ControlGravity(GameObject go)
     {
-        GameSettings.m_GameOperationMode = (int)GameOperationMode.CONTROL_GRAVITY;
-        _OnSettingChanged("control_way", GameSettings.m_GameOperationMode);
+        GameSettings.ControlWay = (int)GameSettings.ControlWayEnum.GRAVITY;
+        _OnSettingChanged("control_way", GameSettings.ControlWay);
     }
 
     public void DriveViewStandard(GameObject go)
     {
-        GameSettings.m_ViewStyle = 1;
-        _OnSettingChanged("drive_view", GameSettings.m_ViewStyle);
+        GameSettings.DriveView = 1;
+        _OnSettingChanged("drive_view", GameSettings.DriveView);
     }
 
     public void DriveViewOverlook(GameObject go)
     {
-        GameSettings.m_ViewStyle = 0;
-        _OnSettingChanged("drive_view", GameSettings.m_ViewStyle);
+        GameSettings.DriveView = 0;
+        _OnSettingChanged("drive_view", GameSettings.DriveView);
     }
 
     public void MusicSwitchOn(GameObject go)
@@ -94,8 +94,8 @@ public class SettingController : AbstractController
             MusicBackground.GetComponent<TweenVolume>().enabled = true;
             MusicBackground.audio.Play();
         }
-        GameSettings.m_MusicSwitch = 1;
-        _OnSettingChanged("music_switch", GameSettings.m_MusicSwitch);
+        GameSettings.MusicSwith = 1;
+        _OnSettingChanged("music_switch", GameSettings.MusicSwith);
     }
 
     public void MusicSwitchOff(GameObject go)
@@ -104,37 +104,37 @@ public class SettingController : AbstractController
         {
             MusicBackground.audio.Stop();
         }
-        GameSettings.m_MusicSwitch = 0;
-        _OnSettingChanged("music_switch", GameSettings.m_MusicSwitch);
+        GameSettings.MusicSwith = 0;
+        _OnSettingChanged("music_switch", GameSettings.MusicSwith);
     }
 
     public void SoundSwitchOn(GameObject go)
     {
         NGUITools.globalVolume = 1;
-        GameSettings.m_SoundSwitch = 1;
-        _OnSettingChanged("sound_switch", GameSettings.m_SoundSwitch);
+        GameSettings.SoundSwitch = 1;
+        _OnSettingChanged("sound_switch", GameSettings.SoundSwitch);
     }
 
     public void SoundSwitchOff(GameObject go)
     {
         NGUITools.globalVolume = 0;
-        GameSettings.m_SoundSwitch = 0;
-        _OnSettingChanged("sound_switch", GameSettings.m_SoundSwitch);
+        GameSettings.SoundSwitch = 0;
+        _OnSettingChanged("sound_switch", GameSettings.SoundSwitch);
     }
 
     public void FluencySwitchOn(GameObject go)
     {
         // Quality level 1 when fluency is on, 2 when off.
         QualitySettings.SetQualityLevel(1);
-        GameSettings.m_FluencySwitch = 1;
-        _OnSettingChanged("fluency_switch", GameSettings.m_FluencySwitch);
+        GameSettings.FluencySwitch = 1;
+        _OnSettingChanged("fluency_switch", GameSettings.FluencySwitch);
     }
 
     public void FluencySwitchOff(GameObject go)
     {
         QualitySettings.SetQualityLevel(2);
-        GameSettings.m_FluencySwitch = 0;
-        _OnSettingChanged("fluency_switch", GameSettings.m_FluencySwitch);
+        GameSettings.FluencySwitch = 0;
+        _OnSettingChanged("fluency_switch", GameSettings.FluencySwitch);
     }
 
     /// <summary>

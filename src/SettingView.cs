@@ -54,9 +54,9 @@ public class SettingView : AbstractView
         // Until the UI guide is done, control is forced to keys and the switch is disabled.
         if (!GameSettings.m_UIGuideComplete)
         {
-            GameSettings.m_GameOperationMode = (int)GameOperationMode.CONTROL_KEY;
+            GameSettings.ControlWay = (int)GameSettings.ControlWayEnum.KEY;
         }
-        int nGameOperationMode = GameSettings.m_GameOperationMode;
+        int nGameOperationMode = GameSettings.ControlWay;
 
 
         // Any positive stored value counts as on; zero or negative as off.
@@ -77,7 +77,7 @@ public class SettingView : AbstractView
     public void InitDriveView(UIEventListener.VoidDelegate delOn, UIEventListener.VoidDelegate delOff)
     {
         switch_drive_view.InitDelegate(delOn, delOff);
-        int DriveView = GameSettings.m_ViewStyle;
+        int DriveView = GameSettings.DriveView;
 
         if (0 < DriveView)
         {
@@ -92,7 +92,7 @@ public class SettingView : AbstractView
     public void InitMusicSwitch(UIEventListener.VoidDelegate delOn, UIEventListener.VoidDelegate delOff)
     {
         switch_music.InitDelegate(delOn, delOff);
-        int MusicSwitch = GameSettings.m_MusicSwitch;
+        int MusicSwitch = GameSettings.MusicSwith;
 
         if (0 < MusicSwitch)
         {
@@ -107,7 +107,7 @@ public class SettingView : AbstractView
     public void InitSoundSwitch(UIEventListener.VoidDelegate delOn, UIEventListener.VoidDelegate delOff)
     {
         switch_sound.InitDelegate(delOn, delOff);
-        int SoundSwitch = GameSettings.m_SoundSwitch;
+        int SoundSwitch = GameSettings.SoundSwitch;
 
         if (0 < SoundSwitch)
         {
@@ -122,7 +122,7 @@ public class SettingView : AbstractView
     public void InitFluencySwitch(UIEventListener.VoidDelegate delOn, UIEventListener.VoidDelegate delOff)
     {
         switch_fluency.InitDelegate(delOn, delOff);
-        int nFluencySwitch = GameSettings.m_FluencySwitch;
+        int nFluencySwitch = GameSettings.FluencySwitch;
 
         if (0 < nFluencySwitch)
         {

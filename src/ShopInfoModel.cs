@@ -22,11 +22,11 @@ public class ShopInfoModel {
             // An unknown type is cached as an empty array, so later lookups for it also return
             // empty without scanning again.
             ShopInfo[] infos = new ShopInfo[0];
-            for (int i = 0; i < ShopInfoData.idata.Length; i++) {
+            for (int i = 0; i < ShopInfoData.ShopInfoArray.Length; i++) {
                 // Each group is matched by the type of its first element, so an empty group in
                 // ShopInfoData would throw here.
-                if (type.Equals(ShopInfoData.idata[i][0].type)) {
-                    infos = ShopInfoData.idata[i];
+                if (type.Equals(ShopInfoData.ShopInfoArray[i][0].typeKey)) {
+                    infos = ShopInfoData.ShopInfoArray[i];
                     break;
                 }
             }
@@ -36,9 +36,9 @@ public class ShopInfoModel {
     }
 
     public static int GetShopInfoIndex(ShopInfo shopInfo) {
-        ShopInfo[] infos = GetShopInfoArray(shopInfo.type);
+        ShopInfo[] infos = GetShopInfoArray(shopInfo.typeKey);
         for (int i = 0; i < infos.Length; i++) {
-            if (shopInfo.id == infos[i].id) {
+            if (shopInfo.key == infos[i].key) {
                 return i;
             }
         }
@@ -50,16 +50,16 @@ public class ShopInfoModel {
      * 获得第一个比例最低的selected=true
      */
     public static int[] GetDiscount(ShopInfo info) {
-        ShopInfo[] infos = GetShopInfoArray(info.type);
+        ShopInfo[] infos = GetShopInfoArray(info.typeKey);
         // The first item of the type is the base price that the other items' discounts are
         // measured against.
         ShopInfo postInfo = infos[0];//基准最便宜比例
         BuyInfo postBuyInfo = postInfo.buyInfo;
         BuyInfo selectBuyInfo = info.buyInfo;
         //同一个币种比较
-        if (selectBuyInfo.coin.Equals(postBuyInfo.coin) && selectBuyInfo.type.Equals(postBuyInfo.type)) {
+        if (selectBuyInfo.PayType.Equals(postBuyInfo.PayType) && selectBuyInfo.Type.Equals(postBuyInfo.Type)) {
             //车辆折扣
-            if (selectBuyInfo.type.Equals(GameData.ItemTypeEnum.car.ToString())) {
+            if (selectBuyInfo.Type.Equals(GameData.ItemTypeEnum.car.ToString())) {
                 // Cars priced in the same currency and item type as the base item always show a
                 // fixed value of 8.
                 return new int[]{8,0};
@@ -67,34 +67,34 @@ public class ShopInfoModel {
             //除车辆类型购买的折扣，组成类型均是item
             int postDefant;
             //金币，钻石，珍珠,人民币分别单独处理与最便宜的项比较
-            if (selectBuyInfo.type.Equals(GameData.ItemTypeEnum.coin.ToString())) {
-                if (selectBuyInfo.coin.Equals(GameData.CurrencyTypeEnum.DIA.ToString())) {
+            if (selectBuyInfo.Type.Equals(GameData.ItemTypeEnum.coin.ToString())) {
+                if (selectBuyInfo.PayType.Equals(GameData.CurrencyTypeEnum.DIA.ToString())) {
                     // Diamonds count as 300 coins each, so 5 diamonds give a base value of 1500.
-                    postDefant = selectBuyInfo.count * 300;
-                } else if (selectBuyInfo.coin.Equals(GameData.CurrencyTypeEnum.RMB.ToString())) {
+                    postDefant = selectBuyInfo.Value * 300;
+                } else if (selectBuyInfo.PayType.Equals(GameData.CurrencyTypeEnum.RMB.ToString())) {
                     // One RMB is 10 diamonds, so 2 RMB give 2 * 10 * 300 = 6000.
-                    postDefant = selectBuyInfo.count * 10 * 300;//一块钱＝10颗钻石
+                    postDefant = selectBuyInfo.Value * 10 * 300;//一块钱＝10颗钻石
                 } else {
-                    postDefant = selectBuyInfo.count;
+                    postDefant = selectBuyInfo.Value;
                 }
-            } else if (selectBuyInfo.type.Equals(GameData.ItemTypeEnum.diamond.ToString())) {
-                postDefant = selectBuyInfo.count * 10;//钻石换算成金币计算
+            } else if (selectBuyInfo.Type.Equals(GameData.ItemTypeEnum.diamond.ToString())) {
+                postDefant = selectBuyInfo.Value * 10;//钻石换算成金币计算
             } else {
                 // Scales the base item's discount by the count ratio: 20 against a base of 10 with
                 // discount 50 gives 100.
-                postDefant = (int)(((float)selectBuyInfo.count / postBuyInfo.count) * postBuyInfo.discount);
+                postDefant = (int)(((float)selectBuyInfo.Value / postBuyInfo.Value) * postBuyInfo.CarId);
             }
-            int discount = selectBuyInfo.discount;
+            int discount = selectBuyInfo.CarId;
             // Returns {rating out of 10, saving}. With a base value of 80 and a discount of 100 it
             // gives {8, 20}. A discount of zero divides by zero here.
             return new int[]{Mathf.RoundToInt(((float)postDefant / discount) * 10), discount - postDefant};
         } else {
             //修理包折扣判断
-            if (info.type.Equals(ShopInfo.TypeEnum.repair.ToString()) && GetShopInfoIndex(info) == 3) {
+            if (info.typeKey.Equals(ShopInfo.TypeEnum.repair.ToString()) && GetShopInfoIndex(info) == 3) {
                 // The fourth repair item is compared with the sum of the first three, so a repair
                 // array needs at least four items.
-                int sum = infos[0].buyInfo.count + infos[1].buyInfo.count + infos[2].buyInfo.count;
-                int count = selectBuyInfo.count;
+                int sum = infos[0].buyInfo.Value + infos[1].buyInfo.Value + infos[2].buyInfo.Value;
+                int count = selectBuyInfo.Value;
                 return new int[]{Mathf.RoundToInt(((float)count / sum) * 10), 0};
             }
         }
@@ -112,7 +112,7 @@ public class ShopInfoModel {
         foreach (ShopInfo info in infos) {
             // The first item whose amount covers the shortfall is chosen, so the array order
             // decides which offer wins.
-            if (info.buyInfo.amount >= rest) {
+            if (info.buyInfo.CarId >= rest) {
                 return info;
             }
         }
@@ -131,10 +131,10 @@ public class ShopInfoModel {
      * 获得item对应的数据项
      */
     public static ShopInfo GetShopInfo(int id) {
-        for (int i = 0; i < ShopInfoData.idata.Length; i++) {
-            for (int j = 0; j < ShopInfoData.idata[i].Length; j++) {
-                ShopInfo item = ShopInfoData.idata[i][j];
-                if (item.id == id) {
+        for (int i = 0; i < ShopInfoData.ShopInfoArray.Length; i++) {
+            for (int j = 0; j < ShopInfoData.ShopInfoArray[i].Length; j++) {
+                ShopInfo item = ShopInfoData.ShopInfoArray[i][j];
+                if (item.key == id) {
                     return item;
                 }
             }

@@ -83,10 +83,10 @@ public class SignInController : AbstractController
         }
 
         bSignin = true;
-        GameSettings.m_SignInDate = DateTime.Now.Date.ToString();
+        GameSettings.DateTimeOfSignIn = DateTime.Now.Date.ToString();
         // The count is stored before the clamp, so only the analytics event is capped at 999.
-        GameSettings.m_SignInCount = mId;
-        GameSettings.m_TotalSignInCount = mCountSign;
+        GameSettings.CountOfSignInContinue = mId;
+        GameSettings.CountOfSignIn = mCountSign;
         if (mCountSign > 999)
         {
             mCountSign = 999;
@@ -154,10 +154,10 @@ public class SignInController : AbstractController
 
         // Whole calendar days between today and the stored date; a stored date that cannot be
         // parsed throws here.
-        TimeSpan time = DateTime.Now.Date - DateTime.Parse(GameSettings.m_SignInDate);
+        TimeSpan time = DateTime.Now.Date - DateTime.Parse(GameSettings.DateTimeOfSignIn);
         int days = time.Days;
 
-        signIn = GameSettings.m_SignInCount;
+        signIn = GameSettings.CountOfSignInContinue;
 
         if (days == 0)
         {
@@ -165,8 +165,8 @@ public class SignInController : AbstractController
         }
         else if (days == 1)
         {
-            signIn = GameSettings.m_SignInCount + 1;
-            countSign = GameSettings.m_TotalSignInCount + 1;
+            signIn = GameSettings.CountOfSignInContinue + 1;
+            countSign = GameSettings.CountOfSignIn + 1;
             if (signIn >= DailyInfoData.COUNT)
             {
                 signIn = 0;

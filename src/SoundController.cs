@@ -44,7 +44,7 @@ public class SoundController : MonoBehaviour {
 
     public void Setup(RaceResource res, WMCar car) {
         this.car = car;
-        backgroundMusic = res.backgroundAudio;
+        backgroundMusic = res.Music;
         // Overrides the inspector value, so engine volume is always 0.4 after Setup.
         engineVolume = 0.4f;
 
@@ -60,7 +60,7 @@ public class SoundController : MonoBehaviour {
         skidAudio.volume = 0;
         // The skid loop plays at zero volume from the start; PlaySkid only changes its volume,
         // never starts it.
-        if (GameSettings.audioEnable == 1) {
+        if (GameSettings.SoundSwitch == 1) {
             skidAudio.Play();
         }
 
@@ -99,7 +99,7 @@ public class SoundController : MonoBehaviour {
     /// off or the race is paused.
     /// </summary>
     AudioSource PlayLoopSound(SoundType at, float vol) {
-        if (null == car || car.paused || GameSettings.audioEnable == 0) {
+        if (null == car || car.paused || GameSettings.SoundSwitch == 0) {
             return null;
         }
 
@@ -121,7 +121,7 @@ public class SoundController : MonoBehaviour {
     /// &lt;= 0 it always plays. Returns toolSource even when nothing played.
     /// </summary>
     AudioSource PlaySound(SoundType at, float vol, int max) {
-        if (null == car || car.paused || GameSettings.audioEnable == 0) {
+        if (null == car || car.paused || GameSettings.SoundSwitch == 0) {
             return null;
         }
         if (max > 0) {
@@ -192,7 +192,7 @@ public class SoundController : MonoBehaviour {
     }
 
     public void PlayBackgroundMusic() {
-        if (GameSettings.musicEnable!=1) {
+        if (GameSettings.MusicSwith!=1) {
             return;
         }
         if (null != backgroundMusic) {
@@ -223,7 +223,7 @@ public class SoundController : MonoBehaviour {
     /// Falls back to creating and starting the music if it was never started.
     /// </summary>
     public void ResumeBackgroundMusic() {
-        if(GameSettings.musicEnable != 1) {
+        if(GameSettings.MusicSwith != 1) {
             return;
         }
         if (null != backgroundSource) {
@@ -256,7 +256,7 @@ public class SoundController : MonoBehaviour {
     /// sources.
     /// </summary>
     public void OnResumeGame() {
-        if (GameSettings.audioEnable == 1) {
+        if (GameSettings.SoundSwitch == 1) {
             engineSource.Play();
             skidAudio.Play();
             toolSource.Play();

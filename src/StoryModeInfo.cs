@@ -106,11 +106,11 @@ public class StoryModeInfo {
 			// must then be a valid car id, or the null lookup fails.
 			switch(levelOfChapter % 9){
 			case 0:
-				return string.Format(i18n.GetString(1031), PainCarInfoManager.GetCarInfoById(Level).name);
+				return string.Format(i18n.GetString(1031), PainCarInfoManager.GetCarInfoById(Level).Name);
 			case 2:
-				return string.Format(i18n.GetString(1029), PainCarInfoManager.GetCarInfoById(Level).name);
+				return string.Format(i18n.GetString(1029), PainCarInfoManager.GetCarInfoById(Level).Name);
 			case 5:
-				return string.Format(i18n.GetString(1030), PainCarInfoManager.GetCarInfoById(Level).name);
+				return string.Format(i18n.GetString(1030), PainCarInfoManager.GetCarInfoById(Level).Name);
 			default:
 				return string.Empty;
 			}
@@ -133,6 +133,13 @@ public class StoryModeInfo {
 				star_level = value;
 				PlayerPrefs.SetInt(UNLOCK_NORMAL_STAR_TAG_LEVEL + levelOfChapter, star_level);
 			}
+		}
+	}
+	
+	//最好名次（从1起），星数 = 3 - 名次(从0起)；未进前三为0
+	public int rank{
+		get {
+			return star_level > 0 ? 4 - star_level : 0;
 		}
 	}
 }

@@ -104,7 +104,7 @@ public class StoryModeManager
 	public static bool UnlockNewLevelAndChapter()
 	{
 		bool result = false;
-		if (StoryModeInfoData.ms_StoryModeInfos[StoryModeManager.s_CurrentChapterId][StoryModeManager.s_CurrentLevelId % 9].mbLockable && StoryModeManager.s_CurrentChapterId == StoryModeManager.s_UnlockChapterId)
+		if (StoryModeInfoData.ms_StoryModeInfos[StoryModeManager.s_CurrentChapterId][StoryModeManager.s_CurrentLevelId % 9].IsAccomplished && StoryModeManager.s_CurrentChapterId == StoryModeManager.s_UnlockChapterId)
 		{
 			// This step can raise the unlocked chapter without saving it. The next condition can
 			// then raise it a second time in the same call.
@@ -165,15 +165,15 @@ public class StoryModeManager
 			int num = StoryModeManager.s_CurrentLevelId % 9;
 			if (num == 0)
 			{
-				return PainCarInfoManager.GetCarInfoById(StoryModeManager.s_CurrentChapterId).carId + "_B";
+				return PainCarInfoManager.GetCarInfoById(StoryModeManager.s_CurrentChapterId).Name + "_B";
 			}
 			if (num == 2)
 			{
-				return PainCarInfoManager.GetCarInfoById(StoryModeManager.s_CurrentChapterId).carId + "_A";
+				return PainCarInfoManager.GetCarInfoById(StoryModeManager.s_CurrentChapterId).Name + "_A";
 			}
 			if (num == 5)
 			{
-				return PainCarInfoManager.GetCarInfoById(StoryModeManager.s_CurrentChapterId).carId + "_S";
+				return PainCarInfoManager.GetCarInfoById(StoryModeManager.s_CurrentChapterId).Name + "_S";
 			}
 			return string.Empty;
 		}

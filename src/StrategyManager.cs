@@ -109,13 +109,13 @@ public class StrategyGroup {
     /// </summary>
     public float MinDist {
         get {
-            return cars[0].lapDist;
+            return cars[0].currentDistance;
         }
     }
 
     public float MaxDist {
         get {
-            return cars[carCount - 1].lapDist;
+            return cars[carCount - 1].currentDistance;
         }
     }
 }
@@ -166,10 +166,10 @@ public abstract class StrategyManager : MonoBehaviour {
     public static StrategyManager Init(RaceManager race) {
         StoryModeInfo info = StoryModeManager.CurrentStoryModeInfo();
 
-        float topSpeed = race.hero.topSpeed * RaceConst.KMH2M_PER_SECOND;
+        float topSpeed = race.m_heroCar.topSpeed * RaceConst.KMH2M_PER_SECOND;
         StrategyManager mgr = null;
         mgr = race.gameObject.AddComponent<StrategyManager_P1>();
-        mgr.Setup(info.difficultyTopSpeed);
+        mgr.Setup(info.Stars);
         mgr.Setup(race);
         return mgr;
     }
@@ -183,8 +183,8 @@ public abstract class StrategyManager : MonoBehaviour {
     /// </summary>
     protected virtual void Setup(RaceManager race) {
         this.race = race;
-        hero = this.race.hero;
-        lapLength = race.roadData.RoadLength;
+        hero = this.race.m_heroCar;
+        lapLength = race.m_raceway.RoadLength;
 
         SetupGroup();
 
@@ -225,7 +225,7 @@ public abstract class StrategyManager : MonoBehaviour {
     /// </summary>
     protected void Update() {
         group.Rank();
-        float dist = hero.lapDist - group.MinDist;
+        float dist = hero.currentDistance - group.MinDist;
         if (dist < -minDist && dist > -maxDist) {
             AdjustVelocityRatios(dist + minDist);
         }
@@ -241,17 +241,17 @@ public abstract class StrategyManager : MonoBehaviour {
     /// hero; at most one car per check.
     /// </summary>
     void CheckGroup() {
-        if (hero.rank < race.carCount - 1) {
-            WMCar next = race.opponents[hero.rank + 1];
-            if (Mathf.Abs(hero.lapDist - next.lapDist) < 3) {
-                ((AutoDriver)next.CarDriver).HitCar(hero);
+        if (hero.position < race.RacerNumber - 1) {
+            WMCar next = race.m_cars[hero.position + 1];
+            if (Mathf.Abs(hero.currentDistance - next.currentDistance) < 3) {
+                ((AutoDriver)next.carDriver).HitCar(hero);
                 return;
             }
         }
-        if (hero.rank > 0) {
-            WMCar front = race.opponents[hero.rank - 1];
-            if (Mathf.Abs(hero.lapDist - front.lapDist) < 3) {
-                ((AutoDriver)front.CarDriver).HitCar(hero);
+        if (hero.position > 0) {
+            WMCar front = race.m_cars[hero.position - 1];
+            if (Mathf.Abs(hero.currentDistance - front.currentDistance) < 3) {
+                ((AutoDriver)front.carDriver).HitCar(hero);
                 return;
             }
         }
@@ -262,7 +262,7 @@ public abstract class StrategyManager : MonoBehaviour {
         CheckGroup();
 
         // Fires OnHalfLap once per lap; OnNewLap clears the flag.
-        if (!halfLap && hero.WayAwareness.lapDistance > lapLength * 0.5f) {
+        if (!halfLap && hero.wayKnow.lapDistance > lapLength * 0.5f) {
             halfLap = true;
             OnHalfLap();
         }

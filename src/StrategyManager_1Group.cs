@@ -2,7 +2,7 @@ public class StrategyManager_1Group : StrategyManager_3Group3{
     protected override void SetupGroup() {
         // Needs at least 7 opponents and 7 suggested speeds.
         for (int i = 0; i < 7; ++i) {
-            race.opponents[i].SetTopSpeed(difficultyTopSpeed[i], hero.time2100KM);
+            race.m_cars[i].SetTopSpeed(difficultyTopSpeed[i], hero.time2100KM);
         }
         base.SetupGroup();
     }

@@ -12,7 +12,7 @@ public class StrategyManager_NEWER : StrategyManager_3Group3 {
         case 0:
             // At the first half lap, a hero in the top three gets difficulty1, otherwise the
             // slower difficulty10.
-            if (hero.rank < 3) {
+            if (hero.position < 3) {
                 SetAIMode(StrategyManager_P1.difficulty1, true);
             }
             else {

@@ -18,7 +18,7 @@ public class StrategyManager_P1 : StrategyManager_3Group3 {
     protected override void SetupGroup() {
         for (int i = 0; i < 7; ++i) {
             // Needs at least 7 opponents and 7 suggested speeds.
-            race.opponents[i].SetTopSpeed(difficultyTopSpeed[i], hero.time2100KM);
+            race.m_cars[i].SetTopSpeed(difficultyTopSpeed[i], hero.time2100KM);
         }
         base.SetupGroup();
     }

@@ -16,9 +16,9 @@ public class StrategyManager_P14 : StrategyManager_3Group3 {
 
     protected override void SetupGroup() {
         // One lead car alone in g1, then three and three.
-        g1.Add(race.opponents[0]);
-        g2.Add(race.opponents[1], race.opponents[2], race.opponents[3]);
-        group.Add(race.opponents[4], race.opponents[5], race.opponents[6]);
+        g1.Add(race.m_cars[0]);
+        g2.Add(race.m_cars[1], race.m_cars[2], race.m_cars[3]);
+        group.Add(race.m_cars[4], race.m_cars[5], race.m_cars[6]);
     }
 
     public override void OnNewLap(int lap) {
@@ -26,7 +26,7 @@ public class StrategyManager_P14 : StrategyManager_3Group3 {
         switch (lap) {
         case 1:
             SetAIMode(StrategyManager_P1.difficulty4, false);
-            if (hero.rank < 3) {
+            if (hero.position < 3) {
                 // Refills nitro only for the lead car, and only when the hero is in the top three
                 // at lap 1.
                 g1.FullNitro(3);
@@ -50,7 +50,7 @@ public class StrategyManager_P14 : StrategyManager_3Group3 {
     /// Whenever the hero leads, every opponent's nitro is refilled to 3 before they fire it.
     /// </summary>
     protected override void HeartBeatTest() {
-        if (hero.rank < 1) {
+        if (hero.position < 1) {
             FullNitro(3);
         }
         base.HeartBeatTest();

@@ -19,9 +19,9 @@ public class StrategyManager_P58 : StrategyManager_3Group3 {
     }
 
     protected override void SetupGroup() {
-        g1.Add(race.opponents[0], race.opponents[1], race.opponents[2]);
-        g2.Add(race.opponents[3], race.opponents[4]);
-        group.Add(race.opponents[5], race.opponents[6]);
+        g1.Add(race.m_cars[0], race.m_cars[1], race.m_cars[2]);
+        g2.Add(race.m_cars[3], race.m_cars[4]);
+        group.Add(race.m_cars[5], race.m_cars[6]);
     }
 
     public override void OnNewLap(int lap) {
@@ -46,7 +46,7 @@ public class StrategyManager_P58 : StrategyManager_3Group3 {
 
     protected override void HeartBeatTest() {
         // Refills nitro whenever the hero is in the top three.
-        if (hero.rank < 3) {
+        if (hero.position < 3) {
             FullNitro(3);
         }
         base.HeartBeatTest();

@@ -49,6 +49,12 @@ public class SwitchWidget : AbstractWidget
 		}
 	}
 
+	// Resting position: the born position once Init has run, before that the one Init will take.
+	public Vector3 basePosition {
+		get { return _bornPosition ?? (_from ? to : this.transform.localPosition); }
+		set { if (_bornPosition != null) _bornPosition = value; else if (_from) to = value; else this.transform.localPosition = value; }
+	}
+
 	public float moveDuration {
 		get{
 			return _duration;

@@ -8,7 +8,7 @@ public class TipInfoModel
 	/// </summary>
 	public static string GetRandomTip()
     {
-		int i = Random.Range(0, TipInfoData.TIP_INFO.Length);
-		return i18n.GetString(TipInfoData.TIP_INFO[i].id);
+		int i = Random.Range(0, TipInfoData.ms_Tips.Length);
+		return i18n.GetString(TipInfoData.ms_Tips[i].mTipsIndex);
 	}
 }

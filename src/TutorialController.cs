@@ -91,7 +91,7 @@ public class TutorialController : MonoBehaviour {
 	private void Update () {
 		if(suspended) return;
 		// A step appears only after the race progress reaches that view's showDistance threshold.
-		if(!viewCurrent.isVisible && raceManager.currentState.distanceRate >= viewCurrent.showDistance) {
+		if(!viewCurrent.isVisible && raceManager.GetWatchCar().distanceRate >= viewCurrent.showDistance) {
 			viewCurrent.Show(this, true);
 		}
 	}
@@ -126,15 +126,15 @@ public class TutorialController : MonoBehaviour {
 	}
 	
 	public void ShowControl_SwitchInput(bool b) {
-		hook.switchInputBtn.SetActive(b);
+		hook.button2Normal.SetActive(b);
 	}
 
 	public void ShowControl_Camera(bool b) {
-		hook.cameraBtn.SetActive(b);
+		hook.buttonCamera.SetActive(b);
 	}
 
 	public void ShowControl_Nitro(bool b) {
-		hook.NitroButton.gameObject.SetActive(b);
+		hook.myNitro.gameObject.SetActive(b);
 	}
 
 	public void ShowControl_DriftHelp(bool b) {

@@ -1101,7 +1101,7 @@ public class UMengConstant
     {
         // Only a changed icon is reported; the current icon is read from GameSettings, so this has
         // to run after the new value is stored there.
-        if (!GameSettings.ICON.Equals(oldIcon))
+        if (!GameSettings.HeroHead.Equals(oldIcon))
         {
             if (PlayerPrefs.GetInt("is_first_change_head", 1) == 1)
             {
@@ -1110,10 +1110,10 @@ public class UMengConstant
             }
             // Unlike the visit flag above, this per-icon event fires on every change. Substring(8)
             // expects the icon name to be at least 8 characters long; a shorter name throws.
-            OnEvent(PERSON_HEAD, string.Format(HEAD_X, GameSettings.ICON.Substring(8)));
+            OnEvent(PERSON_HEAD, string.Format(HEAD_X, GameSettings.HeroHead.Substring(8)));
         }
         // A changed name only sets the one-time visit event; the name itself is never sent.
-        if (!GameSettings.NAME.Equals(name))
+        if (!GameSettings.HeroName.Equals(name))
         {
             if (PlayerPrefs.GetInt("is_first_change_name", 1) == 1)
             {

@@ -28,13 +28,13 @@ public class VehicleInfo
 		// when one is set, otherwise the car's own prefab.
 		if (auto)
 		{
-			this.m_prefabName = carInfo.aiPrefabName;
+			this.m_prefabName = carInfo.SkinName;
 		}
 		else
 		{
-			this.m_prefabName = (prefabName != null) ? prefabName : carInfo.prefabName;
+			this.m_prefabName = (prefabName != null) ? prefabName : carInfo.RandomSkinName;
 		}
-		this.m_columns = carInfo.columns;
-		this.m_engineData = new WMCar_EngineData(carInfo.engineIndex, carInfo.engineParams);
+		this.m_columns = carInfo.ClassIndex;
+		this.m_engineData = new WMCar_EngineData(carInfo.CurrentSpeed, carInfo.Stability);
 	}
 }

@@ -12,8 +12,8 @@ public class ViewButtons : AbstractTutorialView {
 		controller.ShowControl_SwitchInput(true);
 		controller.ShowControl_Camera(true);
 		controller.ShowControl_DriftHelp(true);
-		hilight = HilightSelectorObject(controller.hook.cameraBtn.gameObject, HilightWidget.MsgPosition.DOWNRIGHT, 920);
-		hilight2 = HilightSelectorObject(controller.hook.switchInputBtn.gameObject, HilightWidget.MsgPosition.DOWN, 919);
+		hilight = HilightSelectorObject(controller.hook.buttonCamera.gameObject, HilightWidget.MsgPosition.DOWNRIGHT, 920);
+		hilight2 = HilightSelectorObject(controller.hook.button2Normal.gameObject, HilightWidget.MsgPosition.DOWN, 919);
 		hilight.SetClickedHandler(this.OnScreenClicked);
 		hilight2.SetClickedHandler(this.OnScreenClicked);
 		// The step ends by itself after three seconds regardless of clicks.
@@ -21,8 +21,8 @@ public class ViewButtons : AbstractTutorialView {
 	}
 	
 	void OnDisable() {
-		UnlightSelectorObject(controller.hook.cameraBtn.gameObject, hilight);
-		UnlightSelectorObject(controller.hook.switchInputBtn.gameObject, hilight2);
+		UnlightSelectorObject(controller.hook.buttonCamera.gameObject, hilight);
+		UnlightSelectorObject(controller.hook.button2Normal.gameObject, hilight2);
 		hilight2 = hilight = null;
 	}
 	

@@ -9,7 +9,7 @@ public class ViewBuyNitro : AbstractTutorialView {
 
 	void OnEnable() {
 		// Fills the boost gauge so the player has something to buy with.
-		controller.raceManager.currentState.FullNitro2Value(3f);
+		controller.raceManager.GetWatchCar().FullNitro2Value(3f);
 		hilight = HilightSelectorObject(buyPanelObj, HilightWidget.MsgPosition.NONE, 918);
 		continueBtn.Setup(i18n.GetString(922),ButtonCallback);
 		canContinue = false;

@@ -14,18 +14,18 @@ public class ViewControlSelect : AbstractTutorialView {
 	/// </summary>
 	public void OnGravitySelected(GameObject btn) {
 		controller.UpdateSelectedViews(false);
-		RaceManager.instance.screenManager.FlashScreen(this.onFlashend);
+		RaceManager.instance.m_RaceUI.FlashScreen(this.onFlashend);
 	}
 	
 	void onFlashend(GameObject obj) {
 		this.StepDone();
 		// Advances the race flow and starts the countdown once the tutorial step is done.
-		RaceManager.instance.hookManager.MoveStatusNext();
-		RaceManager.instance.cameraManager.StartCountDownCarObserver();
+		RaceManager.instance.CurrentStatusItem.MoveStatusNext();
+		RaceManager.instance.m_CarCamrea.StartCountDownCarObserver();
 	}
 	
 	public void OnTouchSelected(GameObject btn) {
 		controller.UpdateSelectedViews(true);
-		RaceManager.instance.screenManager.FlashScreen(this.onFlashend);
+		RaceManager.instance.m_RaceUI.FlashScreen(this.onFlashend);
 	}
 }

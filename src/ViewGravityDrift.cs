@@ -4,16 +4,16 @@ public class ViewGravityDrift : AbstractTutorialView {
 	private bool left_drift_start;
 	
 	void OnEnable() {
-		hilight = HilightButton(controller.hook.driftButton, HilightWidget.MsgPosition.NONE, 918, OnButtonPressed);
+		hilight = HilightButton(controller.hook.buttonHandBrake, HilightWidget.MsgPosition.NONE, 918, OnButtonPressed);
 	}
 
 	void OnDisable() {
-		UnlightButton(controller.hook.driftButton, hilight);
+		UnlightButton(controller.hook.buttonHandBrake, hilight);
 	}
 
     void Update() {
 		// Holding drift alone is not enough; the device must also tilt past 0.3.
-		if(left_drift_start && Mathf.Abs(controller.hook.gravityShift) > 0.3f) {
+		if(left_drift_start && Mathf.Abs(controller.hook.senserValue) > 0.3f) {
 			StepDone();
 		}
     }
@@ -22,7 +22,7 @@ public class ViewGravityDrift : AbstractTutorialView {
     /// Releasing the button clears the flag, so the tilt check stops passing.
     /// </summary>
     public void OnButtonPressed(GameObject btn, bool pressed) {
-        controller.hook.driftButton.ShowPressed(pressed);
+        controller.hook.buttonHandBrake.ShowPressed(pressed);
         this.left_drift_start = pressed;
     }
 }

@@ -4,7 +4,7 @@ public class ViewGravityDriftInverse : AbstractTutorialView {
 
     void Update() {
 	    // Passes once the drift tilt goes below -0.3, the opposite direction.
-	    if(controller.hook.gravityDriftShift < -0.3f) {
+	    if(controller.hook.aspectTurn < -0.3f) {
 			StepDone();
 	    }
     }

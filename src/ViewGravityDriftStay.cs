@@ -4,7 +4,7 @@ public class ViewGravityDriftStay : AbstractTutorialView {
 
     void Update() {
 	    // Passes once the drift tilt exceeds 0.3.
-	    if(controller.hook.gravityDriftShift > 0.3f) {
+	    if(controller.hook.aspectTurn > 0.3f) {
 			StepDone();
 	    }
     }

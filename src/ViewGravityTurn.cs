@@ -14,7 +14,7 @@ public class ViewGravityTurn : AbstractTutorialView {
 	}
 	
 	void Update () {
-		float curShift = controller.hook.gravityShift;
+		float curShift = controller.hook.senserValue;
 		
 		// The tip swings one degree per frame, reversing past 30 degrees.
 		shakeOffset.z += tipDirect;

@@ -7,14 +7,14 @@ public class ViewTouchBrake:AbstractTutorialView {
 		controller.EnableScreenCollider(false, 0.5f);
 		// Both buttons are only shown with text; null handlers mean pressing them does nothing
 		// here.
-		hilight = HilightButton(controller.hook.brakeButton, HilightWidget.MsgPosition.TOP, 918, null);
-		hilight2 = HilightButton(controller.hook.driftButton, HilightWidget.MsgPosition.TOP, 918, null);
+		hilight = HilightButton(controller.hook.buttonBrake, HilightWidget.MsgPosition.TOP, 918, null);
+		hilight2 = HilightButton(controller.hook.buttonHandBrake, HilightWidget.MsgPosition.TOP, 918, null);
 		// This step ends by itself after three seconds.
 		Invoke("StepDone", 3f);
 	}
 	
 	void OnDisable() {
-		UnlightButton(controller.hook.brakeButton, hilight);
-		UnlightButton(controller.hook.driftButton, hilight2);
+		UnlightButton(controller.hook.buttonBrake, hilight);
+		UnlightButton(controller.hook.buttonHandBrake, hilight2);
 	}
 }

@@ -4,13 +4,13 @@ public class ViewTouchDrift : AbstractTutorialView {
 	private bool turnPressed, brakePressed;	
 
 	void OnEnable() {
-		hilight = HilightButton(controller.hook.turnSelector, HilightWidget.MsgPosition.NONE, 917, OnTurnPressed);
-		hilight2 = HilightButton(controller.hook.brakeButton, HilightWidget.MsgPosition.NONE, 918, OnBrakePressed);
+		hilight = HilightButton(controller.hook.buttonRight, HilightWidget.MsgPosition.NONE, 917, OnTurnPressed);
+		hilight2 = HilightButton(controller.hook.buttonBrake, HilightWidget.MsgPosition.NONE, 918, OnBrakePressed);
 	}
 	
 	void OnDisable() {
-		UnlightButton(controller.hook.turnSelector, hilight);
-		UnlightButton(controller.hook.brakeButton, hilight2);
+		UnlightButton(controller.hook.buttonRight, hilight);
+		UnlightButton(controller.hook.buttonBrake, hilight2);
 		// The drift help button stays visible for the remaining steps.
 		controller.ShowControl_DriftHelp(true);
 	}

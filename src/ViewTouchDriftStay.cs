@@ -7,15 +7,15 @@ public class ViewTouchDriftStay : AbstractTutorialView {
 	void OnEnable() {
 		controller.EnableScreenCollider(false, 0.5f);
 		// Uses hilight2, which UnlightButton also clears.
-		hilight2 = HilightButton(controller.hook.turnSelector, HilightWidget.MsgPosition.DOWNSMALL, 920, OnTurnPressed);
+		hilight2 = HilightButton(controller.hook.buttonRight, HilightWidget.MsgPosition.DOWNSMALL, 920, OnTurnPressed);
 	}
 
 	void OnDisable() {
-		UnlightButton(controller.hook.turnSelector, hilight2);
+		UnlightButton(controller.hook.buttonRight, hilight2);
 	}
 	
 	private void OnTurnPressed(GameObject btn, bool pressed) {
-		controller.hook.turnSelector.ShowPressed(pressed);
+		controller.hook.buttonRight.ShowPressed(pressed);
 		// A press within the first second after the view appears does not count.
 		if(pressed && CheckPasstime(1f)) {
 			StepDone();

@@ -14,18 +14,18 @@ public class ViewTouchTurn : AbstractTutorialView {
 
 	void OnEnable() {
 		controller.EnableScreenCollider(false, 0.5f);
-		hilight = HilightButton(controller.hook.turnLeft, HilightWidget.MsgPosition.TOP, 917, null);
-		hilight2 = HilightButton(controller.hook.turnSelector, HilightWidget.MsgPosition.TOP, 917, null);
-		hilightBrakeButton = HilightButton(controller.hook.brakeButton, HilightWidget.MsgPosition.TOP, 918, null);
-		hilightDriftButton = HilightButton(controller.hook.driftButton, HilightWidget.MsgPosition.TOP, 918, null);
+		hilight = HilightButton(controller.hook.buttonLeft, HilightWidget.MsgPosition.TOP, 917, null);
+		hilight2 = HilightButton(controller.hook.buttonRight, HilightWidget.MsgPosition.TOP, 917, null);
+		hilightBrakeButton = HilightButton(controller.hook.buttonBrake, HilightWidget.MsgPosition.TOP, 918, null);
+		hilightDriftButton = HilightButton(controller.hook.buttonHandBrake, HilightWidget.MsgPosition.TOP, 918, null);
 		// Shows all four driving buttons for three seconds, then advances.
 		Invoke("StepDone", 3f);
 	}
 	
 	void OnDisable() {
-		UnlightButton(controller.hook.turnLeft, hilight);
-		UnlightButton(controller.hook.turnSelector, hilight2);
-		UnlightButton(controller.hook.brakeButton, hilightBrakeButton);
-		UnlightButton(controller.hook.driftButton, hilightDriftButton);
+		UnlightButton(controller.hook.buttonLeft, hilight);
+		UnlightButton(controller.hook.buttonRight, hilight2);
+		UnlightButton(controller.hook.buttonBrake, hilightBrakeButton);
+		UnlightButton(controller.hook.buttonHandBrake, hilightDriftButton);
 	}
 }

@@ -5,14 +5,14 @@ public class ViewUseNitro : AbstractTutorialView {
 	void OnEnable() {
 		controller.EnableScreenCollider(true, 0.5f);
 		// Fills the gauge so firing the boost is possible during the step.
-		controller.raceManager.currentState.FullNitro2Value(3f);
+		controller.raceManager.GetWatchCar().FullNitro2Value(3f);
 		controller.ShowControl_Nitro(true);
-		hilight = HilightSelectorObject(controller.hook.NitroButton.gameObject, HilightWidget.MsgPosition.LEFT, 921);
+		hilight = HilightSelectorObject(controller.hook.myNitro.gameObject, HilightWidget.MsgPosition.LEFT, 921);
 		hilight.SetClickedHandler(OnNitroClicked);
 	}
 	
 	void OnDisable() {
-		UnlightSelectorObject(controller.hook.NitroButton.gameObject, hilight);
+		UnlightSelectorObject(controller.hook.myNitro.gameObject, hilight);
 		hilight = null;
 	}
 	
@@ -20,7 +20,7 @@ public class ViewUseNitro : AbstractTutorialView {
 		// Clicks in the first second are ignored, then the boost is fired directly before
 		// advancing.
 		if(CheckPasstime(1f)) {
-	        controller.raceManager.currentState.FireNitro();
+	        controller.raceManager.GetWatchCar().FireNitro();
 			StepDone();
 		}
 	}

@@ -81,7 +81,7 @@ public class WMCar : WMH1
 			return;
 		}
 
-		if(laps >= RaceManager.levelConfig.lapCount)
+		if(laps >= RaceManager.levelConfig.lapNumber)
 		{
 			OnRaceFinished();
 		}
@@ -129,7 +129,7 @@ public class WMCar : WMH1
         AutoAddNitrol();
         if( racerCardTransform != null)
         {
-			racerCardTransform.LookAt(raceManager.heroCamera.cameraTransform);
+			racerCardTransform.LookAt(raceManager.m_CarCamrea._transform);
 		}
     }	
 
@@ -153,8 +153,8 @@ public class WMCar : WMH1
 	{
 		raceId			= raceID;
 
-		info.data.AdjustSpeedByGlobalRatio();
-		SetEngineData((WMEngineData)info.data);
+		info.m_engineData.AdjustSpeedByGlobalRatio();
+		SetEngineData((WMEngineData)info.m_engineData);
 		
 		autoDrive 			= automode;
 		raceManager 		= manager;
@@ -282,10 +282,10 @@ public class WMCar : WMH1
 
 	public void SetupSound()
 	{
-		if(raceManager.carSound != null)
+		if(raceManager.m_SoundCrontroller != null)
 		{
-			raceManager.carSound.Setup( raceManager.volumeSound, this);
-			carSoundControl = raceManager.carSound;
+			raceManager.m_SoundCrontroller.Setup( raceManager.m_RaceResource, this);
+			carSoundControl = raceManager.m_SoundCrontroller;
 		}
 	}
 
@@ -620,8 +620,8 @@ public class WMCar : WMH1
 		wheelSmoke[0].SetActive(false);
 		wheelSmoke[1].SetActive(false);
 
-		raceManager.showCourse.OnNitroStop();
-		raceManager.heroCamera.OnHeroNitroFired( false );
+		raceManager.m_RaceUI.OnNitroStop();
+		raceManager.m_CarCamrea.OnHeroNitroFired( false );
 	}
 
     protected virtual void OnFireNitro(bool bFire)

@@ -22,7 +22,7 @@ public class WMCar_Hero : WMCar
 	float beforeFly;
 	
 	private int gearCount = 4;
-	int gearNumber;
+	public int gearNumber;
 	float gearThreshold;
 	float gearUp;
 	float gearDown;
@@ -56,7 +56,7 @@ public class WMCar_Hero : WMCar
 		GearUp(0, false);
 
 		// Background music volume changes once the car is within 200 of the end of the lap.
-		jumpTime = manager.levelConfiger.RoadLength - 200;
+		jumpTime = manager.m_raceway.RoadLength - 200;
 		jumpIn = false;
 	}
 
@@ -67,7 +67,7 @@ public class WMCar_Hero : WMCar
 		// Heavy landing sound when the car touches ground after more than a second in the air.
 		if(beforeFly > 1.0f && isGrounded)
 		{
-			raceManager.carSound.PlayToolSound(SoundController.SoundType.AUDIO_CRASHROAD_Heavy);
+			raceManager.m_SoundCrontroller.PlayToolSound(SoundController.SoundType.AUDIO_CRASHROAD_Heavy);
 		}
 		
 		beforeFly = flyTime;
@@ -220,12 +220,12 @@ public class WMCar_Hero : WMCar
     {
 		if(wayKnow.reachCounter >= 0 && wayKnow.lapDistance > 600)
 		{
-			raceManager.heroSatus.ShowLap(wayKnow.currentLap+1);
+			raceManager.m_LapFont.ShowLap(wayKnow.currentLap+1);
 		}
 
         if (RaceConst.IsTimeAttack)
         {
-			raceManager.showCourse.ShowDriftTip(wayKnow.current.driftAngle!=0 && !driftState);
+			raceManager.m_RaceUI.ShowDriftTip(wayKnow.current.driftAngle!=0 && !driftState);
         }
     }
 
@@ -350,7 +350,7 @@ public class WMCar_Hero : WMCar
         {
             // Side hits near the car's centre line (|x| < 0.75) play the road sound, wider hits
             // play the rock sound.
-            carSoundControl.PlayCrash(Mathf.Abs(wpos.x) < 0.75f ? SoundController.SoundType.AUDIO_CRASHROAD : SoundController.SoundType.AUDIO_CRASHROAD_ROCK
+            carSoundControl.PlayCrash(Mathf.Abs(wpos.x) < 0.75f ? SoundController.SoundType.AUDIO_CRASHROAD_Light : SoundController.SoundType.AUDIO_CRASHROAD_Heavy
                             , 1);
         }
 
@@ -409,7 +409,7 @@ public class WMCar_Hero : WMCar
         base.OnDriftStop();
 
         // A "perfect" sound needs a drift of over 150 distance with no side hits during a race.
-        if (raceManager.status == RaceStatus.Racing && collideCount == 0 && (wayKnow.passDistance - prefectTime) > 150)
+        if (raceManager.CurrentStatus == RaceStatus.Racing && collideCount == 0 && (wayKnow.passDistance - prefectTime) > 150)
         {
             carSoundControl.PlayToolSound(SoundController.SoundType.AUDIO_PERFECT);
         }

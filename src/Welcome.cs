@@ -17,17 +17,17 @@ public class Welcome : MonoBehaviour {
 		UMengConstant.CheckFirstLaunch ();
 		// 如果比16：9更宽的屏幕
 		if(450.0f/Screen.height > 800.0f/Screen.width) {
-			Constant.screenMultiple = 1f;
-			Constant.screenWidthMultiple = (800f * Screen.height) / (450f*Screen.width);          
-			Constant.screenRoot = Constant.screenWidthMultiple;
+			Constant.vpScreenRatio = 1f;
+			Constant.hpScreenRatio = (800f * Screen.height) / (450f*Screen.width);          
+			Constant.uiScale = Constant.hpScreenRatio;
 		}
 		// 如果16：9或更窄的屏幕
 		else {
 			// At 16:9 or narrower the width is kept and the height factor shrinks; for example
 			// 1024x768 gives 0.75.
-			Constant.screenMultiple = (450f * Screen.width) / (800f*Screen.height);         
-			Constant.screenWidthMultiple = 1f;
-			Constant.screenRoot = Constant.screenMultiple;
+			Constant.vpScreenRatio = (450f * Screen.width) / (800f*Screen.height);         
+			Constant.hpScreenRatio = 1f;
+			Constant.uiScale = Constant.vpScreenRatio;
 		}
 	}
 

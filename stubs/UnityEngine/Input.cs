@@ -1,0 +1,53 @@
+// Stands in for Unity 4's Input and Screen: state the host sets (keys and mouse-ups last one frame until Input.EndFrame).
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public enum KeyCode { None = 0, Escape = 27 }
+	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+
+	public struct Touch
+	{
+		public int fingerId;
+		public Vector2 position, deltaPosition;
+		public TouchPhase phase;
+	}
+
+	public static class Input
+	{
+		static readonly HashSet<KeyCode> keysUp = new HashSet<KeyCode>();
+		static readonly bool[] buttons = new bool[3], buttonsUp = new bool[3];
+
+		public static Vector3 acceleration { get; set; }
+		public static Vector3 mousePosition { get; set; }
+		public static bool multiTouchEnabled { get; set; }
+		public static Touch[] touches { get; set; } = new Touch[0];
+		public static int touchCount { get { return touches.Length; } }
+		public static Touch GetTouch(int index) { return touches[index]; }
+		public static float GetAxis(string axisName) { return 0f; }
+		public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key); }
+		public static bool GetMouseButton(int button) { return buttons[button]; }
+		public static bool GetMouseButtonUp(int button) { return buttonsUp[button]; }
+
+		// Host side: a key released this frame, a mouse button pressed or released.
+		public static void KeyUp(KeyCode key) { keysUp.Add(key); }
+		public static void SetMouseButton(int button, bool down)
+		{
+			if (buttons[button] && !down) buttonsUp[button] = true;
+			buttons[button] = down;
+		}
+		// Called by the host at the end of each frame: one-frame events are over.
+		public static void EndFrame()
+		{
+			keysUp.Clear();
+			System.Array.Clear(buttonsUp, 0, buttonsUp.Length);
+		}
+	}
+
+	public static class Screen
+	{
+		public static int width { get; set; } = 800;
+		public static int height { get; set; } = 480;
+		public static int sleepTimeout { get; set; } = -2;
+	}
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Runs the built player as a person does: a script of commands on standard input, the printed screen and the saved prefs back.
+public static class PlayerRun
+{
+	public static string Root
+	{
+		get
+		{
+			var dir = new DirectoryInfo(AppContext.BaseDirectory);
+			while (!File.Exists(Path.Combine(dir.FullName, "Game.slnx")))
+			{
+				dir = dir.Parent;
+			}
+			return dir.FullName;
+		}
+	}
+
+	public class Result
+	{
+		public string Output;
+		public Dictionary<string, string> Prefs;
+		public string PrefsFile;
+	}
+
+	// prefs: lines of the player's prefs file ("i|s<TAB>key<TAB>value") to start from, or null for a new save.
+	public static Result Run(string script, params string[] prefs)
+	{
+		string config = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd('/')).Parent.Name;
+		string dll = Path.Combine(Root, "player", "bin", config, "net10.0", "Player.dll");
+		string file = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N") + ".prefs");
+		if (prefs.Length > 0)
+		{
+			File.WriteAllLines(file, prefs);
+		}
+		var info = new ProcessStartInfo("dotnet", "\"" + dll + "\" \"" + file + "\" --unpaced")
+		{
+			RedirectStandardInput = true,
+			RedirectStandardOutput = true,
+			RedirectStandardError = true,
+			UseShellExecute = false,
+		};
+		using (Process p = Process.Start(info))
+		{
+			var err = p.StandardError.ReadToEndAsync();
+			p.StandardInput.Write(script.Replace("\r", ""));
+			p.StandardInput.Close();
+			string output = p.StandardOutput.ReadToEnd();
+			Assert.True(p.WaitForExit(120000), "the player did not end");
+			var result = new Result { Output = output, PrefsFile = file, Prefs = new Dictionary<string, string>() };
+			if (File.Exists(file))
+			{
+				foreach (string line in File.ReadAllLines(file))
+				{
+					string[] f = line.Split('\t');
+					result.Prefs[f[1]] = f[2];
+				}
+			}
+			Assert.True(p.ExitCode == 0, output + err.Result);
+			return result;
+		}
+	}
+}
+
+// In-process tests of the game's rules: a fresh engine and cleared prefs for each test.
+public abstract class GameTest
+{
+	protected GameTest()
+	{
+		Host.Reset();
+		Host.OnError = e => throw e;
+	}
+}
