@@ -112,6 +112,10 @@ public static class Program
 					Console.WriteLine("no such object: " + arg);
 					break;
 				}
+				if (parts[0] != "click")
+				{
+					Touch(go, parts[0] == "press");
+				}
 				if (parts[0] != "release")
 				{
 					go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
@@ -141,6 +145,24 @@ public static class Program
 				break;
 		}
 		return now;
+	}
+
+	// A press held over frames is also a finger on the screen, where the camera under the object's root shows it.
+	static readonly List<GameObject> fingers = new List<GameObject>();
+
+	static void Touch(GameObject go, bool down)
+	{
+		Camera cam = go.transform.root.GetComponentInChildren<Camera>();
+		if (cam == null)
+		{
+			return;
+		}
+		if (!fingers.Contains(go))
+		{
+			fingers.Add(go);
+		}
+		Vector3 p = cam.WorldToScreenPoint(go.transform.position);
+		Input.SetTouch(fingers.IndexOf(go), new Vector2(p.x, p.y), down);
 	}
 
 	static IEnumerable<GameObject> Roots()
@@ -218,6 +240,17 @@ public static class Program
 		if (collider != null && collider.enabled)
 		{
 			Console.WriteLine("button " + PathOf(t));
+		}
+		// A bar drawn part-filled (a gauge) shows how full it is.
+		UIBasicSprite bar = t.GetComponent<UIBasicSprite>();
+		if (bar != null && bar.enabled && bar.fillAmount < 1f)
+		{
+			Console.WriteLine("fill " + PathOf(t) + ": " + bar.fillAmount.ToString("0.00"));
+		}
+		AudioSource audio = t.GetComponent<AudioSource>();
+		if (audio != null && audio.enabled && audio.isPlaying)
+		{
+			Console.WriteLine("sound " + PathOf(t) + ": playing");
 		}
 		foreach (Transform c in Children(t).ToList())
 		{

@@ -6,6 +6,8 @@ public class AbstractController : MonoBehaviour {
 		/// Shared by every controller, so the back key walks one stack across all screens.
 		/// </summary>
 		private static List<AbstractController> viewStack = new List<AbstractController>();
+		// Every live controller sees the same back key; only the first one in a frame walks the stack.
+		private static int backFrame = -1;
 	private bool retainFlag = false;
 	private void Awake(){
 	}
@@ -65,8 +67,8 @@ public class AbstractController : MonoBehaviour {
 	}
 	
 	public virtual void Update(){
-		if(Input.GetKeyUp(KeyCode.Escape) && viewStack.Count > 0 ){
-			
+		if(Input.GetKeyUp(KeyCode.Escape) && viewStack.Count > 0 && backFrame != Time.frameCount){
+			backFrame = Time.frameCount;
 			// While a guide object is tagged in the scene, the back key is ignored.
 			GameObject command = GameObject.FindGameObjectWithTag("ViewGuide");
 			if(null == command){

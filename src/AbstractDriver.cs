@@ -69,8 +69,8 @@ public class SensorDriver : AbstractDriver
 }
 
 /// <summary>
-/// Computer driver: steers for the start of the next section, keeping its own lane; HitCar makes
-/// it steer at another car for a second.
+/// Computer driver: steers for the start of the next section, keeping its own lane, and brakes
+/// (drifting, with the steer) into a sharp turn when fast; HitCar makes it steer at another car for a second.
 /// </summary>
 public class AutoDriver : AbstractDriver
 {
@@ -91,7 +91,9 @@ public class AutoDriver : AbstractDriver
 
 	public override void Drive()
 	{
-		car.carBrake = false;
+		// The last carSpeedKM/10 metres before a turn that asks for a drift, above 70% of top speed.
+		car.carBrake = way.current != null && way.current.driftAngle != 0f && car.carSpeedKM > car.topSpeed * 0.7f
+			&& way.current.startDistance + way.current.length - way.lapDistance < car.carSpeedKM * 0.1f;
 		Vector3 aim;
 		if (hitTime > 0f && hitTarget != null)
 		{

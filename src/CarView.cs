@@ -123,7 +123,6 @@ public class CarView : AbstractView
         tweenPosBuy.from = Vector3.Scale(tweenPosBuy.from, new Vector3(Constant.hpScreenRatio, Constant.vpScreenRatio, 1));
         tweenPosBuy.to = Vector3.Scale(tweenPosBuy.to, new Vector3(Constant.hpScreenRatio, Constant.vpScreenRatio, 1));
 
-        operationBtn.SetDelegate(upgradeDel);
 
         titleBar.buttonBack.SetDelegate(backBtnDel); 
     }

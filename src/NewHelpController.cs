@@ -33,6 +33,6 @@ public class NewHelpController : AbstractController {
 		GameObject prefab = (GameObject)Object.Instantiate(Resources.Load("Prefab/View/NewViewHelp"));
 		// Stored before returning so that Back can reach it later.
 		SetDelegate(disappearFunc);
-		return prefab.GetComponent<HelpController>();
+		return prefab.GetComponent<NewHelpController>();
 	}
 }

@@ -38,6 +38,12 @@ public class ShopInfoData
         new ShopInfo[]{
                 new ShopInfo(6, ShopInfo.TypeEnum.repair.ToString(), 24,65, 66),
 				new ShopInfo(7, ShopInfo.TypeEnum.repair.ToString(), 25,67, 68),
+        },
+        new ShopInfo[]{
+                // lucky draw (PreciousController): daily offer, one draw, ten draws
+                new ShopInfo(8, ShopInfo.TypeEnum.precious.ToString(), 886, 8, 0),
+                new ShopInfo(9, ShopInfo.TypeEnum.precious.ToString(), 887, 9, 0),
+                new ShopInfo(10, ShopInfo.TypeEnum.precious.ToString(), 888, 10, 0),
         }
     };
 }

@@ -26,6 +26,12 @@ public class SignInController : AbstractController
 
     public void SignIn(GameObject go)
     {
+        // Already signed in today (bSignin): only close, so the day's reward is paid once.
+        if (bSignin)
+        {
+            Close();
+            return;
+        }
         mView.UnableBtnSignIn();
         if (null != mItem_SignIn)
         {

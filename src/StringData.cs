@@ -203,6 +203,9 @@ public static class StringData
 		S(858, "购买解锁", "Buy to unlock");
 		// 宝箱：十连抽剩余次数
 		S(885, "再抽{0}次必得赛车", "{0} more draws for a sure car");
+		S(886, "每日特惠", "Daily offer");
+		S(887, "抽一次", "One draw");
+		S(888, "抽十次", "Ten draws");
 		// 累计消费奖励
 		S(896, "累计消费满{0}元可领取", "Spend {0} in total to claim");
 		// 新手教学提示

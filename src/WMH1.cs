@@ -19,6 +19,10 @@ public class WMH1 : WMB1
 	//漂移时车身每秒转动角度
 	private const float DRIFT_TURN_SPEED = 120f;
 	private const float DRIFT_MIN_SPEED = 40f;
+	//路面所在层（场景静态层），车轮向下探测的高度
+	private const int ROAD_LAYER_MASK = 1 << 20;
+	private const float GROUND_PROBE = 1f;
+	private const float GRAVITY = 9.8f;
 
 	public WMWayAwareness wayKnow;
 	public AbstractDriver carDriver;
@@ -45,6 +49,8 @@ public class WMH1 : WMB1
 	public float driftTime;
 	public float driftStopTime;
 	public float BodyRotationAngle;
+	//离地时的下落速度 m/s
+	public float fallSpeed;
 
 	/// <summary>
 	/// Laps run so far, e.g. 1.5 half way round the second lap; slightly negative on the grid.
@@ -122,8 +128,17 @@ public class WMH1 : WMB1
 
 		float turn = carSteer * TURN_SPEED * Mathf.Clamp01(carSpeedKM / 30f) * (driftState ? 1.5f : 1f);
 		carTransform.Rotate(0f, turn * deltaTime, 0f);
-		Vector3 velocity = carTransform.forward * carSpeedKM * RaceConst.KMH2M_PER_SECOND;
-		carTransform.position += velocity * deltaTime;
+		// Off the road the car falls; a road surface within GROUND_PROBE of it holds it up.
+		fallSpeed = isGrounded ? 0f : fallSpeed + GRAVITY * deltaTime;
+		Vector3 velocity = carTransform.forward * carSpeedKM * RaceConst.KMH2M_PER_SECOND + Vector3.up * -fallSpeed;
+		Vector3 position = carTransform.position + velocity * deltaTime;
+		RaycastHit ground;
+		isGrounded = Physics.Raycast(new Ray(position + Vector3.up * GROUND_PROBE, -Vector3.up), out ground, GROUND_PROBE * 2f, ROAD_LAYER_MASK);
+		if (isGrounded)
+		{
+			position.y = ground.point.y;
+		}
+		carTransform.position = position;
 		carRigidbody.velocity = velocity;
 
 		flyTime = isGrounded ? 0f : flyTime + deltaTime;
@@ -133,7 +148,7 @@ public class WMH1 : WMB1
 			{
 				WheelHit hit = new WheelHit();
 				hit.point = wheels[i].steerColumn.position;
-				hit.normal = carTransform.up;
+				hit.normal = ground.normal;
 				wheels[i].wheelVelo = velocity;
 				OnWheelGrounded(wheels[i], i, ref hit);
 			}
@@ -246,7 +261,7 @@ public class WMH1 : WMB1
 	{
 		StopDrift();
 		Freeze();
-		carSteer = flyTime = 0f;
+		carSteer = flyTime = fallSpeed = 0f;
 		carBrake = false;
 	}
 

@@ -53,24 +53,27 @@ public class WMWayAwareness : MonoBehaviour
 
 		Vector3 pos = transform.position;
 		// Moves on while the car is past the end of its section; the guard stops after one loop.
+		// The distances are measured in the new section before anyone is told of the change.
 		for (int i = 0; i < raceWay.sections.Length && Vector3.Dot(pos - current.Next.StartPoint.position, current.endNormal) > 0f; ++i)
 		{
 			current = current.Next;
-			if (current == raceWay.sections[0])
+			bool newLap = current == raceWay.sections[0] && ++reachCounter > 0;
+			if (newLap)
 			{
-				++reachCounter;
-				if (reachCounter > 0)
-				{
-					currentLap = reachCounter;
-					if (lapChanged != null)
-					{
-						lapChanged(reachCounter);
-					}
-				}
+				currentLap = reachCounter;
+			}
+			Measure(pos);
+			if (newLap && lapChanged != null)
+			{
+				lapChanged(reachCounter);
 			}
 			car.OnSectionChanged(false);
 		}
+		Measure(pos);
+	}
 
+	private void Measure(Vector3 pos)
+	{
 		float along = Vector3.Dot(pos - current.StartPoint.position, current.direction);
 		lapDistance = current.startDistance + Mathf.Clamp(along, 0f, current.length);
 		passDistance = reachCounter * raceWay.RoadLength + lapDistance;

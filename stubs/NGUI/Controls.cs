@@ -1,4 +1,4 @@
-// Stands in for NGUI's input and control scripts: UIEventListener, UIToggle, UIProgressBar/UISlider, UIInput, UIButton*, UIPlaySound, UIDraggablePanel (NGUI 3.0), UICenterOnChild.
+// Stands in for NGUI's input and control scripts: UIEventListener, UIToggle, UIProgressBar/UISlider, UIInput, UIButton*, UIPlaySound, UIButtonMessage, UIDraggablePanel (NGUI 3.0), UICenterOnChild.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -137,6 +137,15 @@ public class UIPlaySound : MonoBehaviour
 	public float volume = 1f;
 
 	void OnClick() { if (enabled) NGUITools.PlaySound(audioClip, volume); }
+}
+
+// NGUI's inspector binding of a tap: calls functionName on target (the race screen's buttons are bound this way).
+public class UIButtonMessage : MonoBehaviour
+{
+	public GameObject target;
+	public string functionName;
+
+	void OnClick() { if (enabled && target != null) target.SendMessage(functionName, gameObject, SendMessageOptions.DontRequireReceiver); }
 }
 
 public class UIDraggablePanel : MonoBehaviour

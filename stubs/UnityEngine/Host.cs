@@ -215,6 +215,7 @@ namespace UnityEngine
 			Application.loadedLevelName = "";
 			Input.EndFrame();
 			Input.acceleration = Vector3.zero;
+			Input.touches = new Touch[0];
 		}
 
 		// Escape released: Input.GetKeyUp(KeyCode.Escape) is true during the next frame only.

@@ -36,9 +36,19 @@ namespace UnityEngine
 			if (buttons[button] && !down) buttonsUp[button] = true;
 			buttons[button] = down;
 		}
+		// Host side: a finger put down at a screen point (Began, then Stationary) or lifted (Ended for one frame).
+		public static void SetTouch(int fingerId, Vector2 position, bool down)
+		{
+			var list = new List<Touch>(touches);
+			int i = list.FindIndex(x => x.fingerId == fingerId);
+			if (down && i < 0) list.Add(new Touch { fingerId = fingerId, position = position, phase = TouchPhase.Began });
+			else if (!down && i >= 0) list[i] = new Touch { fingerId = fingerId, position = list[i].position, phase = TouchPhase.Ended };
+			touches = list.ToArray();
+		}
 		// Called by the host at the end of each frame: one-frame events are over.
 		public static void EndFrame()
 		{
+			touches = System.Array.ConvertAll(System.Array.FindAll(touches, x => x.phase != TouchPhase.Ended), x => { x.phase = TouchPhase.Stationary; return x; });
 			keysUp.Clear();
 			System.Array.Clear(buttonsUp, 0, buttonsUp.Length);
 		}

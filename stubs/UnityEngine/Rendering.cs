@@ -27,6 +27,7 @@ namespace UnityEngine
 		public Vector2 mainTextureOffset;
 		public Vector2 mainTextureScale = new Vector2(1f, 1f);
 		public int renderQueue = 2000;
+		internal Renderer owner;
 
 		public Material() { }
 		public Material(Material source)
@@ -45,19 +46,16 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		Material shared;
-		bool instanced;
-
-		public Material sharedMaterial { get { return shared; } set { shared = value; instanced = false; } }
+		public Material sharedMaterial;
 		// As in Unity, the first read gives this renderer its own copy of the shared material.
 		public Material material
 		{
 			get
 			{
-				if (!instanced) { shared = shared != null ? new Material(shared) { name = shared.name + " (Instance)" } : new Material(); instanced = true; }
-				return shared;
+				if (sharedMaterial == null || sharedMaterial.owner != this)
+					sharedMaterial = new Material(sharedMaterial ?? new Material()) { name = (sharedMaterial?.name ?? "") + " (Instance)", owner = this };
+				return sharedMaterial;
 			}
-			set { shared = value; instanced = true; }
 		}
 	}
 

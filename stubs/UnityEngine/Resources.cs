@@ -152,6 +152,20 @@ namespace UnityEngine
 				return a;
 			}
 			if (v == "null") return null;
+			if (v.StartsWith("{") && !typeof(Object).IsAssignableFrom(t))
+			{
+				// {field = value, ...}: a serializable class or struct, its other fields as Unity leaves them.
+				object o = Activator.CreateInstance(t);
+				Object.Normalize(o);
+				foreach (string part in Split(v.Substring(1, v.Length - 2)))
+				{
+					int eq = part.IndexOf('=');
+					FieldInfo f = t.GetField(part.Substring(0, eq).Trim(), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+					if (f == null) throw new Exception("no member " + t.Name + "." + part.Substring(0, eq).Trim());
+					f.SetValue(o, Value(part.Substring(eq + 1).Trim(), f.FieldType, go, roots));
+				}
+				return o;
+			}
 			if (v.StartsWith("@"))
 			{
 				Object o = Resources.Load(v.Substring(1), t);
@@ -209,8 +223,8 @@ namespace UnityEngine
 				char c = s[i];
 				if (quoted) { if (c == '\\') i++; else if (c == '"') quoted = false; }
 				else if (c == '"') quoted = true;
-				else if (c == '(' || c == '[') depth++;
-				else if (c == ')' || c == ']') depth--;
+				else if (c == '(' || c == '[' || c == '{') depth++;
+				else if (c == ')' || c == ']' || c == '}') depth--;
 				else if (c == ',' && depth == 0) { parts.Add(s.Substring(start, i - start).Trim()); start = i + 1; }
 			}
 			string last = s.Substring(start).Trim();

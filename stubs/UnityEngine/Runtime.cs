@@ -13,6 +13,7 @@ namespace UnityEngine
 		public static float deltaTime { get { return inFixed ? fixedDeltaTime : dt; } }
 		public static float time { get { return inFixed ? fixedNow : now; } }
 		public static float realtimeSinceStartup { get { return real; } }
+		public static int frameCount { get { return Host.frame; } }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
 		public static float timeScale { get; set; } = 1f;
 	}

@@ -1,0 +1,186 @@
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+
+// In the race: nitro, buying nitro, pause, the tutorial and the result screen, driven through the player.
+public class InRaceTests
+{
+	const string Hud = "RaceUI(Clone)/Hud/", Pause = "NewViewPause(Clone)/";
+	const string Passed0 = "i\tStoryModeUnlockLevel0\t0";
+
+	static string Level(int chapter, int level)
+	{
+		return "wait 3\nclick UIRoot/Panel/BtnBegin\nwait 2\nclick UI/ViewSignIn(Clone)/BtnBackToHome\nwait 1\nclick ViewCar(Clone)/BtnLaunch\nwait 1\n"
+			+ "click ViewChapter(Clone)/ChapterPanel/Grid/ItemChapter(Clone)[" + chapter + "]\nwait 1\nclick ViewLevel(Clone)/LevelPanel/Grid/NewItemLevel(Clone)[" + level + "]\n";
+	}
+
+	// Level 1 with the tilt sensor on, tilting left more as the car speeds up to keep it going round.
+	static readonly string TiltRace = "tilt 0.001\n" + Level(0, 1) + "wait 5.5\n"
+		+ string.Concat(new[] { 57, 70, 84, 97, 110, 124, 136 }.Select(t => "tilt -0." + t.ToString("000") + "\nwait 1\n"));
+
+	static string[] Screens(PlayerRun.Result run) { return run.Output.Split("\n--- "); }
+
+	static float Num(string screen, string name)
+	{
+		return float.Parse(Regex.Match(screen, name + "[: ]+(?:00:)?([0-9.]+)").Groups[1].Value);
+	}
+
+	[Fact]
+	public void NitroFillsWhileDrivingAndFiresOnceAUnitIsFull()
+	{
+		var run = PlayerRun.Run(TiltRace + "wait 8\nscreen\nwait 2\nscreen\nclick " + Hud + "BtnNitro\nwait 1\nscreen\nquit\n", Passed0);
+		string[] s = Screens(run);
+		Assert.Contains("BtnNitro/Bar: 0.00\n", s[1]);
+		Assert.Contains("BtnNitro/Bar: 0.34\n", s[2]);
+		Assert.True(Num(s[2], "BarFull") > Num(s[1], "BarFull"));
+		Assert.Contains("BtnNitro/Bar: 0.00\n", s[3]);
+		Assert.True(Num(s[3], "BarFull") < Num(s[2], "BarFull"));
+		Assert.DoesNotContain("_RaceTutorial", run.Output);
+	}
+
+	[Fact(Skip = "the pay loading dialog needs a PanelRoot-tagged object in Prefab/Race/RaceUI (race's)")]
+	public void AnEmptyGaugeOffersTheNitroPackWhichAnUnpaidAnswerDoesNotGrant()
+	{
+		var run = PlayerRun.Run(Level(1, 5) + "wait 6\nclick " + Hud + "BtnNitro\nwait 1\nscreen\nwait 1\nscreen\nclick RaceUI(Clone)/DialogAd(Clone)/Dialog/BtnBuy\nwait 1\nscreen\nquit\n",
+			"i\tStoryModeUnlockLevel0\t8", "i\tStoryModeUnlockChapter\t1", "i\tStoryModeUnlockLevel1\t4");
+		string[] s = Screens(run);
+		Assert.Contains("button RaceUI(Clone)/DialogAd(Clone)/Dialog/BtnBuy\n", s[1]);
+		Assert.Equal(Num(s[1], "LblLap1"), Num(s[2], "LblLap1"));
+		Assert.Matches("pay: payUnity .*fail#401\n", run.Output);
+		Assert.DoesNotContain("DialogAd", s[3]);
+		Assert.True(Num(s[3], "LblLap1") > Num(s[2], "LblLap1"));
+		Assert.Contains("BtnNitro/Bar: 0.00\n", s[3]);
+		Assert.False(run.Prefs.ContainsKey("UnlockThreeN2O"));
+	}
+
+	[Fact]
+	public void PauseStopsTimeResumesRestartsAndQuitsToTheGarage()
+	{
+		var run = PlayerRun.Run(Level(0, 1) + "wait 7\nscreen\nback\nwait 2\nscreen\nclick " + Pause + "BtnMusicOn\nclick " + Pause + "BtnSoundOn\nclick " + Pause
+			+ "BtnContinue\nwait 1\nscreen\nclick " + Hud + "BtnPause\nwait 0.5\nclick " + Pause + "BtnRestart\nwait 3\nscreen\nwait 4\nclick " + Hud + "BtnPause\nwait 0.5\nclick "
+			+ Pause + "BtnSetting\nwait 1\nquit\n", Passed0);
+		string[] s = Screens(run);
+		Assert.Contains("button " + Pause + "BtnContinue\n", s[2]);
+		Assert.DoesNotContain(Hud, s[2]);
+		Assert.InRange(Num(s[3], "LblLap1") - Num(s[1], "LblLap1"), 0.9f, 1.2f);
+		Assert.DoesNotContain(Pause, s[3]);
+		Assert.Matches("label step\\d/", s[4]);
+		Assert.DoesNotContain(Hud, s[4]);
+		Assert.Equal("CommonScene", Regex.Matches(run.Output, "scene: (\\w+)").Last().Groups[1].Value);
+		Assert.Equal("0", run.Prefs["music_switch"]);
+		Assert.Equal("0", run.Prefs["sound_switch"]);
+	}
+
+	[Fact]
+	public void TheFirstRaceStopsAtAStepHintUntilItIsDone()
+	{
+		string hand = "/EffectButtonSelected(Clone)/Hand\n";
+		var run = PlayerRun.Run(Level(0, 0) + "wait 1.5\nclick RaceUI(Clone)/Content/_RaceTutorial(Clone)/ViewControlSelect/BtnTouch\nwait 20\nscreen\nwait 1\nscreen\npress "
+			+ Hud + "BtnRight" + hand + "press " + Hud + "BtnBrake" + hand + "wait 1\nscreen\nquit\n");
+		string[] s = Screens(run);
+		Assert.Contains("ViewTouchDrift/LblTip: ", s[1]);
+		Assert.Contains("button " + Hud + "BtnBrake" + hand, s[1]);
+		Assert.Equal(Num(s[1], "LblLap1"), Num(s[2], "LblLap1"));
+		Assert.DoesNotContain("ViewTouchDrift", s[3]);
+		Assert.True(Num(s[3], "LblLap1") > Num(s[2], "LblLap1"));
+	}
+
+	[Fact]
+	public void AWinShowsRankAndCoinsUnlocksTheNextLevelAndNextStartsIt()
+	{
+		var run = PlayerRun.Run(TiltRace + "wait 50\nscreen\nclick NewViewResult(Clone)/ButtonPanel/BtnNext\nwait 1\nquit\n", Passed0, "s\tcount_coin\t100");
+		string end = Screens(run)[1];
+		Assert.Contains("label NewViewResult(Clone)/TitleSuccess/LblRank: " + string.Format(i18n.GetString((int)I18nConstant.STR_MISSION_COMPLETE_SECONDS), 1), end);
+		Assert.Contains("label NewViewResult(Clone)/BenefitPanel/LblCoin: 900\n", end);
+		Assert.Contains("button NewViewResult(Clone)/ButtonPanel/BtnHome\n", end);
+		Assert.Equal(100 + Num(run.Output, "bonus T_ITEM_COIN") + 900, float.Parse(run.Prefs["count_coin"]));
+		Assert.Equal("1", run.Prefs["StoryModeUnlockLevel0"]);
+		Assert.EndsWith("scene: LoadingScene\nscene: S09\nquit\n", run.Output);
+	}
+}
+
+// The rules under the in-race jobs, in-process on the placeholder track.
+public class InRaceRuleTests : GameTest
+{
+	static RaceManager Race(int levelId, int frames)
+	{
+		GameSettings.CountCoin = 100;
+		StoryModeManager.Init();
+		StoryModeManager.currentLevelId = levelId;
+		NewLevelInfo level = NewLevelInfoData.infoOfNewChapter[levelId];
+		VehicleInfo hero = new VehicleInfo(true, "hero", "head", PainCarInfoData.Infos[0], null);
+		RaceManager.StartLevel(RaceConfig.GetLevelConfig(level, hero), hero, level.PositionOfTip, false);
+		Host.LoadScene(Path.Combine(PlayerRun.Root, "player", "Scenes", "Track.scene"));
+		Step(frames);
+		return RaceManager.instance;
+	}
+
+	static void Step(int frames)
+	{
+		for (int i = 0; i < frames; i++)
+		{
+			Host.Step();
+		}
+	}
+
+	static void Click(string name)
+	{
+		UnityEngine.Object.FindObjectsOfType<BoxCollider>().First(c => c.name == name).gameObject.SendMessage("OnClick");
+		Step(1);
+	}
+
+	[Fact]
+	public void BurningNitroLiftsTheHerosSpeed()
+	{
+		float[] speed = new float[2];
+		for (int fire = 0; fire < 2; fire++)
+		{
+			Host.Reset();
+			RaceManager race = Race(1, 260);
+			race.m_heroCar.FullNitro2Value(1f);
+			if (fire == 1)
+			{
+				race.m_RaceUI.NitroFire();
+			}
+			Step(30);
+			speed[fire] = race.m_heroCar.carSpeedKM;
+		}
+		Assert.True(speed[1] > speed[0] + 10f);
+	}
+
+	[Fact(Skip = "the pay loading dialog needs a PanelRoot-tagged object in Prefab/Race/RaceUI (race's)")]
+	public void APaidNitroPackFillsTheGaugeToThreeUnitsAndTheRaceGoesOn()
+	{
+		RaceManager race = Race(14, 260);
+		race.m_RaceUI.NitroFire();
+		Assert.True(race.IsSuspended());
+		com.omp.common.PayManager.AnswerPaidOnce();
+		Click("BtnBuy");
+		Assert.Equal(3f, race.m_heroCar.trueNitro);
+		Assert.Null(GameObject.FindGameObjectWithTag("DialogAd"));
+		Assert.False(race.IsSuspended());
+	}
+
+	[Fact]
+	public void ALossKeepsTheBestStarsUnlocksNothingAndRetryRestartsWhileAWinsHomeGoesToTheGarage()
+	{
+		RaceManager race = Race(1, 260);
+		StoryModeManager.CurrentStoryModeInfo().Star_level = 3;
+		race.m_heroCar.raceInfo.rank = 1;
+		race.m_RaceUI.ShowSettlementWindow();
+		Step(200);
+		Assert.Equal(100 + (int)(0.9 * StoryModeManager.CurrentStoryModeInfo().IsAccept), GameSettings.CountCoin);
+		Assert.Equal(3, StoryModeManager.CurrentStoryModeInfo().Star_level);
+		Assert.False(StoryModeManager.IsPassedLevel(1));
+		Click("BtnRetry");
+		Assert.Equal(RaceStatus.Ready, race.CurrentStatus);
+		Step(200);
+		race.m_heroCar.raceInfo.rank = 0;
+		race.m_RaceUI.ShowSettlementWindow();
+		Step(200);
+		Click("BtnHome");
+		Assert.Equal("CommonScene", Application.loadedLevelName);
+	}
+}

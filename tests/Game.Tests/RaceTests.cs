@@ -1,0 +1,136 @@
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The race on the placeholder track, entered from the level screen and driven through the player.
+public class RaceTests
+{
+	const string Level = "wait 3\nclick UIRoot/Panel/BtnBegin\nwait 2\nclick UI/ViewSignIn(Clone)/BtnBackToHome\nwait 1\nclick ViewCar(Clone)/BtnLaunch\nwait 1\n"
+		+ "click ViewChapter(Clone)/ChapterPanel/Grid/ItemChapter(Clone)[0]\nwait 1\nclick ViewLevel(Clone)/LevelPanel/Grid/NewItemLevel(Clone)";
+	// Level 1 (level 0 passed) with the phone's tilt sensor on; from the start, tilting left more as the car speeds up keeps it going round.
+	static readonly string TiltRace = "tilt 0.001\n" + Level + "[1]\nwait 5.5\n" + string.Concat(new[] { 57, 70, 84, 97, 110, 124, 136 }.Select(t => "tilt -0." + t.ToString("000") + "\nwait 1\n"));
+	const string Passed0 = "i\tStoryModeUnlockLevel0\t0";
+
+	[Fact]
+	public void TheFirstRaceOffersTheControlsThenCountsDownAndGoes()
+	{
+		var run = PlayerRun.Run(Level + "[0]\nwait 1.5\nscreen\nclick RaceUI(Clone)/Content/_RaceTutorial(Clone)/ViewControlSelect/BtnTouch\nwait 2.5\nscreen\nwait 1\nscreen\nwait 1\nscreen\nwait 1\nscreen\nquit\n");
+		string[] s = run.Output.Split("\n--- ");
+		Assert.Contains("scene: LoadingScene\nscene: S14\n", run.Output);
+		Assert.Contains("button RaceUI(Clone)/Content/_RaceTutorial(Clone)/ViewControlSelect/BtnGravity", s[1]);
+		Assert.Contains("label step1/THREE(Clone): 3\n", s[2]);
+		Assert.Contains("label step2/TWO(Clone): 2\n", s[3]);
+		Assert.Contains("label step3/ONE(Clone): 1\n", s[4]);
+		Assert.DoesNotContain("RaceUI(Clone)/Hud", s[4]);
+		Assert.Contains("label Track/Way/P0/GO(Clone): GO\n", s[5]);
+		Assert.Contains("button RaceUI(Clone)/Hud/BtnLeft\n", s[5]);
+		Assert.Equal("1", run.Prefs["control_way"]);
+	}
+
+	[Fact]
+	public void TiltingRoundTheLoopDrivesTheHeroToTheNextLap()
+	{
+		var run = PlayerRun.Run(TiltRace + "wait 10\nscreen\nwait 2\nscreen\nquit\n", Passed0);
+		string[] s = run.Output.Split("\n--- ");
+		Assert.Contains("label Track/Way/P0/LAP2(Clone): LAP 2\n", s[1]);
+		Assert.Contains("button RaceUI(Clone)/Hud/BtnBrake\n", s[1]);
+		Assert.DoesNotContain("BtnLeft", s[1]);
+		Assert.DoesNotContain("LblLap2", s[1]);
+		Assert.Contains("label RaceUI(Clone)/Hud/Times/LblLap2: ", s[2]);
+	}
+
+	[Fact]
+	public void TheThirdLapFinishesTheRaceAndOpensTheResult()
+	{
+		var run = PlayerRun.Run(TiltRace + "wait 45\nscreen\nquit\n", Passed0);
+		string end = run.Output.Split("\n--- ")[1];
+		Assert.Contains("label Track/Way/P0/Finish(Clone): FINISH\n", end);
+		Assert.Contains("label NewViewResult(Clone)/TitleSuccess/Title: " + i18n.GetString((int)I18nConstant.SR_RESULT_SUCCESS), end);
+		Assert.DoesNotContain("RaceUI(Clone)/Hud", end);
+		Assert.Equal("3", run.Prefs["UnlockNormalStarTagLevel1"]);
+	}
+}
+
+// The race's rules, in-process: story level 1 on the placeholder track.
+public class RaceRuleTests : GameTest
+{
+	static RaceManager Race(int frames)
+	{
+		StoryModeManager.currentLevelId = 1;
+		NewLevelInfo level = NewLevelInfoData.infoOfNewChapter[1];
+		VehicleInfo hero = new VehicleInfo(true, "hero", "head", PainCarInfoData.Infos[0], null);
+		RaceManager.StartLevel(RaceConfig.GetLevelConfig(level, hero), hero, level.PositionOfTip, false);
+		Host.LoadScene(Path.Combine(PlayerRun.Root, "player", "Scenes", "Track.scene"));
+		Step(frames);
+		return RaceManager.instance;
+	}
+
+	static void Step(int frames)
+	{
+		for (int i = 0; i < frames; i++)
+		{
+			Host.Step();
+		}
+	}
+
+	static void Touch(RaceUI_ButtonX button, bool down)
+	{
+		Vector3 p = button.uiCamera.WorldToScreenPoint(button.transform.position);
+		Input.SetTouch(button.GetHashCode(), new Vector2(p.x, p.y), down);
+	}
+
+	[Fact]
+	public void TheRivalsDriveTheLoopRankedByDistanceWhileTheHeroLeftStraightFallsOffAndIsPutBack()
+	{
+		RaceManager race = Race(0);
+		Assert.Equal(8, race.m_cars.Length);
+		Assert.Same(race.m_heroCar, race.m_cars[1]);
+		Assert.Equal(race.m_raceway.GetSpawnPosition(7).position, race.m_cars[7].carTransform.position);
+		Step(480);
+		WMCar hero = race.m_heroCar;
+		Assert.All(race.m_cars.Where(c => c != hero), c => Assert.True(c.carDriver is AutoDriver && c.currentDistance > hero.currentDistance + 50));
+		Assert.Equal(7, hero.position);
+		race.UpdateStandings(true);
+		Assert.Equal(Enumerable.Range(0, 8), race.m_cars.Select(c => c.position));
+		Assert.Equal(race.m_cars.OrderByDescending(c => c.currentDistance), race.m_cars);
+		Assert.False(hero.isGrounded);
+		float fallen = hero.carTransform.position.y;
+		Step(120);
+		Assert.True(hero.isGrounded && fallen < 0f);
+		Assert.Equal(0f, hero.carTransform.position.y, 3);
+	}
+
+	[Fact]
+	public void TheTouchButtonsSteerBrakeAndDriftTheHero()
+	{
+		RaceUI_NGUI ui = Race(260).m_RaceUI;
+		WMCar hero = ui.carGameObject;
+		Assert.True(hero.carSpeedKM > 60f && hero.carSteer == 0f);
+		Touch(ui.buttonLeft, true);
+		Step(15);
+		Assert.Equal(-1f, hero.carSteer);
+		Touch(ui.buttonBrake, true);
+		Step(2);
+		Assert.True(hero.driftState && hero.carBrake);
+		float speed = hero.carSpeedKM;
+		Touch(ui.buttonLeft, false);
+		Step(12);
+		Assert.True(!hero.driftState && hero.carBrake && hero.carSpeedKM < speed - 20f);
+	}
+
+	[Fact]
+	public void CrossingTheStartLineAThirdTimeFinishesAndHandsTheHeroToTheAutoDriver()
+	{
+		RaceManager race = Race(200);
+		Transform[] points = race.m_raceway.wayPoints;
+		for (int i = 1; i <= 3 * points.Length; i++)
+		{
+			race.m_heroCar.carTransform.position = points[i % points.Length].position + points[i % points.Length].forward;
+			Step(1);
+		}
+		Assert.Equal(RaceStatus.Stoped, race.CurrentStatus);
+		Assert.True(race.m_heroCar.carDriver is AutoDriver && race.m_heroCar.isFinished);
+		Assert.Equal(0, race.m_registers[1].rank);
+	}
+}

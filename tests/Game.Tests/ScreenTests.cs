@@ -1,0 +1,171 @@
+using System.IO;
+using com.omp.common;
+using UnityEngine;
+using Xunit;
+
+// The screens and dialogs that only their own Create opens, opened as their callers would on the player's scenes.
+public class ScreenTests : GameTest
+{
+	static AbstractController Scene(string name)
+	{
+		// Host.Reset destroys without OnDisable, so the views' static window stack (10 at most) is emptied here.
+		typeof(AbstractView).GetField("windowCount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0);
+		Host.LoadScene(Path.Combine(PlayerRun.Root, "player", "Scenes", name + ".scene"));
+		GameSettings.LoadData();
+		Host.Step();
+		return (AbstractController)SceneConstant.CommonController ?? GameObject.FindGameObjectWithTag("UIRoot").GetComponent<MainController>();
+	}
+
+	static void Click(string path) { GameObject.Find(path).SendMessage("OnClick"); Host.Step(); }
+	static string Text(string path) { return GameObject.Find(path).GetComponent<UILabel>().text; }
+
+	[Fact]
+	public void ProfileSavesTheStrippedCutNameAndTheAvatar()
+	{
+		AbstractController main = Scene("MainScene");
+		GameSettings.HeroName = "Old";
+		GameSettings.HeroHead = "userHead01";
+		bool closed = false;
+		var profile = (PersonalInfoController)PersonalInfoController.Create(main, go => closed = true);
+		Host.Step();
+		UIInput input = profile.GetComponent<PersonalInfoView>().mNameInput;
+		Assert.Equal("Old", input.value);
+		Assert.Equal(i18n.GetString(430), Text("ViewPersonalInfo(Clone)/LblTitle"));
+
+		input.value = "[ff0000]ABCDEFGHIJ[-]";
+		profile.OnNameSubmit();
+		Assert.Equal("ABCDEFGH", PlayerPrefs.GetString("hero_name"));
+		Assert.Equal("ABCDEFGH", input.value);
+		input.value = "[00ff00]";
+		profile.OnNameSubmit();
+		Assert.Equal("ABCDEFGH", input.value);
+		Assert.Equal("ABCDEFGH", PlayerPrefs.GetString("hero_name"));
+
+		Click("ViewPersonalInfo(Clone)/Heads/Head2");
+		Assert.Equal("userHead02", PlayerPrefs.GetString("hero_head"));
+		Click("ViewPersonalInfo(Clone)/BtnBack");
+		Assert.True(closed);
+		Assert.Null(GameObject.Find("ViewPersonalInfo(Clone)"));
+	}
+
+	[Fact]
+	public void OptionWindowTabsOpenTheirPagesAndTheSettingsSwitchesSave()
+	{
+		CommonController common = (CommonController)Scene("CommonScene");
+		GameSettings.MusicSwith = 1;
+		OptionController.Create(common, 0, common);
+		Host.Step();
+		const string w = "UI/ViewOption(Clone)/";
+		Assert.Equal(i18n.GetString(417), Text(w + "ItemSetting(Clone)/Music/Label"));
+		Click(w + "ItemSetting(Clone)/Music");
+		Assert.Equal(0, PlayerPrefs.GetInt("music_switch"));
+		Click(w + "Tabs/TabHelp");
+		Assert.Null(GameObject.Find(w + "ItemSetting(Clone)"));
+		Assert.Equal(13, GameObject.Find(w + "ItemHelp(Clone)/Grid").transform.childCount);
+		Click(w + "Tabs/TabProfile");
+		Assert.Equal(GameSettings.HeroName, GameObject.Find(w + "ItemProfile(Clone)/InputName").GetComponent<UIInput>().value);
+		string url = null;
+		Host.OnOpenURL = u => url = u;
+		Click(w + "Tabs/TabAbout");
+		Click(w + "ItemAbout(Clone)/Body/LblEmail");
+		Assert.Equal("http://" + Constant.E_MAIL, url);
+		Click(w + "BtnBack");
+		Assert.Null(GameObject.Find(w));
+	}
+
+	[Fact]
+	public void OlderAboutHelpSettingAndPauseScreensWork()
+	{
+		AbstractController main = Scene("MainScene");
+		string url = null;
+		Host.OnOpenURL = u => url = u;
+		AboutController.Create();
+		Host.Step();
+		Click("ViewAbout(Clone)/LblFeedback");
+		Assert.Equal("http://" + Constant.CONTACT_US_URL, url);
+		for (int i = 0; i < 11; i++) Click("ViewAbout(Clone)/BtnSetting");
+		Assert.Equal("wander", Text("ViewAbout(Clone)/LblHint"));
+		Click("ViewAbout(Clone)/BtnBack");
+		Assert.Null(GameObject.Find("ViewAbout(Clone)"));
+
+		HelpController.Create();
+		Host.Step();
+		Assert.Equal("1." + i18n.GetString(433), Text("ViewHelp(Clone)/Grid/ItemQA(Clone)/LblQuestion"));
+		Assert.Equal(HelpInfoData.helpInfoArray.Length, GameObject.Find("ViewHelp(Clone)/Grid").transform.childCount);
+		Click("ViewHelp(Clone)/BtnBack");
+		Assert.Null(GameObject.Find("ViewHelp(Clone)"));
+
+		GameSettings.SoundSwitch = 1;
+		bool back = false;
+		SettingController.Create(main, go => back = true);
+		Host.Step();
+		Click("ViewSetting(Clone)/Sound");
+		Assert.Equal(0, PlayerPrefs.GetInt("sound_switch"));
+		Click("ViewSetting(Clone)/BtnDetail");
+		Assert.NotNull(GameObject.Find("ViewPersonalInfo(Clone)"));
+		Click("ViewSetting(Clone)/BtnBack");
+		Assert.True(back);
+
+		PauseController.Create();
+		Host.Step();
+		Assert.Equal(i18n.GetString(324), Text("ViewPause(Clone)/BtnEnd/Label"));
+		Click("ViewPause(Clone)/BtnEnd");
+		Host.Step();
+		Assert.Equal("CommonScene", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void LuckyDrawPaysItsPriceAndTheTenDrawShowsItsResult()
+	{
+		CommonController common = (CommonController)Scene("CommonScene");
+		bool closed = false;
+		PreciousController.Create(common, common, go => closed = true);
+		Host.Step();
+		const string v = "UI/ViewPrecious(Clone)/";
+		Assert.Equal("500", Text(v + "Benefit/BtnBuyTen/LblPrice"));
+		Click(v + "Benefit/BtnBuy");
+		Assert.Matches("payUnity.*MM_PAY_CODE_01.*fail#401", PayManager.calls[PayManager.calls.Count - 1]);
+		Assert.False(GameObject.Find(v + "Result"));
+		PayManager.AnswerPaidOnce();
+		Click(v + "Benefit/BtnBuyTen");
+		Assert.Contains("success#102", PayManager.calls[PayManager.calls.Count - 1]);
+		Click(v + "BtnBack");
+		Assert.True(GameObject.Find(v + "Result/Fragment").activeInHierarchy);
+		Click(v + "Result/BtnBack");
+		Assert.True(closed);
+
+		ItemPreciousGoodsWidget.Create(common, GameObject.FindGameObjectWithTag("PanelRoot"), ShopInfoData.ShopInfoArray[0][0], 0, 1);
+		Host.Step();
+		Click("UI/PanelRoot/ItemStoreGoods(Clone)/BtnPrice");
+		Assert.Contains("fail#401", PayManager.calls[PayManager.calls.Count - 1]);
+	}
+
+	[Fact]
+	public void SmallDialogsAndTheAlertShowTheirTextAndCallTheirHandlers()
+	{
+		CommonController common = (CommonController)Scene("CommonScene");
+		string called = "";
+		UIEventListener.VoidDelegate h(string n) { return go => called += n; }
+		GameObject Open(string name) { GameObject d = (GameObject)Object.Instantiate(Resources.Load("Prefab/Component/" + name)); Host.Step(); return d; }
+
+		Open("DialogRepair").GetComponent<RepairDialogView>().InitDialog(common, h("c"), h("o"), h("x"));
+		Click("DialogRepair(Clone)/Dialog/BtnCancel");
+		Click("DialogRepair(Clone)/Dialog/BtnOk");
+		Click("DialogRepair(Clone)/Dialog/BtnClose");
+		Open("DialogSellCar").GetComponent<SellCarDialogView>().InitDialog(h("s"), PainCarInfoData.Infos[1]);
+		Assert.Equal(string.Format(i18n.GetString(1018), ""), Text("DialogSellCar(Clone)/Dialog/LblDesc"));
+		Click("DialogSellCar(Clone)/Dialog/BtnOk");
+		Open("DialogSweep").GetComponent<SweepDialogView>().InitDialog(h("w"), 20, "car_z4", 2, "Z4");
+		Assert.Equal("x2", Text("DialogSweep(Clone)/Dialog/LblCarName"));
+		Assert.Equal("20", Text("DialogSweep(Clone)/Dialog/LblCount"));
+		Click("DialogSweep(Clone)/Dialog/BtnCancel");
+		Open("DialogNewHint").GetComponent<NewDialogHintView>().InitDialog(common, h("n"), "low stock");
+		Assert.Equal("low stock", Text("DialogNewHint(Clone)/Dialog/LblContent"));
+		Click("DialogNewHint(Clone)/Dialog/BtnOk");
+		ComponentConstant.CreateAlert(common, common, "alert", h("a"), h("z"));
+		Host.Step();
+		Assert.Equal("alert", Text("UI/DialogCommon(Clone)/Dialog/LblText"));
+		Click("UI/DialogCommon(Clone)/Dialog/BtnOk");
+		Assert.Equal("coxswna", called);
+	}
+}
