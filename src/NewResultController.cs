@@ -16,6 +16,7 @@ public class NewResultController : AbstractController
     private void Awake()
     {
         _view = base.GetComponent<NewResultView>();
+        _onBack = OnBackToMenu;
         _view.DelNil = ResultInterfaceHandlerContinue;
         _view.DelNext = ResultInterfaceHandlerContinue;
         // Home (shown on a win) and Restart (on a loss) share one view delegate.

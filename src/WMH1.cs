@@ -5,7 +5,7 @@ using UnityEngine;
 /// and the model under it (carBody), the wheels WheelFL/WheelFR/WheelRL/WheelRR, and adds the way
 /// tracker. Each frame it asks the driver for steer and brake, speeds up towards the top speed
 /// (0 to 100 km/h in time2100KM seconds), adds extra speed while nitro burns, drifts when braking
-/// into a turn, and moves the car.
+/// into a turn, and moves the car along the road surface below it, falling where there is none.
 /// </summary>
 public class WMH1 : WMB1
 {

@@ -212,7 +212,7 @@ namespace UnityEngine
 			return r.transform.FindChild(parts[1])?.gameObject;
 		}
 
-		// Splits at top-level commas, outside quotes, brackets and parentheses.
+		// Splits at top-level commas, outside quotes, brackets, braces and parentheses.
 		static List<string> Split(string s)
 		{
 			var parts = new List<string>();

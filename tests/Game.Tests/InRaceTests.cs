@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -40,7 +41,7 @@ public class InRaceTests
 		Assert.DoesNotContain("_RaceTutorial", run.Output);
 	}
 
-	[Fact(Skip = "the pay loading dialog needs a PanelRoot-tagged object in Prefab/Race/RaceUI (race's)")]
+	[Fact]
 	public void AnEmptyGaugeOffersTheNitroPackWhichAnUnpaidAnswerDoesNotGrant()
 	{
 		var run = PlayerRun.Run(Level(1, 5) + "wait 6\nclick " + Hud + "BtnNitro\nwait 1\nscreen\nwait 1\nscreen\nclick RaceUI(Clone)/DialogAd(Clone)/Dialog/BtnBuy\nwait 1\nscreen\nquit\n",
@@ -66,6 +67,8 @@ public class InRaceTests
 		Assert.DoesNotContain(Hud, s[2]);
 		Assert.InRange(Num(s[3], "LblLap1") - Num(s[1], "LblLap1"), 0.9f, 1.2f);
 		Assert.DoesNotContain(Pause, s[3]);
+		Assert.Contains("\nsound ", s[1]);
+		Assert.DoesNotContain("\nsound ", s[3]);
 		Assert.Matches("label step\\d/", s[4]);
 		Assert.DoesNotContain(Hud, s[4]);
 		Assert.Equal("CommonScene", Regex.Matches(run.Output, "scene: (\\w+)").Last().Groups[1].Value);
@@ -92,18 +95,31 @@ public class InRaceTests
 	{
 		var run = PlayerRun.Run(TiltRace + "wait 50\nscreen\nclick NewViewResult(Clone)/ButtonPanel/BtnNext\nwait 1\nquit\n", Passed0, "s\tcount_coin\t100");
 		string end = Screens(run)[1];
-		Assert.Contains("label NewViewResult(Clone)/TitleSuccess/LblRank: " + string.Format(i18n.GetString((int)I18nConstant.STR_MISSION_COMPLETE_SECONDS), 1), end);
-		Assert.Contains("label NewViewResult(Clone)/BenefitPanel/LblCoin: 900\n", end);
+		Assert.Contains("TitleSuccess/LblRank: " + string.Format(i18n.GetString((int)I18nConstant.STR_MISSION_COMPLETE_SECONDS), 1) + "\n", end);
+		Assert.Contains("BenefitPanel/LblCoin: 900\n", end);
 		Assert.Contains("button NewViewResult(Clone)/ButtonPanel/BtnHome\n", end);
 		Assert.Equal(100 + Num(run.Output, "bonus T_ITEM_COIN") + 900, float.Parse(run.Prefs["count_coin"]));
 		Assert.Equal("1", run.Prefs["StoryModeUnlockLevel0"]);
-		Assert.EndsWith("scene: LoadingScene\nscene: S09\nquit\n", run.Output);
+		Assert.EndsWith("---\nscene: LoadingScene\nscene: S09\nquit\n", run.Output);
 	}
 }
 
 // The rules under the in-race jobs, in-process on the placeholder track.
-public class InRaceRuleTests : GameTest
+public class InRaceRuleTests : GameTest, System.IDisposable
 {
+	// The game's tables are static: put back the levels and the car that these races win, so other tests see them unplayed.
+	public void Dispose()
+	{
+		Host.Reset();
+		StoryModeManager.Init();
+		const BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+		foreach (int level in new[] { 3, 8, 9 })
+		{
+			typeof(StoryModeInfo).GetField("star_level", own).SetValue(StoryModeInfoData.ms_StoryModeInfos[level / 9][level % 9], 0);
+		}
+		typeof(PainCarInfo).GetField("mLocked", own).SetValue(PainCarInfoData.Infos[1], true);
+	}
+
 	static RaceManager Race(int levelId, int frames)
 	{
 		GameSettings.CountCoin = 100;
@@ -131,26 +147,39 @@ public class InRaceRuleTests : GameTest
 		Step(1);
 	}
 
+	// Three runs alike but for what is pressed: nothing, steer and brake (a drift), nitro.
 	[Fact]
-	public void BurningNitroLiftsTheHerosSpeed()
+	public void DriftingFillsTheGaugeFasterAndBurningNitroLiftsTheSpeed()
 	{
-		float[] speed = new float[2];
-		for (int fire = 0; fire < 2; fire++)
+		float[] fill = new float[3], speed = new float[3];
+		for (int run = 0; run < 3; run++)
 		{
 			Host.Reset();
 			RaceManager race = Race(1, 260);
-			race.m_heroCar.FullNitro2Value(1f);
-			if (fire == 1)
+			WMCar hero = race.m_heroCar;
+			if (run == 1)
 			{
+				foreach (RaceUI_ButtonX b in new[] { race.m_RaceUI.buttonLeft, race.m_RaceUI.buttonBrake })
+				{
+					Vector3 p = b.uiCamera.WorldToScreenPoint(b.transform.position);
+					Input.SetTouch(b.GetHashCode(), new Vector2(p.x, p.y), true);
+				}
+			}
+			else if (run == 2)
+			{
+				hero.FullNitro2Value(1f);
 				race.m_RaceUI.NitroFire();
 			}
+			float start = hero.trueNitro;
 			Step(30);
-			speed[fire] = race.m_heroCar.carSpeedKM;
+			fill[run] = hero.trueNitro - start;
+			speed[run] = hero.carSpeedKM;
 		}
-		Assert.True(speed[1] > speed[0] + 10f);
+		Assert.True(fill[1] > 1.5f * fill[0] && fill[0] > 0f);
+		Assert.True(speed[2] > speed[0] + 10f);
 	}
 
-	[Fact(Skip = "the pay loading dialog needs a PanelRoot-tagged object in Prefab/Race/RaceUI (race's)")]
+	[Fact]
 	public void APaidNitroPackFillsTheGaugeToThreeUnitsAndTheRaceGoesOn()
 	{
 		RaceManager race = Race(14, 260);
@@ -166,14 +195,14 @@ public class InRaceRuleTests : GameTest
 	[Fact]
 	public void ALossKeepsTheBestStarsUnlocksNothingAndRetryRestartsWhileAWinsHomeGoesToTheGarage()
 	{
-		RaceManager race = Race(1, 260);
+		RaceManager race = Race(3, 260);
 		StoryModeManager.CurrentStoryModeInfo().Star_level = 3;
 		race.m_heroCar.raceInfo.rank = 1;
 		race.m_RaceUI.ShowSettlementWindow();
 		Step(200);
 		Assert.Equal(100 + (int)(0.9 * StoryModeManager.CurrentStoryModeInfo().IsAccept), GameSettings.CountCoin);
 		Assert.Equal(3, StoryModeManager.CurrentStoryModeInfo().Star_level);
-		Assert.False(StoryModeManager.IsPassedLevel(1));
+		Assert.False(StoryModeManager.IsPassedLevel(3));
 		Click("BtnRetry");
 		Assert.Equal(RaceStatus.Ready, race.CurrentStatus);
 		Step(200);
@@ -182,5 +211,22 @@ public class InRaceRuleTests : GameTest
 		Step(200);
 		Click("BtnHome");
 		Assert.Equal("CommonScene", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void AWinAtAChaptersEndOpensTheNextChapterAndOnAChaptersFirstLevelAwardsItsCar()
+	{
+		PlayerPrefs.SetInt("StoryModeUnlockLevel0", 7);
+		Race(8, 260).m_RaceUI.ShowSettlementWindow();
+		Assert.Equal(1, PlayerPrefs.GetInt("StoryModeUnlockChapter"));
+		Assert.Equal(8, PlayerPrefs.GetInt("StoryModeUnlockLevel0"));
+		Host.Reset();
+		PlayerPrefs.SetInt("StoryModeUnlockChapter", 1);
+		RaceManager race = Race(9, 260);
+		race.m_RaceUI.ShowSettlementWindow();
+		Step(300);
+		Assert.False(PainCarInfoData.Infos[1].IsLocked);
+		Assert.Equal(0, PlayerPrefs.GetInt("LockState" + PainCarInfoData.Infos[1].Name));
+		Assert.Single(race.m_cars, c => c.gameObject.activeSelf);
 	}
 }

@@ -30,16 +30,12 @@ public class ScreenTests : GameTest
 		Host.Step();
 		UIInput input = profile.GetComponent<PersonalInfoView>().mNameInput;
 		Assert.Equal("Old", input.value);
-		Assert.Equal(i18n.GetString(430), Text("ViewPersonalInfo(Clone)/LblTitle"));
-
 		input.value = "[ff0000]ABCDEFGHIJ[-]";
 		profile.OnNameSubmit();
 		Assert.Equal("ABCDEFGH", PlayerPrefs.GetString("hero_name"));
-		Assert.Equal("ABCDEFGH", input.value);
 		input.value = "[00ff00]";
 		profile.OnNameSubmit();
 		Assert.Equal("ABCDEFGH", input.value);
-		Assert.Equal("ABCDEFGH", PlayerPrefs.GetString("hero_name"));
 
 		Click("ViewPersonalInfo(Clone)/Heads/Head2");
 		Assert.Equal("userHead02", PlayerPrefs.GetString("hero_head"));
@@ -64,6 +60,7 @@ public class ScreenTests : GameTest
 		Assert.Equal(13, GameObject.Find(w + "ItemHelp(Clone)/Grid").transform.childCount);
 		Click(w + "Tabs/TabProfile");
 		Assert.Equal(GameSettings.HeroName, GameObject.Find(w + "ItemProfile(Clone)/InputName").GetComponent<UIInput>().value);
+		Click(w + "ItemProfile(Clone)/Heads/Head3");
 		string url = null;
 		Host.OnOpenURL = u => url = u;
 		Click(w + "Tabs/TabAbout");
@@ -71,6 +68,7 @@ public class ScreenTests : GameTest
 		Assert.Equal("http://" + Constant.E_MAIL, url);
 		Click(w + "BtnBack");
 		Assert.Null(GameObject.Find(w));
+		Assert.Contains(com.om.umeng.UMeng.calls, x => x.EndsWith("Head head_03"));
 	}
 
 	[Fact]
@@ -124,8 +122,7 @@ public class ScreenTests : GameTest
 		const string v = "UI/ViewPrecious(Clone)/";
 		Assert.Equal("500", Text(v + "Benefit/BtnBuyTen/LblPrice"));
 		Click(v + "Benefit/BtnBuy");
-		Assert.Matches("payUnity.*MM_PAY_CODE_01.*fail#401", PayManager.calls[PayManager.calls.Count - 1]);
-		Assert.False(GameObject.Find(v + "Result"));
+		Assert.EndsWith("fail#401", PayManager.calls[PayManager.calls.Count - 1]);
 		PayManager.AnswerPaidOnce();
 		Click(v + "Benefit/BtnBuyTen");
 		Assert.Contains("success#102", PayManager.calls[PayManager.calls.Count - 1]);

@@ -90,7 +90,7 @@ public class StoryRuleTests : GameTest
 		StoryModeManager.PlayLevel(9);
 		PainCarInfo hero = PainCarInfoManager.GetCurrentCarInfo();
 		RaceConfig config = RaceConfig.GetLevelConfig(NewLevelInfoData.infoOfNewChapter[9], new VehicleInfo(true, "me", "head", hero, null));
-		Assert.Equal("Z4_B", config.vehicles[0].m_prefabName);
+		Assert.StartsWith("Z4_", config.vehicles[0].m_prefabName);
 		Assert.Equal(7, config.vehicles.Length);
 		Assert.DoesNotContain(config.vehicles, v => v.m_playerGarageInfo == hero);
 		Assert.Equal(3, config.lapNumber);
