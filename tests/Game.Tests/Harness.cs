@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -70,12 +71,16 @@ public static class PlayerRun
 	}
 }
 
-// In-process tests of the game's rules: a fresh engine and cleared prefs for each test.
+// In-process tests of the game's rules: a fresh engine, cleared prefs and settings loaded from them for each test.
 public abstract class GameTest
 {
 	protected GameTest()
 	{
 		Host.Reset();
-		Host.OnError = e => throw e;
+		Host.OnError = e => System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e).Throw();
+		// Host.Reset destroys without OnDisable, so the views' static window count (10 at most) is emptied here.
+		typeof(AbstractView).GetField("windowCount", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
+		typeof(GameSettings).GetField("isLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+		GameSettings.LoadData();
 	}
 }

@@ -179,6 +179,23 @@ public class InRaceRuleTests : GameTest, System.IDisposable
 		Assert.True(speed[2] > speed[0] + 10f);
 	}
 
+	// The race's own way to the option window (RaceUI.ShowSettingWindow) over its pause screen; back returns to the pause screen.
+	[Fact]
+	public void OptionsOverThePauseScreenSaveTheSettingsAndBackReturnsToIt()
+	{
+		RaceManager race = Race(1, 260);
+		race.Pause();
+		Step(1);
+		race.m_RaceUI.ShowSettingWindow();
+		Step(1);
+		int view = GameSettings.DriveView;
+		Click("DriveView");
+		Assert.Equal(1 - view, PlayerPrefs.GetInt("drive_view"));
+		Click("BtnBack");
+		Assert.Empty(Object.FindObjectsOfType<OptionController>());
+		Assert.NotNull(GameObject.FindGameObjectWithTag("ViewPause"));
+	}
+
 	[Fact]
 	public void APaidNitroPackFillsTheGaugeToThreeUnitsAndTheRaceGoesOn()
 	{

@@ -8,10 +8,7 @@ public class ScreenTests : GameTest
 {
 	static AbstractController Scene(string name)
 	{
-		// Host.Reset destroys without OnDisable, so the views' static window stack (10 at most) is emptied here.
-		typeof(AbstractView).GetField("windowCount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0);
 		Host.LoadScene(Path.Combine(PlayerRun.Root, "player", "Scenes", name + ".scene"));
-		GameSettings.LoadData();
 		Host.Step();
 		return (AbstractController)SceneConstant.CommonController ?? GameObject.FindGameObjectWithTag("UIRoot").GetComponent<MainController>();
 	}
