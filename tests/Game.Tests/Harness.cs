@@ -83,4 +83,33 @@ public abstract class GameTest
 		typeof(GameSettings).GetField("isLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 		GameSettings.LoadData();
 	}
+
+	// Starts a story level's race on the placeholder track as the level screen does, then runs frames.
+	protected static RaceManager Race(int levelId, int frames)
+	{
+		GameSettings.CountCoin = 100;
+		StoryModeManager.Init();
+		StoryModeManager.currentLevelId = levelId;
+		NewLevelInfo level = NewLevelInfoData.infoOfNewChapter[levelId];
+		VehicleInfo hero = new VehicleInfo(true, "hero", "head", PainCarInfoData.Infos[0], null);
+		RaceManager.StartLevel(RaceConfig.GetLevelConfig(level, hero), hero, level.PositionOfTip, false);
+		Host.LoadScene(Path.Combine(PlayerRun.Root, "player", "Scenes", "Track.scene"));
+		Step(frames);
+		return RaceManager.instance;
+	}
+
+	protected static void Step(int frames)
+	{
+		for (int i = 0; i < frames; i++)
+		{
+			Host.Step();
+		}
+	}
+
+	// A finger on the race button, where its camera shows it.
+	protected static void Touch(RaceUI_ButtonX button, bool down)
+	{
+		Vector3 p = button.uiCamera.WorldToScreenPoint(button.transform.position);
+		Input.SetTouch(button.GetHashCode(), new Vector2(p.x, p.y), down);
+	}
 }

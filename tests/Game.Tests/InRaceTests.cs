@@ -120,27 +120,6 @@ public class InRaceRuleTests : GameTest, System.IDisposable
 		typeof(PainCarInfo).GetField("mLocked", own).SetValue(PainCarInfoData.Infos[1], true);
 	}
 
-	static RaceManager Race(int levelId, int frames)
-	{
-		GameSettings.CountCoin = 100;
-		StoryModeManager.Init();
-		StoryModeManager.currentLevelId = levelId;
-		NewLevelInfo level = NewLevelInfoData.infoOfNewChapter[levelId];
-		VehicleInfo hero = new VehicleInfo(true, "hero", "head", PainCarInfoData.Infos[0], null);
-		RaceManager.StartLevel(RaceConfig.GetLevelConfig(level, hero), hero, level.PositionOfTip, false);
-		Host.LoadScene(Path.Combine(PlayerRun.Root, "player", "Scenes", "Track.scene"));
-		Step(frames);
-		return RaceManager.instance;
-	}
-
-	static void Step(int frames)
-	{
-		for (int i = 0; i < frames; i++)
-		{
-			Host.Step();
-		}
-	}
-
 	static void Click(string name)
 	{
 		UnityEngine.Object.FindObjectsOfType<BoxCollider>().First(c => c.name == name).gameObject.SendMessage("OnClick");
@@ -159,11 +138,8 @@ public class InRaceRuleTests : GameTest, System.IDisposable
 			WMCar hero = race.m_heroCar;
 			if (run == 1)
 			{
-				foreach (RaceUI_ButtonX b in new[] { race.m_RaceUI.buttonLeft, race.m_RaceUI.buttonBrake })
-				{
-					Vector3 p = b.uiCamera.WorldToScreenPoint(b.transform.position);
-					Input.SetTouch(b.GetHashCode(), new Vector2(p.x, p.y), true);
-				}
+				Touch(race.m_RaceUI.buttonLeft, true);
+				Touch(race.m_RaceUI.buttonBrake, true);
 			}
 			else if (run == 2)
 			{

@@ -55,35 +55,10 @@ public class RaceTests
 // The race's rules, in-process: story level 1 on the placeholder track.
 public class RaceRuleTests : GameTest
 {
-	static RaceManager Race(int frames)
-	{
-		StoryModeManager.currentLevelId = 1;
-		NewLevelInfo level = NewLevelInfoData.infoOfNewChapter[1];
-		VehicleInfo hero = new VehicleInfo(true, "hero", "head", PainCarInfoData.Infos[0], null);
-		RaceManager.StartLevel(RaceConfig.GetLevelConfig(level, hero), hero, level.PositionOfTip, false);
-		Host.LoadScene(Path.Combine(PlayerRun.Root, "player", "Scenes", "Track.scene"));
-		Step(frames);
-		return RaceManager.instance;
-	}
-
-	static void Step(int frames)
-	{
-		for (int i = 0; i < frames; i++)
-		{
-			Host.Step();
-		}
-	}
-
-	static void Touch(RaceUI_ButtonX button, bool down)
-	{
-		Vector3 p = button.uiCamera.WorldToScreenPoint(button.transform.position);
-		Input.SetTouch(button.GetHashCode(), new Vector2(p.x, p.y), down);
-	}
-
 	[Fact]
 	public void TheRivalsDriveTheLoopRankedByDistanceWhileTheHeroLeftStraightFallsOffAndIsPutBack()
 	{
-		RaceManager race = Race(0);
+		RaceManager race = Race(1, 0);
 		Assert.Equal(8, race.m_cars.Length);
 		Assert.Same(race.m_heroCar, race.m_cars[1]);
 		Assert.Equal(race.m_raceway.GetSpawnPosition(7).position, race.m_cars[7].carTransform.position);
@@ -104,7 +79,7 @@ public class RaceRuleTests : GameTest
 	[Fact]
 	public void TheTouchButtonsSteerBrakeAndDriftTheHero()
 	{
-		RaceUI_NGUI ui = Race(260).m_RaceUI;
+		RaceUI_NGUI ui = Race(1, 260).m_RaceUI;
 		WMCar hero = ui.carGameObject;
 		Assert.True(hero.carSpeedKM > 60f && hero.carSteer == 0f);
 		Touch(ui.buttonLeft, true);
@@ -122,7 +97,7 @@ public class RaceRuleTests : GameTest
 	[Fact]
 	public void CrossingTheStartLineAThirdTimeFinishesAndHandsTheHeroToTheAutoDriver()
 	{
-		RaceManager race = Race(200);
+		RaceManager race = Race(1, 200);
 		Transform[] points = race.m_raceway.wayPoints;
 		for (int i = 1; i <= 3 * points.Length; i++)
 		{
