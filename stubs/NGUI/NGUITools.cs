@@ -72,7 +72,6 @@ public class RealTime : MonoBehaviour
 	float mRealTime;
 	float mRawDelta;
 
-	public static float time { get { return Inst.mRealTime; } }
 	// Stock: the frame's real time, at most 1 s.
 	public static float deltaTime { get { return Mathf.Min(Inst.mRawDelta, 1f); } }
 	// The game's NGUI build: the frame's real time uncapped (its callers cap it themselves).

@@ -11,7 +11,7 @@ public abstract class UIRect : MonoBehaviour
 
 public class UIWidget : UIRect
 {
-	public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
+	public enum Pivot { Left = 3, Center = 4 }
 
 	public Color color = Color.white;
 	public Pivot pivot = Pivot.Center;
@@ -27,7 +27,7 @@ public class UIWidget : UIRect
 
 public class UIBasicSprite : UIWidget
 {
-	public enum Type { Simple, Sliced, Tiled, Filled, Advanced }
+	public enum Type { Simple, Sliced }
 
 	public Type type = Type.Simple;
 	float mFillAmount = 1f;
@@ -52,7 +52,7 @@ public class UITexture : UIBasicSprite
 
 public class UILabel : UIWidget
 {
-	public enum Overflow { ShrinkContent, ClampContent, ResizeFreely, ResizeHeight }
+	public enum Overflow { ShrinkContent, ClampContent, ResizeFreely }
 
 	public string text = "";
 	public int fontSize = 16;

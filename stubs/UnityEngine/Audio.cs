@@ -16,12 +16,10 @@ namespace UnityEngine
 		public bool loop, playOnAwake = true;
 		public float pitch = 1f, volume = 1f, time;
 		public bool isPlaying { get; private set; }
-		public AudioClip lastOneShot;
 
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; time = 0f; }
 		public void Pause() { isPlaying = false; }
-		public void PlayOneShot(AudioClip clip) { lastOneShot = clip; }
-		public void PlayOneShot(AudioClip clip, float volumeScale) { lastOneShot = clip; }
+		public void PlayOneShot(AudioClip clip, float volumeScale) { }
 	}
 }

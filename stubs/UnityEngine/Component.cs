@@ -108,7 +108,6 @@ namespace UnityEngine
 	{
 		public void Invoke(string methodName, float time) { InvokeRepeating(methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Host.invokes.Add(new Host.Inv { b = this, m = methodName, at = Time.time + time, rep = repeatRate }); }
-		public void CancelInvoke() { CancelInvoke(null); }
 		public void CancelInvoke(string methodName)
 		{
 			foreach (Host.Inv i in Host.invokes) if (i.b == this && (methodName == null || i.m == methodName)) i.dead = true;

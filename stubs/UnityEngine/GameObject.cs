@@ -66,7 +66,6 @@ namespace UnityEngine
 		public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T)); }
 		public Component GetComponentInChildren(Type t) { return All(t, false).FirstOrDefault(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return All(typeof(T), includeInactive).Cast<T>().ToArray(); }
-		public Component[] GetComponentsInChildren(Type t, bool includeInactive = false) { return All(t, includeInactive).ToArray(); }
 		internal List<Component> All(Type t, bool inactive)
 		{
 			var list = new List<Component>();

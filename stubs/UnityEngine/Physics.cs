@@ -3,8 +3,7 @@ namespace UnityEngine
 {
 	public enum RigidbodyConstraints
 	{
-		None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezePosition = 14,
-		FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezeRotation = 112, FreezeAll = 126
+		FreezePositionX = 2, FreezePositionZ = 8, FreezeRotation = 112
 	}
 
 	public class Rigidbody : Component
@@ -26,8 +25,8 @@ namespace UnityEngine
 
 	public struct ContactPoint
 	{
-		public Vector3 point, normal;
-		public Collider thisCollider, otherCollider;
+		public Vector3 point;
+		public Collider otherCollider;
 	}
 
 	public class Collision
@@ -67,7 +66,7 @@ namespace UnityEngine
 				if (near > far || (hit && near >= hitInfo.distance)) continue;
 				if (axis >= 0) n[axis] = d[axis] > 0f ? -1f : 1f;
 				hit = true;
-				hitInfo = new RaycastHit { point = ray.GetPoint(near), normal = t.TransformDirection(new Vector3(n[0], n[1], n[2])), distance = near, collider = box };
+				hitInfo = new RaycastHit { point = ray.GetPoint(near), normal = t.TransformDirection(new Vector3(n[0], n[1], n[2])), distance = near };
 			}
 			return hit;
 		}
