@@ -25,6 +25,20 @@ public static class PlayerRun
 		}
 	}
 
+	// From the start to the chapter screen as a person goes: begin, past the sign-in, launch.
+	public const string ToChapters = "wait 3\nclick UIRoot/Panel/BtnBegin\nwait 2\nclick UI/ViewSignIn(Clone)/BtnBackToHome\nwait 1\nclick ViewCar(Clone)/BtnLaunch\nwait 1\n";
+	public const string Passed0 = "i\tStoryModeUnlockLevel0\t0";
+
+	public static string ToLevel(int chapter, int level)
+	{
+		return ToChapters + "click ViewChapter(Clone)/ChapterPanel/Grid/ItemChapter(Clone)[" + chapter + "]\nwait 1\nclick ViewLevel(Clone)/LevelPanel/Grid/NewItemLevel(Clone)[" + level + "]\n";
+	}
+
+	// Level 1 (level 0 passed) with the phone's tilt sensor on; tilting left more as the car speeds up keeps it going round.
+	public static readonly string TiltRace = "tilt 0.001\n" + ToLevel(0, 1) + "wait 5.5\n" + string.Concat(new[] { 57, 70, 84, 97, 110, 124, 136 }.Select(t => "tilt -0." + t.ToString("000") + "\nwait 1\n"));
+
+	public static string[] Screens(Result run) { return run.Output.Split("\n--- "); }
+
 	public class Result
 	{
 		public string Output;

@@ -9,19 +9,6 @@ using Xunit;
 public class InRaceTests
 {
 	const string Hud = "RaceUI(Clone)/Hud/", Pause = "NewViewPause(Clone)/";
-	const string Passed0 = "i\tStoryModeUnlockLevel0\t0";
-
-	static string Level(int chapter, int level)
-	{
-		return "wait 3\nclick UIRoot/Panel/BtnBegin\nwait 2\nclick UI/ViewSignIn(Clone)/BtnBackToHome\nwait 1\nclick ViewCar(Clone)/BtnLaunch\nwait 1\n"
-			+ "click ViewChapter(Clone)/ChapterPanel/Grid/ItemChapter(Clone)[" + chapter + "]\nwait 1\nclick ViewLevel(Clone)/LevelPanel/Grid/NewItemLevel(Clone)[" + level + "]\n";
-	}
-
-	// Level 1 with the tilt sensor on, tilting left more as the car speeds up to keep it going round.
-	static readonly string TiltRace = "tilt 0.001\n" + Level(0, 1) + "wait 5.5\n"
-		+ string.Concat(new[] { 57, 70, 84, 97, 110, 124, 136 }.Select(t => "tilt -0." + t.ToString("000") + "\nwait 1\n"));
-
-	static string[] Screens(PlayerRun.Result run) { return run.Output.Split("\n--- "); }
 
 	static float Num(string screen, string name)
 	{
@@ -31,8 +18,8 @@ public class InRaceTests
 	[Fact]
 	public void NitroFillsWhileDrivingAndFiresOnceAUnitIsFull()
 	{
-		var run = PlayerRun.Run(TiltRace + "wait 8\nscreen\nwait 2\nscreen\nclick " + Hud + "BtnNitro\nwait 1\nscreen\nquit\n", Passed0);
-		string[] s = Screens(run);
+		var run = PlayerRun.Run(PlayerRun.TiltRace + "wait 8\nscreen\nwait 2\nscreen\nclick " + Hud + "BtnNitro\nwait 1\nscreen\nquit\n", PlayerRun.Passed0);
+		string[] s = PlayerRun.Screens(run);
 		Assert.Contains("BtnNitro/Bar: 0.00\n", s[1]);
 		Assert.Contains("BtnNitro/Bar: 0.34\n", s[2]);
 		Assert.True(Num(s[2], "BarFull") > Num(s[1], "BarFull"));
@@ -44,9 +31,9 @@ public class InRaceTests
 	[Fact]
 	public void AnEmptyGaugeOffersTheNitroPackWhichAnUnpaidAnswerDoesNotGrant()
 	{
-		var run = PlayerRun.Run(Level(1, 5) + "wait 6\nclick " + Hud + "BtnNitro\nwait 1\nscreen\nwait 1\nscreen\nclick RaceUI(Clone)/DialogAd(Clone)/Dialog/BtnBuy\nwait 1\nscreen\nquit\n",
+		var run = PlayerRun.Run(PlayerRun.ToLevel(1, 5) + "wait 6\nclick " + Hud + "BtnNitro\nwait 1\nscreen\nwait 1\nscreen\nclick RaceUI(Clone)/DialogAd(Clone)/Dialog/BtnBuy\nwait 1\nscreen\nquit\n",
 			"i\tStoryModeUnlockLevel0\t8", "i\tStoryModeUnlockChapter\t1", "i\tStoryModeUnlockLevel1\t4");
-		string[] s = Screens(run);
+		string[] s = PlayerRun.Screens(run);
 		Assert.Contains("button RaceUI(Clone)/DialogAd(Clone)/Dialog/BtnBuy\n", s[1]);
 		Assert.Equal(Num(s[1], "LblLap1"), Num(s[2], "LblLap1"));
 		Assert.Matches("pay: payUnity .*fail#401\n", run.Output);
@@ -59,10 +46,10 @@ public class InRaceTests
 	[Fact]
 	public void PauseStopsTimeResumesRestartsAndQuitsToTheGarage()
 	{
-		var run = PlayerRun.Run(Level(0, 1) + "wait 7\nscreen\nback\nwait 2\nscreen\nclick " + Pause + "BtnMusicOn\nclick " + Pause + "BtnSoundOn\nclick " + Pause
+		var run = PlayerRun.Run(PlayerRun.ToLevel(0, 1) + "wait 7\nscreen\nback\nwait 2\nscreen\nclick " + Pause + "BtnMusicOn\nclick " + Pause + "BtnSoundOn\nclick " + Pause
 			+ "BtnContinue\nwait 1\nscreen\nclick " + Hud + "BtnPause\nwait 0.5\nclick " + Pause + "BtnRestart\nwait 3\nscreen\nwait 4\nclick " + Hud + "BtnPause\nwait 0.5\nclick "
-			+ Pause + "BtnSetting\nwait 1\nquit\n", Passed0);
-		string[] s = Screens(run);
+			+ Pause + "BtnSetting\nwait 1\nquit\n", PlayerRun.Passed0);
+		string[] s = PlayerRun.Screens(run);
 		Assert.Contains("button " + Pause + "BtnContinue\n", s[2]);
 		Assert.DoesNotContain(Hud, s[2]);
 		Assert.InRange(Num(s[3], "LblLap1") - Num(s[1], "LblLap1"), 0.9f, 1.2f);
@@ -80,9 +67,9 @@ public class InRaceTests
 	public void TheFirstRaceStopsAtAStepHintUntilItIsDone()
 	{
 		string hand = "/EffectButtonSelected(Clone)/Hand\n";
-		var run = PlayerRun.Run(Level(0, 0) + "wait 1.5\nclick RaceUI(Clone)/Content/_RaceTutorial(Clone)/ViewControlSelect/BtnTouch\nwait 20\nscreen\nwait 1\nscreen\npress "
+		var run = PlayerRun.Run(PlayerRun.ToLevel(0, 0) + "wait 1.5\nclick RaceUI(Clone)/Content/_RaceTutorial(Clone)/ViewControlSelect/BtnTouch\nwait 20\nscreen\nwait 1\nscreen\npress "
 			+ Hud + "BtnRight" + hand + "press " + Hud + "BtnBrake" + hand + "wait 1\nscreen\nquit\n");
-		string[] s = Screens(run);
+		string[] s = PlayerRun.Screens(run);
 		Assert.Contains("ViewTouchDrift/LblTip: ", s[1]);
 		Assert.Contains("button " + Hud + "BtnBrake" + hand, s[1]);
 		Assert.Equal(Num(s[1], "LblLap1"), Num(s[2], "LblLap1"));
@@ -93,8 +80,8 @@ public class InRaceTests
 	[Fact]
 	public void AWinShowsRankAndCoinsUnlocksTheNextLevelAndNextStartsIt()
 	{
-		var run = PlayerRun.Run(TiltRace + "wait 50\nscreen\nclick NewViewResult(Clone)/ButtonPanel/BtnNext\nwait 1\nquit\n", Passed0, "s\tcount_coin\t100");
-		string end = Screens(run)[1];
+		var run = PlayerRun.Run(PlayerRun.TiltRace + "wait 50\nscreen\nclick NewViewResult(Clone)/ButtonPanel/BtnNext\nwait 1\nquit\n", PlayerRun.Passed0, "s\tcount_coin\t100");
+		string end = PlayerRun.Screens(run)[1];
 		Assert.Contains("TitleSuccess/LblRank: " + string.Format(i18n.GetString((int)I18nConstant.STR_MISSION_COMPLETE_SECONDS), 1) + "\n", end);
 		Assert.Contains("BenefitPanel/LblCoin: 900\n", end);
 		Assert.Contains("button NewViewResult(Clone)/ButtonPanel/BtnHome\n", end);

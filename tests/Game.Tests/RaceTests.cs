@@ -6,17 +6,11 @@ using Xunit;
 // The race on the placeholder track, entered from the level screen and driven through the player.
 public class RaceTests
 {
-	const string Level = "wait 3\nclick UIRoot/Panel/BtnBegin\nwait 2\nclick UI/ViewSignIn(Clone)/BtnBackToHome\nwait 1\nclick ViewCar(Clone)/BtnLaunch\nwait 1\n"
-		+ "click ViewChapter(Clone)/ChapterPanel/Grid/ItemChapter(Clone)[0]\nwait 1\nclick ViewLevel(Clone)/LevelPanel/Grid/NewItemLevel(Clone)";
-	// Level 1 (level 0 passed) with the phone's tilt sensor on; from the start, tilting left more as the car speeds up keeps it going round.
-	static readonly string TiltRace = "tilt 0.001\n" + Level + "[1]\nwait 5.5\n" + string.Concat(new[] { 57, 70, 84, 97, 110, 124, 136 }.Select(t => "tilt -0." + t.ToString("000") + "\nwait 1\n"));
-	const string Passed0 = "i\tStoryModeUnlockLevel0\t0";
-
 	[Fact]
 	public void TheFirstRaceOffersTheControlsThenCountsDownAndGoes()
 	{
-		var run = PlayerRun.Run(Level + "[0]\nwait 1.5\nscreen\nclick RaceUI(Clone)/Content/_RaceTutorial(Clone)/ViewControlSelect/BtnTouch\nwait 2.5\nscreen\nwait 1\nscreen\nwait 1\nscreen\nwait 1\nscreen\nquit\n");
-		string[] s = run.Output.Split("\n--- ");
+		var run = PlayerRun.Run(PlayerRun.ToLevel(0, 0) + "wait 1.5\nscreen\nclick RaceUI(Clone)/Content/_RaceTutorial(Clone)/ViewControlSelect/BtnTouch\nwait 2.5\nscreen\nwait 1\nscreen\nwait 1\nscreen\nwait 1\nscreen\nquit\n");
+		string[] s = PlayerRun.Screens(run);
 		Assert.Contains("scene: LoadingScene\nscene: S14\n", run.Output);
 		Assert.Contains("button RaceUI(Clone)/Content/_RaceTutorial(Clone)/ViewControlSelect/BtnGravity", s[1]);
 		Assert.Contains("label step1/THREE(Clone): 3\n", s[2]);
@@ -31,8 +25,8 @@ public class RaceTests
 	[Fact]
 	public void TiltingRoundTheLoopDrivesTheHeroToTheNextLap()
 	{
-		var run = PlayerRun.Run(TiltRace + "wait 10\nscreen\nwait 2\nscreen\nquit\n", Passed0);
-		string[] s = run.Output.Split("\n--- ");
+		var run = PlayerRun.Run(PlayerRun.TiltRace + "wait 10\nscreen\nwait 2\nscreen\nquit\n", PlayerRun.Passed0);
+		string[] s = PlayerRun.Screens(run);
 		Assert.Contains("label Track/Way/P0/LAP2(Clone): LAP 2\n", s[1]);
 		Assert.Contains("button RaceUI(Clone)/Hud/BtnBrake\n", s[1]);
 		Assert.DoesNotContain("BtnLeft", s[1]);
@@ -43,8 +37,8 @@ public class RaceTests
 	[Fact]
 	public void TheThirdLapFinishesTheRaceAndOpensTheResult()
 	{
-		var run = PlayerRun.Run(TiltRace + "wait 45\nscreen\nquit\n", Passed0);
-		string end = run.Output.Split("\n--- ")[1];
+		var run = PlayerRun.Run(PlayerRun.TiltRace + "wait 45\nscreen\nquit\n", PlayerRun.Passed0);
+		string end = PlayerRun.Screens(run)[1];
 		Assert.Contains("label Track/Way/P0/Finish(Clone): FINISH\n", end);
 		Assert.Contains("label NewViewResult(Clone)/TitleSuccess/Title: " + i18n.GetString((int)I18nConstant.SR_RESULT_SUCCESS), end);
 		Assert.DoesNotContain("RaceUI(Clone)/Hud", end);

@@ -5,18 +5,17 @@ using Xunit;
 // Story mode: the chapter and level screens, the loading screen and the way into a race, driven through the player.
 public class StoryTests
 {
-	const string Chapters = "wait 3\nclick UIRoot/Panel/BtnBegin\nwait 2\nclick UI/ViewSignIn(Clone)/BtnBackToHome\nwait 1\nclick ViewCar(Clone)/BtnLaunch\nwait 1\n";
+	const string Chapters = PlayerRun.ToChapters;
 	const string Ch = "click ViewChapter(Clone)/ChapterPanel/Grid/ItemChapter(Clone)";
 	const string Lv = "click ViewLevel(Clone)/LevelPanel/Grid/NewItemLevel(Clone)";
 
-	static string[] Screens(PlayerRun.Result run) { return run.Output.Split("\n--- "); }
 
 	[Fact]
 	public void OnlyUnlockedChaptersOpenAndBackReturnsToTheGarage()
 	{
 		var run = PlayerRun.Run(Chapters + Ch + "[1]\nwait 1\n" + Ch + "[8]\nwait 1\nscreen\nclick ViewChapter(Clone)/TitleBarInfo/BtnBack\nwait 1\nscreen\n"
 			+ "click ViewCar(Clone)/BtnLaunch\nwait 1\n" + Ch + "[5]\nwait 1\nscreen\nquit\n", "i\tLockStateSLS\t0");
-		string[] s = Screens(run);
+		string[] s = PlayerRun.Screens(run);
 		Assert.Contains("ItemChapter(Clone)[10]/LblIndex: 0", s[1]);
 		Assert.Contains("ItemChapter(Clone)[8]/LblCost: " + string.Format(i18n.GetString(1052), "MCLAREN"), s[1]);
 		Assert.DoesNotContain("ViewLevel", s[1]);
@@ -30,7 +29,7 @@ public class StoryTests
 	{
 		var run = PlayerRun.Run(Chapters + Ch + "[0]\nwait 1\nscreen\n" + Lv + "[2]\nwait 1\nclick ViewLevel(Clone)/TitleBarInfo/BtnBack\nwait 1\nscreen\nquit\n",
 			"i\tStoryModeUnlockLevel0\t0", "i\tUnlockNormalStarTagLevel0\t3");
-		string[] s = Screens(run);
+		string[] s = PlayerRun.Screens(run);
 		Assert.Contains("NewItemLevel(Clone)[8]/LblLevel: 9", s[1]);
 		Assert.Contains("NewItemLevel(Clone)[0]/Best/LblBest: 1", s[1]);
 		Assert.Contains("NewItemLevel(Clone)[2]/Award/LblAward: " + string.Format(i18n.GetString(1029), "AE86"), s[1]);
