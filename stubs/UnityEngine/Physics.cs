@@ -1,4 +1,4 @@
-// Stands in for Unity 4's physics: bodies, colliders and contacts keep their values; nothing is simulated.
+// Stands in for Unity 4's physics: bodies, colliders and contacts keep their values; Raycast hits box colliders; nothing else is simulated.
 namespace UnityEngine
 {
 	public enum RigidbodyConstraints
