@@ -25,11 +25,12 @@ public class BootTests
 	[Fact]
 	public void AboutShowsVersionAndContactOpensTheSiteAndCloses()
 	{
-		var run = PlayerRun.Run(Menu + "click UIRoot/Panel/BtnAbout\nwait 0.1\nscreen\nclick NewViewAbout(Clone)/BtnWebsite\nclick NewViewAbout(Clone)/BtnBack\nwait 0.1\nscreen\nquit\n");
+		var run = PlayerRun.Run(Menu + "click UIRoot/Panel/BtnAbout\nwait 0.1\nscreen\nclick NewViewAbout(Clone)/BtnWebsite\nback\nwait 0.1\nscreen\nquit\n");
 		Assert.Contains("LblVersion: " + i18n.GetString(404) + Constant.VERSION_CODE, run.Output);
 		Assert.Contains("LblEmail: " + i18n.GetString(410), run.Output);
 		Assert.Contains("url: http://" + Constant.CONTACT_US_URL + "\n", run.Output);
 		Assert.DoesNotContain("NewViewAbout", run.Output.Substring(run.Output.LastIndexOf("--- ")));
+		Assert.DoesNotContain("DialogCommon", run.Output);
 	}
 
 	[Fact]
