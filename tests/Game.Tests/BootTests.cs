@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text.RegularExpressions;
 using com.omp.common;
 using UnityEngine;
 using Xunit;
@@ -16,7 +17,7 @@ public class BootTests
 		Assert.Contains("label UIRoot/LblPercent: 60%", run.Output);
 		Assert.Contains("scene: MainScene\n", run.Output);
 		Assert.Contains("button UIRoot/Panel/BtnSettings\n", run.Output);
-		Assert.Contains("sound SoundBackground: playing", run.Output);
+		Assert.Contains("sound SoundBackground(Clone): playing", run.Output);
 		Assert.DoesNotContain("BtnMoreGames", run.Output);
 		Assert.Contains("scene: CommonScene\n", run.Output);
 		Assert.Equal("-1", run.Prefs["is_first_launch"]);
@@ -56,9 +57,24 @@ public class BootTests
 		string[] screens = run.Output.Split("--- MainScene");
 		Assert.Contains("BtnMusicOff\n", screens[1]);
 		Assert.DoesNotContain("sound SoundBackground", screens[1]);
-		Assert.Contains("sound SoundBackground: playing", screens[2]);
+		Assert.Contains("sound SoundBackground(Clone): playing", screens[2]);
 		Assert.Equal("1", run.Prefs["music_switch"]);
 		Assert.Equal("0", run.Prefs["sound_switch"]);
+	}
+
+	[Fact]
+	public void MenuMusicOutlivesTheGarageStopsForTheRaceAndPlaysInTheGarageAfter()
+	{
+		var run = PlayerRun.Run(PlayerRun.ToLevel(0, 1) + "wait 7\nscreen\nback\nwait 2\nclick NewViewPause(Clone)/BtnSetting\nwait 1\nscreen\nclick ViewCar(Clone)/TitleBar/BtnBack\nwait 1\nscreen\nquit\n", PlayerRun.Passed0);
+		string[] s = PlayerRun.Screens(run);
+		Assert.DoesNotContain("SoundBackground", s[1]);
+		Assert.Contains("sound SoundBackground(Clone): playing", s[2]);
+		Assert.Single(Regex.Matches(s[3], "SoundBackground"));
+		Assert.Contains("sound SoundBackground(Clone): playing", s[3]);
+
+		run = PlayerRun.Run(Menu + "click UIRoot/Panel/BtnBegin\nwait 2\nclick UI/ViewSignIn(Clone)/BtnBackToHome\nwait 1\nclick ViewCar(Clone)/TitleBar/BtnBack\nwait 1\nscreen\nquit\n", "i\tmusic_switch\t0");
+		Assert.Contains("--- MainScene", run.Output);
+		Assert.DoesNotContain("sound SoundBackground", run.Output);
 	}
 
 	[Fact]
