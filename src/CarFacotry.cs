@@ -24,16 +24,16 @@ public class CarFacotry
 	private static GameObject sShadowPrefab = null;
 	
 	/// <summary>
-	/// Cached by name alone, so a name loaded once is returned for any later prefix. A failed load
-	/// caches null and is retried on the next call.
+	/// Cached by path, so a view car and a race car of one name stay apart. A failed load caches
+	/// null and is retried on the next call.
 	/// </summary>
 	public static GameObject LoadCar(string name, string prefix)
 	{
         GameObject car = null;
 
-        if (mCarsMap.ContainsKey(name))
+        if (mCarsMap.ContainsKey(prefix + name))
         {
-            car = mCarsMap[name];
+            car = mCarsMap[prefix + name];
             if (car != null)
             {
                 return car;
@@ -43,7 +43,7 @@ public class CarFacotry
         string path = prefix + name;
 
         car = Resources.Load(path) as GameObject;
-        mCarsMap[name] = car;
+        mCarsMap[path] = car;
         if (car == null)
         {
             Debug.Log("LoadCar can not find:" + name);
@@ -87,7 +87,7 @@ public class CarFacotry
 	public static GameObject CreateRaceCar(string type, Vector3 pos, Quaternion rot)
 	{
 		GameObject carPrefab = null;
-        carPrefab = LoadCar(type, CARS_PREFAB_VIEW_PATH);
+        carPrefab = LoadCar(type, CARS_PREFAB_PATH);
 
         if (carPrefab != null)
         {

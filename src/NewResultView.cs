@@ -289,7 +289,7 @@ public class NewResultView : AbstractView
             if (bSuccess)
             {
                 PainCarInfo info = PainCarInfoData.Infos[StoryModeManager.currentChapterId];
-                // The ninth level of a chapter (index % 9 == 0) unlocks a car that needs no
+                // The first level of a chapter (index % 9 == 0) unlocks a car that needs no
                 // currency.
                 if (info.IsLocked && info.UnlockCurrency() == 0 && StoryModeManager.currentLevelId % 9 == 0)
                 {

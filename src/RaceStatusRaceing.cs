@@ -15,8 +15,12 @@ public class RaceStatusRaceing : RaceStatusItem
 		this.manager.ResumeTheTime();
 		this.manager.m_RaceUI.ShowRacingWindow(RaceStatus.Ready == formerstatus);
 		this.manager.ScreenNeverSleep();
-		// Cars are frozen on entry even though time has just been resumed.
-		this.manager.FreezeCars();
+		// Cars are stopped where they stand at a real start; coming back from Paused they keep
+		// their speed.
+		if (RaceStatus.Paused != formerstatus)
+		{
+			this.manager.FreezeCars();
+		}
 		this.manager.m_SoundCrontroller.SetBackgroundMusicVol(this.manager.m_SoundCrontroller.backgroundVolume);
 		this.manager.m_SoundCrontroller.SetEngineAudioVol(this.manager.m_SoundCrontroller.engineVolume);
 		if (!RaceConst.bDebugWithOutTouch)

@@ -126,7 +126,8 @@ public class RaceUI_ButtonX : AbstractWidget
 		}
 		
 		active = focus;
-		// Deactivating drops any held finger without calling the release callback.
+		// Deactivating releases any held finger through the release callback.
+		Reset();
 		thisFinger = -1;
 		pressTime = 0;
 		if(spriteTarget != null) {
@@ -167,6 +168,8 @@ public class RaceUI_ButtonX : AbstractWidget
 	/// </summary>
 	private void InternalReposition(Camera uiCam) {
 		if(transform != null) {
+			scaleY = Screen.height / 540f;
+			scaleX = Screen.width / 960f;
 			Vector3 pos = uiCam.WorldToScreenPoint(spriteTarget.cachedTransform.position);
 			float width = rectAction.width * scaleX;
 			float height = rectAction.height * scaleY;

@@ -83,9 +83,8 @@ public class RaceUI_LabelWriter : AbstractWidget
 
 	public bool completed {
 		get {
-			// Compares against the raw length, tags included, so text containing tags never
-			// reports completed.
-			return currentCharCount == target.Length;
+			// Compares against the visible count, so tags do not count.
+			return currentCharCount == charCount;
 		}
 	}
 

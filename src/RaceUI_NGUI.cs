@@ -308,11 +308,14 @@ public class RaceUI_NGUI : RaceUIBase
 	}
 
 	private void LeftStart(RaceUI_ButtonX p0) {
-		// Ignores left steering while the right button owns the steering, so the first pressed
-		// side wins.
+		// Ignores left steering while the right button owns the steering, i.e. was pressed after
+		// this one.
 		if(controlWay == 2) {
 			return;
 		}
+		// A left button still held when the right one is released takes the steering back.
+		controlWay = 1;
+		steeringWheel = -1;
 		
 		// Steering grows with hold time, e.g. 0.2 s held gives -0.6.
 		gyroTurnValue = -(p0.pressTime * 3);
@@ -338,6 +341,8 @@ public class RaceUI_NGUI : RaceUIBase
 		if(controlWay == 1) {
 			return;
 		}
+		controlWay = 2;
+		steeringWheel = 1;
 		
 		gyroTurnValue = p0.pressTime * 3;
 	}

@@ -16,7 +16,7 @@ public class RaceUI_Num : AbstractWidget {
     public UISprite[] array;
     public GameObject whole;
 
-    private int currentValue;
+    private int currentValue = -1;
 	protected int checkIndex;
 
     /// <summary>
@@ -30,6 +30,7 @@ public class RaceUI_Num : AbstractWidget {
 		if(currentValue == value) {
 			return;
 		}
+		currentValue = value;
 
 		if(!whole.activeSelf) {
 			whole.SetActive(true);

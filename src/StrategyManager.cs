@@ -139,7 +139,7 @@ public abstract class StrategyManager : MonoBehaviour {
     const float MAX_WAIT_DISTANCE = 100;
 
     float beatsTime = 3;
-    float minDist = 50, maxDist = 100, waitRange;
+    float minDist = 50, maxDist = 100, waitRange = 50;
 
     public int[] crashCountLevels = new int[3];
 

@@ -415,7 +415,7 @@ public class WMCar : WMH1
 				int emitCount = Mathf.CeilToInt(emitTime) - Mathf.CeilToInt(lastEmitTime);
 				int from = Mathf.CeilToInt(lastEmitTime);
 
-				for(int i=0; i<= emitCount; i++)
+				for(int i=0; i< emitCount; i++)
 				{
 					float t = Mathf.InverseLerp( lastEmitTime, emitTime, (from+i));
 
