@@ -102,4 +102,49 @@ public class RaceRuleTests : GameTest
 		Assert.True(race.m_heroCar.carDriver is AutoDriver && race.m_heroCar.isFinished);
 		Assert.Equal(0, race.m_registers[1].rank);
 	}
+
+	[Fact]
+	public void APauseAndItsResumeLeaveEveryCarAtItsSpeed()
+	{
+		RaceManager race = Race(1, 260);
+		float[] speed = race.m_cars.Select(c => c.carSpeedKM).ToArray();
+		race.Pause();
+		Step(1);
+		race.Resume();
+		Assert.Equal(RaceStatus.Racing, race.CurrentStatus);
+		Assert.True(race.m_heroCar.carSpeedKM > 60f);
+		Assert.Equal(speed, race.m_cars.Select(c => c.carSpeedKM));
+	}
+
+	[Fact]
+	public void TheRaceCarOfANameTheGarageShowedComesFromTheRaceFolder()
+	{
+		GameObject view = CarFacotry.LoadCar("GTR_A", "Prefab/Vehicles/");
+		GameObject race = CarFacotry.LoadCar("GTR_A", "Prefab/VehiclesRace/");
+		Assert.True(view != null && race != null);
+		Assert.NotSame(view, race);
+	}
+
+	// The race's digit counter and its typing label.
+	[Fact]
+	public void TheCounterDrawsZeroOnceAndTheTypedLabelCompletesPastItsColourTags()
+	{
+		RaceUI_Num num = new GameObject("Num").AddComponent<RaceUI_Num>();
+		num.whole = new GameObject("Whole");
+		num.array = Enumerable.Range(0, 3).Select(i => new GameObject("Digit" + i).AddComponent<UISprite>()).ToArray();
+		num.Show(0, false);
+		Assert.Equal("efx_0", num.array[0].spriteName);
+		num.array[0].spriteName = "kept";
+		num.Show(0, false);
+		Assert.Equal("kept", num.array[0].spriteName);
+		GameObject go = new GameObject("Writer");
+		UILabel label = go.AddComponent<UILabel>();
+		RaceUI_LabelWriter writer = go.AddComponent<RaceUI_LabelWriter>();
+		Step(1);
+		bool done = false;
+		writer.Setup("[ff0000]ab[-]", g => done = true);
+		Step(10);
+		Assert.True(done && writer.completed);
+		Assert.Equal("[ff0000]ab", label.text);
+	}
 }
