@@ -53,10 +53,13 @@ public class AbstractController : MonoBehaviour {
 		int	count = viewStack.Count;
 		if(count > 0){
 			// Skips entries whose controllers were destroyed, so the top entry is always a live
-			// controller.
-			for(;null == viewStack[count-1];count--){
+			// controller; with none left there is nothing to go back to.
+			for(;count > 0 && null == viewStack[count-1];count--){
 				viewStack.RemoveAt(count-1);
 			}
+		}
+		if(count == 0){
+			return;
 		}
 		viewStack[count-1].Back(null);
 		// The bottom entry is never removed, so back always returns to the root screen; retained

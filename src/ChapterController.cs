@@ -36,6 +36,7 @@ public class ChapterController : AbstractController {
 	
 	public void Init(CommonController commonController){
 		this.commonController = commonController;
+		chapterView.commonController = commonController;
 		// Unity's null check, so a missing or destroyed controller skips hiding the car.
 		if(commonController){
 			commonController.HideCarView();

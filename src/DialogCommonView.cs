@@ -25,6 +25,7 @@ public class DialogCommonView : AbstractView {
     public UIEventListener.VoidDelegate ch;
 
     private bool mScaleEnble = true;
+    private int mBuyInfoCount = 0;
     /// <summary>
     /// These ids are fetched through i18n when Start runs, so InitText must be called before the
     /// first frame to take effect.
@@ -104,9 +105,10 @@ public class DialogCommonView : AbstractView {
         // The amount label is added only when an icon or RMB text was made, so an unknown currency
         // shows nothing.
         if (null != tickTran) {
-            // Each call places its widgets at the same fixed spot, so appending several currencies
-            // stacks them on top of each other.
-            tickTran.localPosition = new Vector3(-20, -41, 0);
+            // Each call places its widgets one 50-unit row below the previous call's, so several
+            // currencies are listed one under another.
+            float rowY = -50 * mBuyInfoCount++;
+            tickTran.localPosition = new Vector3(-20, -41 + rowY, 0);
             UILabel uil = NGUITools.AddWidget<UILabel>(dialog);
             uil.trueTypeFont = dampFont;
             uil.fontSize = 20;
@@ -115,7 +117,7 @@ public class DialogCommonView : AbstractView {
             uil.overflowMethod = UILabel.Overflow.ResizeFreely;
             uil.pivot = UIWidget.Pivot.Left;
             uil.depth = texture.depth + 11;
-            uil.transform.localPosition = new Vector3(0, -42, 0);
+            uil.transform.localPosition = new Vector3(0, -42 + rowY, 0);
         }
     }
 

@@ -147,7 +147,7 @@ public class ItemAboutWidget : AbstractWidget
 	
 	private void OnEmailClick(GameObject obj)
     {
-        Application.OpenURL("http://" + Constant.E_MAIL);
+        Application.OpenURL("mailto:" + Constant.E_MAIL);
     }
 
     private void OnAboutClick(GameObject obj)

@@ -83,7 +83,8 @@ public class ItemAssistantWidget : AbstractWidget
         int fromLeftToRight = this.invokeChatContent.Length - (strs.Length - 1) * 11;
         float duration = fromLeftToRight * ItemAssistantWidget.charSpeed;
         // Typing starts after 0.03 s and shows one more character every charSpeed seconds; the
-        // done button appears one tick after the end.
+        // done button appears one tick after the end. A typing still running is stopped first.
+        CancelInvoke("PrintChatInvoke");
         InvokeRepeating("PrintChatInvoke", 0.03f, ItemAssistantWidget.charSpeed);
         return duration;
     }
@@ -109,7 +110,8 @@ public class ItemAssistantWidget : AbstractWidget
             {
                 invokeCharIndex += 8;
             }
-            this.labChat.text = invokeChatContent.Substring(0, invokeCharIndex);
+            // A tag at the very end jumps past the text's length, so the whole text is shown.
+            this.labChat.text = invokeChatContent.Substring(0, System.Math.Min(invokeCharIndex, invokeChatContent.Length));
         }
     }
 

@@ -156,6 +156,7 @@ public class ItemPreciousGoodsWidget : AbstractWidget
             // 125000 becomes 12.5 followed by the unit string.
             finalCount = Mathf.RoundToInt(discount[1] / 10000.0f * 10) / 10.0f + i18n.GetString(570);
         }
+        labelCount.text = finalCount;
 
         iconButtonWidget.ShowCurrencyContent(mbuyInfo);
 

@@ -207,8 +207,8 @@ public class ItemSettingWidget : AbstractWidget
         OptionView view = transform.parent.GetComponent<OptionView>();
         if (null != view) 
         {
-            // Tab 1 is the profile tab, not feedback.
-            view.SetSelected(1);
+            // Tab 4 is the feedback tab in OptionController.
+            view.SetSelected(4);
         }
 	}
     

@@ -87,6 +87,12 @@ public class ItemSignInWidget : AbstractWidget
         item.transform.localScale = parent.transform.localScale;
         item.transform.localEulerAngles = parent.transform.localEulerAngles;
 
-        return item.GetComponent<ItemSignInWidget>().ShowItem(currentIndex, index,canGetAwards);
+        // Only the claimable item takes the tap that claims the day's reward.
+        ItemSignInWidget claimable = item.GetComponent<ItemSignInWidget>().ShowItem(currentIndex, index,canGetAwards);
+        if (null != claimable)
+        {
+            claimable.SetDelegate(callback);
+        }
+        return claimable;
     }
 }

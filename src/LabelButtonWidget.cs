@@ -47,10 +47,11 @@ public class LabelButtonWidget : ImageButtonWidget
         base.Disabled(tag);
         if (tag)
         {
-            // The label colour is saved before greying so Enabled(true) can restore it; two
-            // Disabled(true) calls in a row would save the grey.
-            color = labelContent.color;
-            labelContent.color = new Color((float)153 / 255, (float)153 / 255, (float)153 / 255);
+            // The label colour is saved before greying so Enabled(true) can restore it; a label
+            // already grey keeps the colour saved before.
+            Color grey = new Color((float)153 / 255, (float)153 / 255, (float)153 / 255);
+            if (labelContent.color != grey) color = labelContent.color;
+            labelContent.color = grey;
         }
     }
 

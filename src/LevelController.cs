@@ -38,6 +38,7 @@ public class LevelController : AbstractController {
 	
 	public void Init(CommonController commonController){
 		this.commonController = commonController;
+		levelView.commonController = commonController;
 		// Create calls this right after instantiating, so the grid is filled before Start.
 		levelView.Init();
 	}

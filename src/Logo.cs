@@ -22,8 +22,8 @@ public class Logo : MonoBehaviour {
 
     IEnumerator LoadNextLevel()
     {
-        // WaitForSeconds takes seconds, so this waits 5000 s before loading TestScene.
-        yield return new WaitForSeconds(5000);
+        // WaitForSeconds takes seconds, so this waits 5 s before loading TestScene.
+        yield return new WaitForSeconds(5);
         Application.LoadLevel("TestScene");
     }
 }

@@ -75,6 +75,7 @@ public class PreciousView : AbstractView
             // The setters write labels at once, so the labels they touch must be assigned before
             // these properties are set.
             labelLimit.text = itemShopInfo.buyInfo.Value.ToString();
+            labelDiaBuy.text = itemShopInfo.buyInfo.Value.ToString();
         }
     }
 
@@ -85,9 +86,8 @@ public class PreciousView : AbstractView
         {
             itemShopInfo3 = value;
             labelLightCar.text = itemShopInfo3.buyInfo.Value.ToString();
-            // labelDiaBuy sits beside BuyWidget, which buys ItemShopInfo, yet it shows
-            // ItemShopInfo3's price.
-            labelDiaBuy.text = itemShopInfo3.buyInfo.Value.ToString();
+            // labelDiaBuyOne sits beside BuyOneWidget, which buys ItemShopInfo3.
+            labelDiaBuyOne.text = itemShopInfo3.buyInfo.Value.ToString();
         }
     }
 

@@ -119,7 +119,7 @@ public class ProgressContinuousWidget : AbstractWidget
             }
             else
             {
-                mSlider.value = (fromValue / mMaxValue);
+                mSlider.value = ((value - fromValue) / max);
             }
         }
     }

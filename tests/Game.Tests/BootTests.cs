@@ -78,6 +78,15 @@ public class BootTests
 	}
 
 	[Fact]
+	public void TappingTodaysSignInDayClaimsItsRewardAndClosesTheSignIn()
+	{
+		var run = PlayerRun.Run(Menu + "click UIRoot/Panel/BtnBegin\nwait 2\nclick UI/ViewSignIn(Clone)/Grid/ItemSignIn(Clone)[0]\nwait 2\nscreen\nquit\n");
+		Assert.Contains("umeng: bonus T_ITEM_COIN 4000 1 1\n", run.Output);
+		Assert.DoesNotContain("ViewSignIn", run.Output.Substring(run.Output.LastIndexOf("--- ")));
+		Assert.Equal("4000", run.Prefs["count_coin"]);
+	}
+
+	[Fact]
 	public void BackAsksBeforeQuittingCancelKeepsTheMenuAndOkEndsThePlayer()
 	{
 		const string dialog = "UIRoot/DialogCommon(Clone)/Dialog/";

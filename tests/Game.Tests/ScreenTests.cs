@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using com.omp.common;
 using UnityEngine;
 using Xunit;
@@ -52,6 +53,10 @@ public class ScreenTests : GameTest
 		Assert.Equal(i18n.GetString(417), Text(w + "ItemSetting(Clone)/Music/Label"));
 		Click(w + "ItemSetting(Clone)/Music");
 		Assert.Equal(0, PlayerPrefs.GetInt("music_switch"));
+		Click(w + "ItemSetting(Clone)/BtnFeedback");
+		Step(20);
+		Assert.Equal(-1, PlayerPrefs.GetInt("is_first_feedback_view"));
+		Assert.Null(GameObject.Find(w + "ItemProfile(Clone)"));
 		Click(w + "Tabs/TabHelp");
 		Assert.Null(GameObject.Find(w + "ItemSetting(Clone)"));
 		Assert.Equal(13, GameObject.Find(w + "ItemHelp(Clone)/Grid").transform.childCount);
@@ -62,7 +67,7 @@ public class ScreenTests : GameTest
 		Host.OnOpenURL = u => url = u;
 		Click(w + "Tabs/TabAbout");
 		Click(w + "ItemAbout(Clone)/Body/LblEmail");
-		Assert.Equal("http://" + Constant.E_MAIL, url);
+		Assert.Equal("mailto:" + Constant.E_MAIL, url);
 		Click(w + "BtnBack");
 		Assert.Null(GameObject.Find(w));
 		Assert.Contains(com.om.umeng.UMeng.calls, x => x.EndsWith("Head head_03"));
@@ -117,6 +122,8 @@ public class ScreenTests : GameTest
 		PreciousController.Create(common, common, go => closed = true);
 		Host.Step();
 		const string v = "UI/ViewPrecious(Clone)/";
+		Assert.Equal("30", Text(v + "Benefit/BtnBuy/LblPrice"));
+		Assert.Equal("60", Text(v + "Benefit/BtnBuyOne/LblPrice"));
 		Assert.Equal("500", Text(v + "Benefit/BtnBuyTen/LblPrice"));
 		Click(v + "Benefit/BtnBuy");
 		Assert.EndsWith("fail#401", PayManager.calls[PayManager.calls.Count - 1]);
@@ -130,6 +137,7 @@ public class ScreenTests : GameTest
 
 		ItemPreciousGoodsWidget.Create(common, GameObject.FindGameObjectWithTag("PanelRoot"), ShopInfoData.ShopInfoArray[0][0], 0, 1);
 		Host.Step();
+		Assert.Equal("39.4" + i18n.GetString(570), Text("UI/PanelRoot/ItemStoreGoods(Clone)/LblCount"));
 		Click("UI/PanelRoot/ItemStoreGoods(Clone)/BtnPrice");
 		Assert.Contains("fail#401", PayManager.calls[PayManager.calls.Count - 1]);
 	}
@@ -161,5 +169,64 @@ public class ScreenTests : GameTest
 		Assert.Equal("alert", Text("UI/DialogCommon(Clone)/Dialog/LblText"));
 		Click("UI/DialogCommon(Clone)/Dialog/BtnOk");
 		Assert.Equal("coxswna", called);
+
+		DialogCommonController buy = ComponentConstant.CreateDialog(common, common, "buy", h("b"), h("q"))
+			.AppendBuyInfo(new BuyInfo(0, "a", "DIA", 5, "coin", null, null, null)).AppendBuyInfo(new BuyInfo(1, "b", "COI", 300, "coin", null, null, null));
+		float[] rows = buy.GetComponentsInChildren<UILabel>().Where(l => l.text == "5" || l.text == "300").Select(l => l.transform.localPosition.y).ToArray();
+		Assert.Equal(2, rows.Length);
+		Assert.NotEqual(rows[0], rows[1]);
+	}
+
+	[Fact]
+	public void StoreOpenedFromTheChapterOrLevelTitleBarGivesTheGarageBackOnClose()
+	{
+		foreach (int screen in new[] { 1, 2 })
+		{
+			Host.Reset();
+			SceneConstant.sceneIndex = screen;
+			CommonController common = (CommonController)Scene("CommonScene");
+			Host.Step();
+			Assert.False(common.carShowWidget.Rotate.isActiveVar);
+			Click((screen == 1 ? "ViewChapter" : "ViewLevel") + "(Clone)/TitleBarInfo/BtnStore");
+			Click("UI/ViewNewStore(Clone)/BtnBack");
+			Assert.True(common.carShowWidget.Rotate.isActiveVar);
+		}
+	}
+
+	[Fact]
+	public void BackWithOnlyClosedScreensLeftOnTheStackKeepsTheOpenOne()
+	{
+		Scene("MainScene");
+		Host.Reset();
+		AboutController.Create();
+		Step(37);
+		Host.PressEscape();
+		Host.Step();
+		Assert.NotNull(GameObject.Find("ViewAbout(Clone)"));
+	}
+
+	[Fact]
+	public void TheAssistantTypesAChatEndingInATagToTheEndThenShowsDone()
+	{
+		ItemAssistantWidget assistant = new GameObject("Assistant").AddComponent<ItemAssistantWidget>();
+		assistant.spriteBackground = new GameObject("Bg").AddComponent<UISprite>();
+		assistant.tipBackground = new GameObject("Tip");
+		assistant.labChat = new GameObject("Chat").AddComponent<UILabel>();
+		assistant.doneButton = new GameObject("Done").AddComponent<ImageButtonWidget>();
+		assistant.doneButton.gameObject.SetActive(false);
+		assistant.PrintChat("Go [ff0000]now[-]", true);
+		Step(30);
+		Assert.Equal("Go [ff0000]now[-]", assistant.labChat.text);
+		Assert.True(assistant.doneButton.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void TheLogoLoadsTheNextSceneAfterFiveSeconds()
+	{
+		new GameObject("Logo").AddComponent<Logo>();
+		Step(140);
+		Assert.Equal("", Application.loadedLevelName);
+		Step(20);
+		Assert.Equal("TestScene", Application.loadedLevelName);
 	}
 }
