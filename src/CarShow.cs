@@ -58,7 +58,8 @@ public class CarShow : MonoBehaviour {
 
     /// <summary>
     /// Walks back from the newest sample while samples stay within dt (0.2 s) of it, then returns
-    /// the average velocity over that span; fewer than two samples gives zero.
+    /// the average velocity over that span; fewer than two samples, or a newest sample older than
+    /// dt, gives zero.
     /// </summary>
     private Vector2 Delete() {
         int front = index;
@@ -70,7 +71,7 @@ public class CarShow : MonoBehaviour {
             last = (rear - 1) <= -1 ? j - 1 : (rear - 1);
         }
         int count = (front - rear + j) % j + 1;
-        if (count < 2) {
+        if (count < 2 || T2Queue[front] < Time.time - dt) {
             return Vector2.zero;
         }
         Vector2 v2 = V2Queue[front] - V2Queue[rear];

@@ -242,6 +242,7 @@ public class CarView : AbstractView
     private void UpdateCdTip(PainCarInfo currentPainCarInfo)
     {
         HideTips();
+        launchBtn.gameObject.SetActive(true);
         cooldownTip.SetActive(true);
         cooldownTitleLabel.text = i18n.GetString(1034);
         // Remaining time is start plus cooldown minus now; with 3 s from 12:00:00 checked at

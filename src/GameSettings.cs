@@ -143,6 +143,7 @@ public class GameSettings
 		{
 			m_iIsFirstGame = PlayerPrefs.GetInt("is_first_game", (int) SwitchEnum.ON);
 			m_iIsCharged = PlayerPrefs.GetInt("is_charged", -1);
+			m_iMainCarId = PlayerPrefs.GetInt("main_car_id", 0);
 			m_iControlWay = PlayerPrefs.GetInt("control_way", (int) ControlWayEnum.GRAVITY);
 			m_iDriveView = PlayerPrefs.GetInt("drive_view", (int) DriveViewEnum.STANDARD);
 			m_iMusicSwitch = PlayerPrefs.GetInt("music_switch", (int) SwitchEnum.ON);

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Globalization;
 
 /// <summary>
 /// One car's static stats plus its persisted level, lock and cooldown state; keys are suffixed with
@@ -134,10 +135,10 @@ public class PainCarInfo
         {
             mLocked = false;
         }
-        // DateTime.Parse uses the current culture, so a date saved with ToString must be read back
-        // under the same culture.
-        mUpgradeStartDate = DateTime.Parse(PlayerPrefs.GetString(KEY_UPGRADE_CD + mName, TIME_RESET));
-        mUnlockStartDate = DateTime.Parse(PlayerPrefs.GetString(KEY_UNLOCK_CD + mName, TIME_RESET));
+        // Dates are saved and parsed in the invariant culture, so the month-first sentinel and the
+        // saved dates read the same under any device locale.
+        mUpgradeStartDate = DateTime.Parse(PlayerPrefs.GetString(KEY_UPGRADE_CD + mName, TIME_RESET), CultureInfo.InvariantCulture);
+        mUnlockStartDate = DateTime.Parse(PlayerPrefs.GetString(KEY_UNLOCK_CD + mName, TIME_RESET), CultureInfo.InvariantCulture);
 
 		// Applies an upgrade that finished while the game was closed.
 		CheckUpgradeSuccess(null);
@@ -200,7 +201,7 @@ public class PainCarInfo
     public void StartUpgradeColddown(string infoId)
     {
         this.mUpgradeStartDate = DateTime.Now;
-        PlayerPrefs.SetString(KEY_UPGRADE_CD + mName, this.mUpgradeStartDate.ToString());
+        PlayerPrefs.SetString(KEY_UPGRADE_CD + mName, this.mUpgradeStartDate.ToString(CultureInfo.InvariantCulture));
 
         if (null != mUpgradeDel) { mUpgradeDel(null); }
     }
@@ -208,7 +209,7 @@ public class PainCarInfo
     public void StartUnlockColddown(UIEventListener.VoidDelegate buyCarDel)
     {
         this.mUnlockStartDate = DateTime.Now;
-        PlayerPrefs.SetString(KEY_UNLOCK_CD + mName, this.mUnlockStartDate.ToString());
+        PlayerPrefs.SetString(KEY_UNLOCK_CD + mName, this.mUnlockStartDate.ToString(CultureInfo.InvariantCulture));
         this.mBuyCarDel = buyCarDel;
     }
 
@@ -220,7 +221,7 @@ public class PainCarInfo
         }
 
         // Nothing happens while the start date equals the sentinel, meaning no upgrade is pending.
-        if (mUpgradeStartDate.CompareTo(DateTime.Parse(TIME_RESET)) != 0)
+        if (mUpgradeStartDate.CompareTo(DateTime.Parse(TIME_RESET, CultureInfo.InvariantCulture)) != 0)
         {
             if (mUpgradeStartDate.AddSeconds(mUpgradeColddown[mCurrentLevel]).CompareTo(DateTime.Now) < 0)
             {
@@ -232,7 +233,7 @@ public class PainCarInfo
 
                 PlayerPrefs.SetInt(KEY_CURRENT_LEVEL + mName, mCurrentLevel);
                 PlayerPrefs.SetString(KEY_UPGRADE_CD + mName, TIME_RESET);
-                mUpgradeStartDate = DateTime.Parse(TIME_RESET);
+                mUpgradeStartDate = DateTime.Parse(TIME_RESET, CultureInfo.InvariantCulture);
 
                 if (null != func)
                 {
@@ -244,12 +245,13 @@ public class PainCarInfo
 
     public void CheckUnlockSuccess(UIEventListener.VoidDelegate func)
     {
-        if (mUnlockStartDate.CompareTo(DateTime.Parse(TIME_RESET)) != 0)
+        if (mUnlockStartDate.CompareTo(DateTime.Parse(TIME_RESET, CultureInfo.InvariantCulture)) != 0)
         {
             if (mUnlockStartDate.AddSeconds(mUnlockColddown).CompareTo(DateTime.Now) < 0)
             {
                 UnlockCarImmediately();
                 PlayerPrefs.SetString(KEY_UNLOCK_CD + mName, TIME_RESET);
+                mUnlockStartDate = DateTime.Parse(TIME_RESET, CultureInfo.InvariantCulture);
 
                 if (null != func)
                 {

@@ -109,6 +109,9 @@ public class RotateWithMouse : MonoBehaviour
         float touchY = 0f;
         if (Input.touchCount < 2)
         {
+            // Marks the pinch distance as unknown, so the first two-finger frame only records a
+            // distance and does not zoom.
+            lastTouchMouseDistance = -1;
             if (Input.touchCount == 1)
             {
                 if (Input.GetTouch(0).phase == TouchPhase.Moved)
@@ -127,14 +130,14 @@ public class RotateWithMouse : MonoBehaviour
                         return;
                     }
                 }
-                else if (Input.GetTouch(0).phase == TouchPhase.Stationary)
+                else if (Input.GetTouch(0).phase == TouchPhase.Stationary || Input.GetTouch(0).phase == TouchPhase.Ended)
                 {
                     lastTouchPhases[0] = lastTouchPhases[1];
                     lastTouchPhases[1] = Input.GetTouch(0).phase;
                 }
                 else
                 {
-                    // Any other phase (Began, Ended, Canceled) resets the history to Began.
+                    // Any other phase (Began, Canceled) resets the history to Began.
                     lastTouchPhases[0] = TouchPhase.Began;
                     lastTouchPhases[1] = TouchPhase.Began;
                 }
@@ -163,6 +166,7 @@ public class RotateWithMouse : MonoBehaviour
             if (lastTouchPhases[0] != TouchPhase.Ended && lastTouchPhases[1] == TouchPhase.Ended)
             {
                 viewAngle *= 10;
+                lastTouchPhases[1] = TouchPhase.Began;
             }
             // Inertia only runs with no finger down. The spin is clamped to ±20 degrees per frame
             // and shrinks each frame by 0.07 × |angle|, or 0.03 × |angle| below 1. For example, 10
@@ -204,9 +208,6 @@ public class RotateWithMouse : MonoBehaviour
                     viewAngle = 0;
                 }
             }
-            // Marks the pinch distance as unknown, so the first two-finger frame only records a
-            // distance and does not zoom.
-            lastTouchMouseDistance = -1;
         }
         else
         {

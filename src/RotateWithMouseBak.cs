@@ -190,6 +190,9 @@ public class RotateWithMouseBak : MonoBehaviour
             {
                 XViewAngle = (preXAngle - limitTopXAngle) * 100;
             }
+            // A pitch of a radians moves rotation.x by about a / 2, so the step XViewAngle / 100 is
+            // turned as XViewAngle / 50 radians about the camera's own x axis.
+            carCamera.transform.Rotate(-XViewAngle / 50 * Mathf.Rad2Deg, 0, 0);
         }
     }
     public float viewAngleVar

@@ -117,9 +117,10 @@ public class ShopInfoModel {
             }
         }
         //不存在购买信息的ID类型返回null NO
+        if (infos.Length == 0) return null;
         if (type.Equals(ShopInfo.TypeEnum.diamond.ToString())) {
             // If no diamond or coin offer is big enough, the last and largest-indexed offer is
-            // returned. An empty array throws here.
+            // returned.
             return infos[infos.Length - 1];
         } else if (type.Equals(ShopInfo.TypeEnum.coin.ToString())) {
             return infos[infos.Length - 1];

@@ -48,6 +48,13 @@ public class GarageTests
 	}
 
 	[Fact]
+	public void LaunchStaysOpenWhileAnUpgradeCoolsDown()
+	{
+		var run = PlayerRun.Run(Begin + "click " + Car + "BtnOperation\nwait 0.5\nclick " + Car + "BtnLaunch\nwait 1\nscreen\nquit\n", SignedIn(0), "s\tcount_coin\t150");
+		Assert.Contains("button ViewChapter(Clone)/ChapterPanel/Grid/ItemChapter(Clone)[0]\n", run.Output);
+	}
+
+	[Fact]
 	public void BuyingALockedCarUnpaidLeavesItLocked()
 	{
 		var run = PlayerRun.Run(Begin + "click " + Car + "BtnOperation\nwait 0.5\nscreen\nquit\n", SignedIn(0), "i\tLastSelectCar\t5");
