@@ -72,18 +72,17 @@ public class LoadingController : AbstractController
 
 	public static void ClearAtlas()
 	{
-		UIAtlas[] array = Resources.FindObjectsOfTypeAll(typeof(UIAtlas)) as UIAtlas[];
-		UIAtlas[] array2 = array;
-		for (int i = 0; i < array2.Length; i++)
+		UIAtlas[] atlases = Resources.FindObjectsOfTypeAll(typeof(UIAtlas)) as UIAtlas[];
+		for (int i = 0; i < atlases.Length; i++)
 		{
-			UIAtlas uIAtlas = array2[i];
-			Debug.Log(uIAtlas.name);
+			UIAtlas atlas = atlases[i];
+			Debug.Log(atlas.name);
 			// Only these named NGUI atlases have their texture and material unloaded, and any
 			// other atlas stays in memory. Every atlas name found is also logged.
-			if (uIAtlas.name == "NewStore Atlas" || uIAtlas.name == "Activity Atlas" || uIAtlas.name == "NewLevel Atlas" || uIAtlas.name == "Precious Atlas" || uIAtlas.name == "CarSelect Atlas" || uIAtlas.name == "DialogLarge Atlas" || uIAtlas.name == "DialogSmall Atlas" || uIAtlas.name == "LoginEveryday Atlas" || uIAtlas.name == "Main Atlas" || uIAtlas.name == "NewCar Atlas" || uIAtlas.name == "NewButtons Atlas" || uIAtlas.name == "NewGuide Atlas" || uIAtlas.name == "NewPause Atlas" || uIAtlas.name == "TitleBar Atlas")
+			if (atlas.name == "NewStore Atlas" || atlas.name == "Activity Atlas" || atlas.name == "NewLevel Atlas" || atlas.name == "Precious Atlas" || atlas.name == "CarSelect Atlas" || atlas.name == "DialogLarge Atlas" || atlas.name == "DialogSmall Atlas" || atlas.name == "LoginEveryday Atlas" || atlas.name == "Main Atlas" || atlas.name == "NewCar Atlas" || atlas.name == "NewButtons Atlas" || atlas.name == "NewGuide Atlas" || atlas.name == "NewPause Atlas" || atlas.name == "TitleBar Atlas")
 			{
-				Resources.UnloadAsset(uIAtlas.texture);
-				Resources.UnloadAsset(uIAtlas.spriteMaterial);
+				Resources.UnloadAsset(atlas.texture);
+				Resources.UnloadAsset(atlas.spriteMaterial);
 			}
 		}
 	}

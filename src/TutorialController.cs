@@ -26,11 +26,9 @@ public class TutorialController : MonoBehaviour {
 	private float startTimestamp;
 	
 	public void ShowHelp(RaceUI_NGUI hook) {
-        Transform transform = base.transform;
-        Vector3 zero = Vector3.zero;
-        base.transform.localEulerAngles = zero;
-        transform.localPosition = zero;
-        base.transform.localScale = Vector3.one;
+        transform.localEulerAngles = Vector3.zero;
+        transform.localPosition = Vector3.zero;
+        transform.localScale = Vector3.one;
 		this.hook = hook;
 		raceManager = RaceManager.instance;
 		// The full-screen mask swallows taps so a view can advance on any click.
