@@ -11,7 +11,7 @@ public class AdapterAloneScript : MonoBehaviour
         Vector3 pos = transform.localPosition;
         // Applied once in Start; repeating it would scale the position again, and later ratio
         // changes are not picked up.
-        transform.localPosition = new Vector3((float)pos.x * Constant.hpScreenRatio,(float)pos.y * Constant.vpScreenRatio ,pos.z);
+        transform.localPosition = new Vector3(pos.x * Constant.hpScreenRatio,pos.y * Constant.vpScreenRatio ,pos.z);
 	}
 	
     void Update()

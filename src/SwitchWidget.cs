@@ -22,7 +22,7 @@ public class SwitchWidget : AbstractWidget
 	public new Vector3? localPosition {
 		set {
 			_targetPosition = value;
-			_startPosition = (Vector3?)this.transform.localPosition;
+			_startPosition = this.transform.localPosition;
 			_diff = (Vector3)_targetPosition - (Vector3)_startPosition;
 		}
 	}
@@ -113,9 +113,9 @@ public class SwitchWidget : AbstractWidget
 	public void Init ()
 	{
 		if (!_from) {
-			_bornPosition = (Vector3?)this.transform.localPosition;
+			_bornPosition = this.transform.localPosition;
 		} else {
-			_bornPosition = (Vector3?)this.to;
+			_bornPosition = this.to;
 		}
 
 		Vector3 result = (Vector3)_bornPosition - this.from;
@@ -137,6 +137,6 @@ public class SwitchWidget : AbstractWidget
 	
 	public void Out ()
 	{
-		localPosition = (Vector3?)this.from;	
+		localPosition = this.from;	
 	}
 }
