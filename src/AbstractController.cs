@@ -73,8 +73,8 @@ public class AbstractController : MonoBehaviour {
 		if(Input.GetKeyUp(KeyCode.Escape) && viewStack.Count > 0 && backFrame != Time.frameCount){
 			backFrame = Time.frameCount;
 			// While a guide object is tagged in the scene, the back key is ignored.
-			GameObject command = GameObject.FindGameObjectWithTag("ViewGuide");
-			if(null == command){
+			GameObject guide = GameObject.FindGameObjectWithTag("ViewGuide");
+			if(null == guide){
 				PopView();    //这是回退 
 			}
 		}

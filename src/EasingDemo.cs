@@ -52,12 +52,12 @@ public class EasingDemo : MonoBehaviour {
 		// Outside the window no position is written, so the object keeps its last value from the
 		// final frame inside the window rather than snapping to destination.
 		if (t > delay && t < delay + duration) {
-			Vector3 v1 = new Vector3();
+			Vector3 position = new Vector3();
 			float p = t - delay;
-			v1.x = funcEasing(p, startPosition.x, distance.x, duration);
-			v1.y = funcEasing(p, startPosition.y, distance.y, duration);
-			v1.z = funcEasing(p, startPosition.z, distance.z, duration);
-			transform.position = v1;
+			position.x = funcEasing(p, startPosition.x, distance.x, duration);
+			position.y = funcEasing(p, startPosition.y, distance.y, duration);
+			position.z = funcEasing(p, startPosition.z, distance.z, duration);
+			transform.position = position;
 		}
 	}
 }

@@ -55,16 +55,16 @@ public class ItemAssistantWidget : AbstractWidget
     {
         // Loads the prefab from Resources; a null parent falls back to the object tagged
         // PanelRoot.
-        GameObject gameObject = (GameObject)Instantiate(Resources.Load("Prefab/Component/ItemAssistant"));
+        GameObject item = (GameObject)Instantiate(Resources.Load("Prefab/Component/ItemAssistant"));
         if (null == parent)
         {
             parent = GameObject.FindGameObjectWithTag("PanelRoot");
         }
-        gameObject.transform.parent = parent.transform;
-        gameObject.transform.localPosition = new Vector3(0, 0, 0);
-        gameObject.transform.localScale = parent.transform.localScale;
-        gameObject.transform.localEulerAngles = parent.transform.localEulerAngles;
-        return gameObject.GetComponent<ItemAssistantWidget>().Init(depthDelta, content, isAssistantIcon, doneButtonDo);
+        item.transform.parent = parent.transform;
+        item.transform.localPosition = new Vector3(0, 0, 0);
+        item.transform.localScale = parent.transform.localScale;
+        item.transform.localEulerAngles = parent.transform.localEulerAngles;
+        return item.GetComponent<ItemAssistantWidget>().Init(depthDelta, content, isAssistantIcon, doneButtonDo);
     }
 
     public float PrintChat(string content, bool isShowDoneButton)
@@ -79,9 +79,9 @@ public class ItemAssistantWidget : AbstractWidget
         this.invokeCharIndex = 0;
         // Each dash counts as one 11-character markup tag that takes no typing time. For 30
         // characters with 2 dashes: 30 - 11 = 19 characters, times 0.05 is 0.95 s.
-        string[] strs = Regex.Split(this.invokeChatContent, @"[-]", RegexOptions.IgnoreCase);
-        int fromLeftToRight = this.invokeChatContent.Length - (strs.Length - 1) * 11;
-        float duration = fromLeftToRight * ItemAssistantWidget.charSpeed;
+        string[] pieces = Regex.Split(this.invokeChatContent, @"[-]", RegexOptions.IgnoreCase);
+        int typedLength = this.invokeChatContent.Length - (pieces.Length - 1) * 11;
+        float duration = typedLength * ItemAssistantWidget.charSpeed;
         // Typing starts after 0.03 s and shows one more character every charSpeed seconds; the
         // done button appears one tick after the end. A typing still running is stopped first.
         CancelInvoke("PrintChatInvoke");

@@ -48,8 +48,8 @@ public class ItemClassTabListWidget : AbstractWidget
         // Covers all tabs at 40 units each with 8-unit gaps; three tabs give width 136.
         boxCollider.size = new Vector3(40 * mItemClassTabWidgetList.Count + 8 * (mItemClassTabWidgetList.Count - 1), 40, 0);
 
-        UIPlaySound uIPlaySound = gameObject.AddComponent<UIPlaySound>();
+        UIPlaySound playSound = gameObject.AddComponent<UIPlaySound>();
         // Borrows the first tab's click sound, so at least one tab must exist.
-        uIPlaySound.audioClip = mItemClassTabWidgetList[0].GetComponent<UIPlaySound>().audioClip;
+        playSound.audioClip = mItemClassTabWidgetList[0].GetComponent<UIPlaySound>().audioClip;
     }
 }

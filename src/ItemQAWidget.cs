@@ -18,9 +18,9 @@ public class ItemQAWidget : AbstractWidget
         mQuestion.text = question;
     }
 
-    public void SetAnswer(string anwser)
+    public void SetAnswer(string answer)
     {
-        mAnwser.text = anwser;
+        mAnwser.text = answer;
     }
 
     public static void Create(GameObject parent, int index)

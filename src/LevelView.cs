@@ -54,11 +54,11 @@ public class LevelView : AbstractView {
 		
 		// A latest level of 1 to 6 centres on the item one further on, so 3 centres item 4. Above
 		// 6 it centres item 7, and 0 or less leaves the list at its start.
-		int tempInt = StoryModeManager.LatestUnlockLevelInChapter(StoryModeManager.currentChapterId);
-		if(tempInt > 0 && tempInt <= 6){
-			gridItem.GetComponent<UICenterOnChild>().closestObj = itemLevelList[tempInt + 1].transform; 
+		int latestLevel = StoryModeManager.LatestUnlockLevelInChapter(StoryModeManager.currentChapterId);
+		if(latestLevel > 0 && latestLevel <= 6){
+			gridItem.GetComponent<UICenterOnChild>().closestObj = itemLevelList[latestLevel + 1].transform; 
 			gridItem.GetComponent<UICenterOnChild>().Recenter();
-		}else if(tempInt > 6){
+		}else if(latestLevel > 6){
 			gridItem.GetComponent<UICenterOnChild>().closestObj = itemLevelList[7].transform; 
 			gridItem.GetComponent<UICenterOnChild>().Recenter();
 		}

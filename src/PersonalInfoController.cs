@@ -57,13 +57,13 @@ public class PersonalInfoController : AbstractController
     }
 
     /**静态方法，创建个人信息界面*/
-    public static AbstractController Create(AbstractController prevController, UIEventListener.VoidDelegate call2)
+    public static AbstractController Create(AbstractController prevController, UIEventListener.VoidDelegate afterBack)
     {
         //通过资源加载创建游戏物体
         GameObject uiPrefab = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewPersonalInfo"));
         // The back callback is attached before PushView, so it is already in place by the time
         // this screen can be closed.
-        uiPrefab.GetComponent<PersonalInfoController>().SetDelAfterBack(call2);
+        uiPrefab.GetComponent<PersonalInfoController>().SetDelAfterBack(afterBack);
 
         AbstractController controller = uiPrefab.GetComponent<PersonalInfoController>();
         prevController.PushView(controller);

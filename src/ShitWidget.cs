@@ -25,10 +25,10 @@ public class ShitWidget : AbstractWidget {
 		// The modulo wraps any resource id onto the eight portraits, so an id of 9 shows the
 		// second one; a negative id would index out of range.
 		int roleId = RaceManager.levelConfig.role.resId % TEXTURE_NAMES.Length;
-		Texture texture = Resources.Load(TEXTURE_NAMES[roleId]) as Texture;
-		this.texture.mainTexture = texture;
-		this.texture.width = texture.width;
-		this.texture.height = texture.height;
+		Texture portrait = Resources.Load(TEXTURE_NAMES[roleId]) as Texture;
+		this.texture.mainTexture = portrait;
+		this.texture.width = portrait.width;
+		this.texture.height = portrait.height;
 	}
 
     private void DisplayMessage(int id) {

@@ -7,8 +7,8 @@ public class Welcome : MonoBehaviour {
 	private float animlength=1.1f;
 	void Awake(){
 		// The sound switch defaults to 1 (on), and only an explicit 0 turns off the splash audio.
-		int swit = PlayerPrefs.GetInt("sound_switch",1);
-		if (swit==0) {
+		int soundSwitch = PlayerPrefs.GetInt("sound_switch",1);
+		if (soundSwitch==0) {
 			sound.enabled=false;
 		}
 	}
