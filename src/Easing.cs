@@ -40,9 +40,9 @@ public class Easing {
 	public static float Elastic (float p, float b, float m, float d)
 	{
 		var v = p / d;
-		var v1 = v * v;
-		var v2 = v1 * v;
-		return b + m * (56 * v2 * v1 - 175 * v1 * v1 + 200 * v2 - 100 * v1 + 20 * v);
+		var squared = v * v;
+		var cubed = squared * v;
+		return b + m * (56 * cubed * squared - 175 * squared * squared + 200 * cubed - 100 * squared + 20 * v);
 	}
 	
 	/// <summary>
@@ -52,9 +52,9 @@ public class Easing {
 	public static float OutBackCubic (float p, float b, float m, float d)
 	{
 		var v = p / d;
-		var v1 = v * v;
-		var v2 = v1 * v;
-		return b + m * (4 * v2 + -9 * v1 + 6 * v);
+		var squared = v * v;
+		var cubed = squared * v;
+		return b + m * (4 * cubed + -9 * squared + 6 * v);
 	}
 	
 	public static float ExpoEaseIn (float p, float lowest, float m, float max)
