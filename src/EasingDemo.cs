@@ -45,7 +45,7 @@ public class EasingDemo : MonoBehaviour {
 	/// Arguments are positional: callers pass start as the second and distance as the third,
 	/// matching the Easing signatures.
 	/// </summary>
-	delegate float easingFn(float p, float m, float b, float d);
+	delegate float easingFn(float p, float b, float m, float d);
 	
 	void Update () {
 		t += Time.deltaTime;

@@ -39,7 +39,7 @@ public class ItemChapterWidget : AbstractWidget
 
                 // The click handler is attached only when unlocked, so locked chapters never react
                 // to taps.
-                SetDelegate(chapterState);
+                SetDelegate(OnChapterClick);
             }
             else
             {
@@ -50,7 +50,7 @@ public class ItemChapterWidget : AbstractWidget
         {
             mLockSprite.gameObject.SetActive(false);
 
-            SetDelegate(chapterState);
+            SetDelegate(OnChapterClick);
         }
         else
         {
@@ -83,7 +83,7 @@ public class ItemChapterWidget : AbstractWidget
 
     #region event method
     
-    void chapterState(GameObject go)
+    void OnChapterClick(GameObject go)
     {
         NGUITools.PlaySound(mClickSound, NGUITools.soundVolume);
         // The half-second delay lets the click sound play before the selection callback changes

@@ -7,8 +7,8 @@ public class ItemProfileWidget : AbstractWidget
 	public UILabel labHead;
 	public GameObject objHeadRoot;
 	
-	private string oldHeadName;
-	private string oldProfileName;
+	private string oldName;
+	private string oldHead;
 	
 	private void Awake()
     {
@@ -21,14 +21,14 @@ public class ItemProfileWidget : AbstractWidget
         UMengConstant.CheckFirstPersonalView();
         
         // Snapshots taken before editing, so Callback can report what changed.
-        oldHeadName = GameSettings.HeroName;
-		oldProfileName = GameSettings.HeroHead;
+        oldName = GameSettings.HeroName;
+		oldHead = GameSettings.HeroHead;
 		
 		inputName.value = GameSettings.HeroName;
 		
 		foreach (UIToggle toggle in objHeadRoot.GetComponentsInChildren<UIToggle>()) 
 		{
-			// The head whose sprite name equals the saved profile name is checked; none matches if
+			// The head whose sprite name equals the saved head is checked; none matches if
 			// nothing is saved.
 			if (GameSettings.HeroHead.Equals(toggle.GetComponentInChildren<UISprite>().spriteName)) 
 			{
@@ -66,7 +66,7 @@ public class ItemProfileWidget : AbstractWidget
     
     public void Callback()
     {
-        UMengConstant.CheckFirstPersonalChange(oldHeadName, oldProfileName);
+        UMengConstant.CheckFirstPersonalChange(oldName, oldHead);
     }
     
     public static ItemProfileWidget Create (GameObject objParent)

@@ -23,7 +23,7 @@ public class ItemSettingWidget : AbstractWidget
 	public LabelButtonWidget feedbackButton;
     public LabelButtonWidget restoreButton;
     
-	private GameObject objSpace;
+	private GameObject objBackground;
     public SettingChangedListener listener;
 	
 	/// <summary>
@@ -36,7 +36,7 @@ public class ItemSettingWidget : AbstractWidget
     {
         restoreButton.gameObject.SetActive (false);
 		
-		objSpace = GameObject.FindGameObjectWithTag("SoundBackground");
+		objBackground = GameObject.FindGameObjectWithTag("SoundBackground");
         
         if ((bool)GameObject.FindGameObjectWithTag("ViewPause"))
         {
@@ -148,13 +148,13 @@ public class ItemSettingWidget : AbstractWidget
 	
 	public void MusicSwitchOn(GameObject obj)
 	{
-        if(null != objSpace && !isPause)
+        if(null != objBackground && !isPause)
         {
           // Assumes the background object carries a TweenVolume; enabling it before Play ramps the
           // volume.
-          TweenVolume tweenVolume = objSpace.GetComponent<TweenVolume>();
+          TweenVolume tweenVolume = objBackground.GetComponent<TweenVolume>();
           tweenVolume.enabled = true;
-          objSpace.audio.Play();
+          objBackground.audio.Play();
         }
         GameSettings.MusicSwith = 1;
         OnSettingChanged ("music_switch", GameSettings.MusicSwith);
@@ -162,9 +162,9 @@ public class ItemSettingWidget : AbstractWidget
 	
 	public void MusicSwitchOff (GameObject obj)
 	{
-        if (null != objSpace && !isPause)
+        if (null != objBackground && !isPause)
         {
-            objSpace.audio.Stop();
+            objBackground.audio.Stop();
         }
         GameSettings.MusicSwith = 0;
         OnSettingChanged ("music_switch", GameSettings.MusicSwith);

@@ -41,7 +41,7 @@ public class NewItemLevelWidget : AbstractWidget
             if (StoryModeManager.IsUnlockLevel(mLevelInfo.NewLevelInfo.CircuitIndex))
             {
                 mMaskSprite.gameObject.SetActive(false);
-                SetDelegate(levelState);
+                SetDelegate(OnLevelClick);
             }
             else
             {
@@ -93,7 +93,7 @@ public class NewItemLevelWidget : AbstractWidget
         }
     }
     #region event method
-    void levelState(GameObject go)
+    void OnLevelClick(GameObject go)
     {
         StoryModeManager.currentLevelId = mLevelInfo.NewLevelInfo.CircuitIndex;
         Invoke("StartGameInvoke", 0.5f);

@@ -2,17 +2,17 @@ using UnityEngine;
 
 public class SwitchScaleWidget : AbstractWidget
 {
-	private Vector3? _targetPosition = null;
+	private Vector3? _targetScale = null;
 	private float _t = 0f;
 	private float _duration = 0.3f;
-	private Vector3? _startPosition = null;
+	private Vector3? _startScale = null;
 	private Vector3 _diff;
 
 	public float delay = 0f;
 	public Vector3 from;
 	public Vector3 to;
-	private Vector3? _bornScal = null;
-	private Vector3? _targetBornScale = null;
+	private Vector3? _slideStart = null;
+	private Vector3? _slideTarget = null;
 	private Vector3 _diffBorn;
 	private Vector3? _bornPosition = null;
 	public bool runOnStart = true;
@@ -34,9 +34,9 @@ public class SwitchScaleWidget : AbstractWidget
 	/// </summary>
 	public new Vector3? localScale {
 		set {
-			_targetPosition = value;
-			_startPosition = this.transform.localScale;
-			_diff = (Vector3)_targetPosition - (Vector3)_startPosition;
+			_targetScale = value;
+			_startScale = this.transform.localScale;
+			_diff = (Vector3)_targetScale - (Vector3)_startScale;
 		}
 	}
 
@@ -63,31 +63,31 @@ public class SwitchScaleWidget : AbstractWidget
 	{
 		Vector3 tPos;
 		// With runDelay false, a pending animation stays frozen.
-		if (_targetPosition != null && runDelay) {
+		if (_targetScale != null && runDelay) {
 			_t += Time.deltaTime;
 			if (_t < _duration) {
 				tPos = new Vector3 ();
-				tPos.x = Easing.OutCubic (_t, ((Vector3)_startPosition).x, _diff.x, _duration);
-				tPos.y = Easing.OutCubic (_t, ((Vector3)_startPosition).y, _diff.y, _duration);
-				tPos.z = Easing.OutCubic (_t, ((Vector3)_startPosition).z, _diff.z, _duration);
+				tPos.x = Easing.OutCubic (_t, ((Vector3)_startScale).x, _diff.x, _duration);
+				tPos.y = Easing.OutCubic (_t, ((Vector3)_startScale).y, _diff.y, _duration);
+				tPos.z = Easing.OutCubic (_t, ((Vector3)_startScale).z, _diff.z, _duration);
 				this.transform.localScale = tPos;
 
 				if (_bornPosition != null) {
-					tPos.x = Easing.OutCubic (_t, ((Vector3)_bornScal).x, _diffBorn.x, _duration);
-					tPos.y = Easing.OutCubic (_t, ((Vector3)_bornScal).y, _diffBorn.y, _duration);
-					tPos.z = Easing.OutCubic (_t, ((Vector3)_bornScal).z, _diffBorn.z, _duration);	
+					tPos.x = Easing.OutCubic (_t, ((Vector3)_slideStart).x, _diffBorn.x, _duration);
+					tPos.y = Easing.OutCubic (_t, ((Vector3)_slideStart).y, _diffBorn.y, _duration);
+					tPos.z = Easing.OutCubic (_t, ((Vector3)_slideStart).z, _diffBorn.z, _duration);	
 					this.transform.localPosition = tPos;
 				}
 			} else {
 				// Snap to the exact targets once time runs out, then clear the target so the
 				// animation stops.
-				this.transform.localScale = (Vector3)_targetPosition;
+				this.transform.localScale = (Vector3)_targetScale;
 				_t = 0f;
-				_targetPosition = null;
-				_startPosition = null;
+				_targetScale = null;
+				_startScale = null;
 
 				if (_bornPosition != null) {
-					this.transform.localPosition = (Vector3)_targetBornScale;
+					this.transform.localPosition = (Vector3)_slideTarget;
 				}
 			}
 		}
@@ -96,10 +96,10 @@ public class SwitchScaleWidget : AbstractWidget
 	public void In ()
 	{
 		if (_bornPosition != null) {
-			_bornScal = _bornPosition;
-			_targetBornScale = this.transform.localPosition;
-			_diffBorn = (Vector3)_targetBornScale - (Vector3)_bornScal;
-			this.transform.localPosition = (Vector3)_bornScal;
+			_slideStart = _bornPosition;
+			_slideTarget = this.transform.localPosition;
+			_diffBorn = (Vector3)_slideTarget - (Vector3)_slideStart;
+			this.transform.localPosition = (Vector3)_slideStart;
 		}
 
 		// This must come before the localScale setter, which takes the current scale as its start.
@@ -110,9 +110,9 @@ public class SwitchScaleWidget : AbstractWidget
 	public void Out ()
 	{
 		if (_bornPosition != null) {
-			_bornScal = this.transform.localPosition;
-			_targetBornScale = _bornPosition;
-			_diffBorn = (Vector3)_targetBornScale - (Vector3)_bornScal;
+			_slideStart = this.transform.localPosition;
+			_slideTarget = _bornPosition;
+			_diffBorn = (Vector3)_slideTarget - (Vector3)_slideStart;
 		}
 		localScale = this.to;
 	}
