@@ -73,7 +73,7 @@ public class ChapterView : AbstractView {
 		}
 	}
 	
-	private void DoCollectionleClose(GameObject go){
+	private void DoCollectionClose(GameObject go){
 		foreach(ItemChapterWidget itemChapterWidget in itemChapterList){
 		}
 		
@@ -83,7 +83,7 @@ public class ChapterView : AbstractView {
 	
 	private void DoCollection(GameObject gameObject){
 		titleBarInfo.OutView();
-		titleBarInfo.buttonBackDelegate = new UIEventListener.VoidDelegate(DoCollectionleClose);
+		titleBarInfo.buttonBackDelegate = new UIEventListener.VoidDelegate(DoCollectionClose);
 		// The store opens only if no object tagged "ViewNewStore" exists, so repeated clicks
 		// create just one store.
 		GameObject prefab = GameObject.FindGameObjectWithTag("ViewNewStore");

@@ -89,10 +89,10 @@ public class PreciousController : AbstractController
 
     private void PreciousPayment(GameObject go)
     {
-        BuyInfoModel.Buy(view.ItemShopInfo.buyInfo, i18n.GetString(view.ItemShopInfo.nameKey), parentController, PrecioudBASSucceed);
+        BuyInfoModel.Buy(view.ItemShopInfo.buyInfo, i18n.GetString(view.ItemShopInfo.nameKey), parentController, PreciousBASSucceed);
     }
 
-    private void PrecioudBASSucceed(string msgContent)
+    private void PreciousBASSucceed(string msgContent)
     {
         UMengConstant.CheckPreciousBAS();
         view.ResultBackWidget.SetDelegate(Back);
@@ -104,27 +104,27 @@ public class PreciousController : AbstractController
 
     private void PreciousPayment3(GameObject go)
     {
-        BuyInfoModel.Buy(view.ItemShopInfo3.buyInfo, i18n.GetString(view.ItemShopInfo3.nameKey), parentController, PrecioudRandomCarSucceed);
+        BuyInfoModel.Buy(view.ItemShopInfo3.buyInfo, i18n.GetString(view.ItemShopInfo3.nameKey), parentController, PreciousRandomCarSucceed);
     }
 
-    private void PrecioudRandomCarSucceed(string msgContent)
+    private void PreciousRandomCarSucceed(string msgContent)
     {
         UMengConstant.CheckPreciousASOne();
         view.ResultBackWidget.SetDelegate(Back);
     }
 
-    private void PrecioudRandomCarSucceedDel(GameObject go)
+    private void PreciousRandomCarSucceedDel(GameObject go)
     {
-        PrecioudRandomCarSucceed(string.Empty);
+        PreciousRandomCarSucceed(string.Empty);
     }
 
     private void PreciousPayment10(GameObject go)
     {
 
-        BuyInfoModel.Buy(view.ItemShopInfo10.buyInfo, i18n.GetString(view.ItemShopInfo10.nameKey), parentController, PrecioudRandomCarFragmentSucceed);
+        BuyInfoModel.Buy(view.ItemShopInfo10.buyInfo, i18n.GetString(view.ItemShopInfo10.nameKey), parentController, PreciousRandomCarFragmentSucceed);
     }
 
-    private void PrecioudRandomCarFragmentSucceed(string msgContent)
+    private void PreciousRandomCarFragmentSucceed(string msgContent)
     {
         UMengConstant.CheckPreciousASTen();
         // After a ten-draw, both back buttons step through results instead of closing the page.

@@ -48,7 +48,7 @@ public class PreciousView : AbstractView
     public UISprite spriteLeveling2;
     public ImageButtonWidget ResultBackWidget;
 
-    private int itemCounnt = 10;
+    private int itemCount = 10;
     private void Awake()
     {
         // Shows balances at once and starts with only the offer panel visible.
@@ -166,8 +166,8 @@ public class PreciousView : AbstractView
 
     public void UpdateBuyTenCount(int count)
     {
-        itemCounnt = count;
+        itemCount = count;
         // Format string 885 must take one argument, the ten-draw count.
-        labelResultCar.text = string.Format(i18n.GetString(885), itemCounnt);
+        labelResultCar.text = string.Format(i18n.GetString(885), itemCount);
     }
 }
