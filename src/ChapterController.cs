@@ -47,7 +47,7 @@ public class ChapterController : AbstractController {
 	
 	private void DoSelect(GameObject go){
 		// Every chapter item leads to the same scene swap, whichever item was clicked.
-		SceneConstant.ReplaceScene(this, 1, 2);
+		SceneConstant.ReplaceScene(this, (int)SceneConstant.SceneEnum.Chapter, (int)SceneConstant.SceneEnum.Level);
 	}
 	
 	public override void Back(GameObject gameObject) {

@@ -197,7 +197,7 @@ public class ItemAboutWidget : AbstractWidget
         if (null != view) 
         {
             // Selects tab 4, the feedback tab in OptionController.
-            view.SetSelected(4);
+            view.SetSelected((int)OptionController.OptionEnum.FEEDBACK);
         }
     }
 

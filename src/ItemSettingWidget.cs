@@ -66,10 +66,10 @@ public class ItemSettingWidget : AbstractWidget
     public void InitControlWay(UIEventListener.VoidDelegate onBack, UIEventListener.VoidDelegate onCancel)
     {
 		controlWay.InitDelegate (onBack, onCancel);
-		// Without accelerometer input the control mode is forced to 1 and the switch is disabled.
+		// Without accelerometer input the control mode is forced to keys and the switch is disabled.
 		if(!GameSettings.SensorEnable)
 		{
-			GameSettings.ControlWay = 1;
+			GameSettings.ControlWay = (int)GameSettings.ControlWayEnum.KEY;
 		}
 		// Any positive stored value shows as on; zero or below shows as off. The same rule holds
 		// for the other switches.
@@ -124,13 +124,13 @@ public class ItemSettingWidget : AbstractWidget
 	
 	public void ControlKey(GameObject obj)
 	{
-        GameSettings.ControlWay = 1;
+        GameSettings.ControlWay = (int)GameSettings.ControlWayEnum.KEY;
 		OnSettingChanged ("control_way", GameSettings.ControlWay);
 	}
 	
 	public void ControlGravity(GameObject obj)
 	{
-        GameSettings.ControlWay = 0;
+        GameSettings.ControlWay = (int)GameSettings.ControlWayEnum.GRAVITY;
 		OnSettingChanged ("control_way", GameSettings.ControlWay);
 	}
 
@@ -208,7 +208,7 @@ public class ItemSettingWidget : AbstractWidget
         if (null != view) 
         {
             // Tab 4 is the feedback tab in OptionController.
-            view.SetSelected(4);
+            view.SetSelected((int)OptionController.OptionEnum.FEEDBACK);
         }
 	}
     

@@ -168,11 +168,11 @@ public class OptionController : AbstractController
         // Resets any listener left over from an earlier option window.
         settingChangedListener = null;
 
-		view.SetDelegate (0, SettingTab);
-		view.SetDelegate (1, ProfileTab);
-		view.SetDelegate (2, HelpTab);
-		view.SetDelegate (3, AboutTab);
-		view.SetDelegate (4, FeedbackTab);
+		view.SetDelegate ((int)OptionEnum.SETTING, SettingTab);
+		view.SetDelegate ((int)OptionEnum.PROFILE, ProfileTab);
+		view.SetDelegate ((int)OptionEnum.HELP, HelpTab);
+		view.SetDelegate ((int)OptionEnum.ABOUT, AboutTab);
+		view.SetDelegate ((int)OptionEnum.FEEDBACK, FeedbackTab);
 		// Delegates must be bound before selecting, since selection fires the tab's delegate and
 		// builds its page.
 		view.SetSelected (currentTab);

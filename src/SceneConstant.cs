@@ -127,7 +127,7 @@ public class SceneConstant : MonoBehaviour {
 	{
 		SceneConstant.sceneIndex = sceneIndex;
 		
-		if(sceneIndex == 0)
+		if(sceneIndex == (int)SceneConstant.SceneEnum.Car)
 		{
             // Index 0 is given Level as the previous scene; other indices go back by one.
             sceneLastVal = (int)SceneConstant.SceneEnum.Level;
