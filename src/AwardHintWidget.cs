@@ -105,7 +105,7 @@ public class AwardHintWidget : AbstractWidget {
 	
 	public void SetContent(StoryModeInfo info)
 	{
-		// ctX above 0 shows the diamond with the count; otherwise the label shows CommentList.
+		// IsAccept above 0 shows the diamond with the count; otherwise the label shows ExtraInfo4Coop.
 		if (info.IsAccept > 0)
 		{
 			diamondRoot.SetActive(true);

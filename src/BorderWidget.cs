@@ -16,7 +16,7 @@ public class BorderWidget : MonoBehaviour
     private void Start()
     {
         // When a SwitchWidget is present, its basePosition is shifted instead of the transform,
-        // and isAdapted is then set.
+        // and isNotBorder is then set.
         SwitchWidget switchWidget = this.gameObject.GetComponent<SwitchWidget>();
         if (background)   
         {

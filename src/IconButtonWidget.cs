@@ -49,7 +49,7 @@ public class IconButtonWidget : ImageButtonWidget
     {
         if (null != buyInfo)
         {
-            // currencyType is compared with enum names as strings; any other value leaves the
+            // PayType is compared with enum names as strings; any other value leaves the
             // button unchanged.
             if (buyInfo.PayType.Equals(GameData.CurrencyTypeEnum.COI.ToString()))
             {

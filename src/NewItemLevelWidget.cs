@@ -119,7 +119,7 @@ public class NewItemLevelWidget : AbstractWidget
 
     public NewItemLevelWidget Init(int index, UIEventListener.VoidDelegate callback)
     {
-        // Reads the currently selected chapter, so mCurSelectedChapter must be set before creating
+        // Reads the currently selected chapter, so currentChapterId must be set before creating
         // items.
         mLevelInfo = StoryModeInfoData.ms_StoryModeInfos[StoryModeManager.currentChapterId][index];
         mIndex = index;
