@@ -62,8 +62,8 @@ public class AbstractView : MonoBehaviour {
 		if (Input.GetKeyUp(KeyCode.Escape) && this == GetTopView()) {
 		}
 	}
-	public void Hide(bool flag){
-		if(flag)
+	public void Hide(bool destroy){
+		if(destroy)
 			Destroy(gameObject);
 		else
 			gameObject.SetActive(false);

@@ -57,10 +57,10 @@ public class Easing {
 		return b + m * (4 * cubed + -9 * squared + 6 * v);
 	}
 	
-	public static float ExpoEaseIn (float p, float lowest, float m, float max)
+	public static float ExpoEaseIn (float p, float b, float m, float d)
 	{
-		// Without the p == 0 case the curve starts at m * 2^-10 above the lowest value instead of
+		// Without the p == 0 case the curve starts at m * 2^-10 above b instead of
 		// exactly on it.
-		return p == 0 ? lowest : m * (float)Math.Pow (2, 10 * (p / max - 1)) + lowest;
+		return p == 0 ? b : m * (float)Math.Pow (2, 10 * (p / d - 1)) + b;
 	}
 }

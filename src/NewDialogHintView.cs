@@ -15,7 +15,7 @@ public class NewDialogHintView : AbstractView {
     private int mOkId = 521;
     private int mCancelId = 522;
 
-    public void InitDialog(CommonController controller, UIEventListener.VoidDelegate eh ,string str) {
+    public void InitDialog(CommonController controller, UIEventListener.VoidDelegate eh ,string content) {
         this.controller = controller;
         if (null != controller) {
             // The calling view stays disabled until someone re-enables it. This view does not do
@@ -23,8 +23,8 @@ public class NewDialogHintView : AbstractView {
             controller.DisableView();
         }
         okBut.SetDelegate(eh);
-        // str must not be null, or ToString throws.
-        contentLabel.text = str.ToString();
+        // content must not be null, or ToString throws.
+        contentLabel.text = content.ToString();
     }
 
     public void MoveOut() {

@@ -38,9 +38,9 @@ public class PersonalInfoView : AbstractView
     {
         return mNameInput.value;
     }
-    public void SetInputName(string str)
+    public void SetInputName(string newName)
     {
-        mNameInput.value = str;
+        mNameInput.value = newName;
     }
     
 }

@@ -123,23 +123,23 @@ public class TutorialController : MonoBehaviour {
 		return hook.GetInputMode() == RaceUIBase.InputMode.ScreenMode;
 	}
 	
-	public void ShowControl_SwitchInput(bool b) {
-		hook.button2Normal.SetActive(b);
+	public void ShowControl_SwitchInput(bool show) {
+		hook.button2Normal.SetActive(show);
 	}
 
-	public void ShowControl_Camera(bool b) {
-		hook.buttonCamera.SetActive(b);
+	public void ShowControl_Camera(bool show) {
+		hook.buttonCamera.SetActive(show);
 	}
 
-	public void ShowControl_Nitro(bool b) {
-		hook.myNitro.gameObject.SetActive(b);
+	public void ShowControl_Nitro(bool show) {
+		hook.myNitro.gameObject.SetActive(show);
 	}
 
-	public void ShowControl_DriftHelp(bool b) {
-		hook.btnGravityLeftWing.SetActive(b);
+	public void ShowControl_DriftHelp(bool show) {
+		hook.btnGravityLeftWing.SetActive(show);
 	}
 
-    public void ShowControl_Pause(bool b) {
-        hook.btnPause.SetActive(b);
+    public void ShowControl_Pause(bool show) {
+        hook.btnPause.SetActive(show);
     }
 }
