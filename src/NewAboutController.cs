@@ -27,12 +27,12 @@ public class NewAboutController : AbstractController
     }
 
     #region Delegate
-    public override void Back(GameObject btnStart)
+    public override void Back(GameObject go)
     {
         Remove();
     }
 
-    private void OnSetting(GameObject btnStart)
+    private void OnSetting(GameObject go)
     {
 
         DateTime d = System.DateTime.Now;
@@ -50,12 +50,12 @@ public class NewAboutController : AbstractController
         mLastTime = mCurTime;
     }
 
-    private void OnFeedback(GameObject btnStart)
+    private void OnFeedback(GameObject go)
     {
         PlatformUtil.ShowFeedBack();
     }
 
-    private void OnHomeLink(GameObject btnStart)
+    private void OnHomeLink(GameObject go)
     {
         Application.OpenURL("http://" + Constant.CONTACT_US_URL);
     }
