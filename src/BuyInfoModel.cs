@@ -337,18 +337,18 @@ public class BuyInfoModel
         else
         {
             _isLackPay = true;
-            string str4 = string.Empty;
+            string currencyName = string.Empty;
             if (_shopInfo.buyInfo.Type.Equals(GameData.ItemTypeEnum.coin.ToString()))
             {
-                str4 = i18n.GetString(5);
+                currencyName = i18n.GetString(5);
             }
             else if (_shopInfo.buyInfo.Type.Equals(GameData.ItemTypeEnum.diamond.ToString()))
             {
-                str4 = i18n.GetString(6);
+                currencyName = i18n.GetString(6);
             }
-            if (!string.IsNullOrEmpty(str4))
+            if (!string.IsNullOrEmpty(currencyName))
             {
-                ComponentConstant.CreateAlert(SceneConstant.CommonController, _controller, string.Format(i18n.GetString(543), new object[] { _shopInfo.buyInfo.CarId, str4, remainCount, str4, _originBuyName }), ContinueBuyItemConfirm, ContinueBuyItemCancel);
+                ComponentConstant.CreateAlert(SceneConstant.CommonController, _controller, string.Format(i18n.GetString(543), new object[] { _shopInfo.buyInfo.CarId, currencyName, remainCount, currencyName, _originBuyName }), ContinueBuyItemConfirm, ContinueBuyItemCancel);
             }
         }
     }
@@ -381,35 +381,35 @@ public class BuyInfoModel
     }
 
     /// <summary>
-    /// num2 selects the output unit: 2 for coins, 1 for diamonds, 0 for real money, with 1 diamond
+    /// outputUnit selects the result's unit: 2 for coins, 1 for diamonds, 0 for real money, with 1 diamond
     /// worth 300 coins and 1 money unit worth 10 diamonds. Example: 2 money units in coins gives
-    /// 2*300*10 = 6000. Any other num2 returns 0.
+    /// 2*300*10 = 6000. Any other outputUnit returns 0.
     /// </summary>
-    public static float ExchangeCurrency(string currencyKey, int num, int num2)
+    public static float ExchangeCurrency(string currencyKey, int amount, int outputUnit)
     {
-        int num3 = 0;
+        int coins = 0;
         if (currencyKey.Equals(GameData.CurrencyTypeEnum.COI.ToString()))
         {
-            num3 = num;
+            coins = amount;
         }
         else if (currencyKey.Equals(GameData.CurrencyTypeEnum.DIA.ToString()))
         {
-            num3 = num * 300;
+            coins = amount * 300;
         }
         else if (currencyKey.Equals(GameData.CurrencyTypeEnum.RMB.ToString()))
         {
-            num3 = (num * 300) * 10;
+            coins = (amount * 300) * 10;
         }
-        switch (num2)
+        switch (outputUnit)
         {
             case 2:
-                return (float) num3;
+                return (float) coins;
 
             case 1:
-                return (((float) num3) / 300f);
+                return (((float) coins) / 300f);
 
             case 0:
-                return ((((float) num3) / 300f) / 10f);
+                return ((((float) coins) / 300f) / 10f);
         }
         return 0f;
     }
