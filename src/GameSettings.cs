@@ -153,10 +153,10 @@ public class GameSettings
 			m_sHeroHead = PlayerPrefs.GetString("hero_head", "userHead01");
 			// Counts are stored as strings and parsed by the getters, so a stored value that is
 			// not a number makes them throw FormatException.
-			m_iCountCoin = PlayerPrefs.GetString("count_coin", 0.ToString());
-			m_iCountMagnet = PlayerPrefs.GetString("count_magnet", 1.ToString());
-			m_iCountDiamond = PlayerPrefs.GetString("count_diamond", (0).ToString());
-			m_iCountN2O = PlayerPrefs.GetString("count_n2o", 1.ToString());
+			m_iCountCoin = PlayerPrefs.GetString("count_coin", GameData.INIT_COUNT_COIN.ToString());
+			m_iCountMagnet = PlayerPrefs.GetString("count_magnet", GameData.INIT_COUNT_MAGNET.ToString());
+			m_iCountDiamond = PlayerPrefs.GetString("count_diamond", GameData.INIT_COUNT_DIAMOND.ToString());
+			m_iCountN2O = PlayerPrefs.GetString("count_n2o", GameData.INIT_COUNT_N2O.ToString());
 			m_iCountGas = PlayerPrefs.GetString("count_gas", "0");
 			m_iCountDash = PlayerPrefs.GetString("count_dash", 1.ToString());
 			m_sPhoneModel = PlayerPrefs.GetString("phone_model", PlatformUtil.GetPhoneModel());
@@ -855,21 +855,21 @@ public class GameSettings
 	public static bool GetLevelShowedGift(int levelCategory, int levelPrefixId)
 	{
 		// Only 1 counts as shown; -1, a missing key or any other value reads as false.
-		int temp = PlayerPrefs.GetInt(Constant.GetKeyLevelShowedGift(levelCategory, levelPrefixId), -1);
-		if (temp == 1)
+		int showed = PlayerPrefs.GetInt(Constant.GetKeyLevelShowedGift(levelCategory, levelPrefixId), -1);
+		if (showed == 1)
 		{
 			return true;
 		}
-		if (temp == -1)
+		if (showed == -1)
 		{
 			return false;
 		}
 		return false;
 	}
 	//设置当前关卡是否已展示礼物
-	public static void SetLevelShowedGift(int levelCategory, int levelPrefixId, bool b)
+	public static void SetLevelShowedGift(int levelCategory, int levelPrefixId, bool showed)
 	{
-		if (b)
+		if (showed)
 		{
 			PlayerPrefs.SetInt(Constant.GetKeyLevelShowedGift(levelCategory, levelPrefixId), 1);
 		}
@@ -930,9 +930,9 @@ public class GameSettings
 	}
 
 	//设置关卡是否首次通关
-	public static void SetLevelFirstPass(int levelCategory, bool b)
+	public static void SetLevelFirstPass(int levelCategory, bool passed)
 	{
-		if (b)
+		if (passed)
 		{
 			PlayerPrefs.SetInt(Constant.GetKeyLevelFirstPass(levelCategory), 1);
 		}
@@ -949,21 +949,20 @@ public class GameSettings
 		return (skip == 1);
 	}
 	//设置关卡是否需要跳过模式介绍
-	public static void SetSkipModeIntroduce(int levelCategory, bool b)
+	public static void SetSkipModeIntroduce(int levelCategory, bool skip)
 	{
-		PlayerPrefs.SetInt(Constant.GetKeySkipModeIntroduce(levelCategory), (b ? 1 : 0));
+		PlayerPrefs.SetInt(Constant.GetKeySkipModeIntroduce(levelCategory), (skip ? 1 : 0));
 	}
 	//获得关卡是否进入模式首次竞速
 	public static bool GetFirstRaceOfMode(int mode)
 	{
 		// Defaults to true when the key has never been stored.
-		bool b = PlayerPrefs.GetInt(Constant.GetKeyFirstRaceOfMode(mode), 1) == 1;
-		return b;
+		return PlayerPrefs.GetInt(Constant.GetKeyFirstRaceOfMode(mode), 1) == 1;
 	}
 	//设置设置关卡是否进入模式首次竞速
-	public static void SetFirstRaceOfMode(int mode, bool b)
+	public static void SetFirstRaceOfMode(int mode, bool isFirst)
 	{
-		PlayerPrefs.SetInt(Constant.GetKeyFirstRaceOfMode(mode), (b ? 1 : 0));
+		PlayerPrefs.SetInt(Constant.GetKeyFirstRaceOfMode(mode), (isFirst ? 1 : 0));
 	}
 	#endregion
 	#endregion
