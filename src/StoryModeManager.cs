@@ -11,8 +11,7 @@ public class StoryModeManager
 	private const string UNLOCK_CHAPTER_KEY = "StoryModeUnlockChapter";
 
 	/// <summary>
-	/// Levels per chapter. The methods below write the literal 9 instead of this constant, so both
-	/// must change together.
+	/// Levels per chapter.
 	/// </summary>
 	public const int LEVEL_CAPACITY = 9;
 
@@ -51,7 +50,7 @@ public class StoryModeManager
 			StoryModeManager.s_CurrentLevelId = value;
 			// Setting the level id keeps the chapter id in step, for example 22 / 9 = 2. Assigning
 			// currentChapterId on its own does not change the level id.
-			StoryModeManager.currentChapterId = StoryModeManager.s_CurrentLevelId / 9;
+			StoryModeManager.currentChapterId = StoryModeManager.s_CurrentLevelId / LEVEL_CAPACITY;
 		}
 	}
 
@@ -68,9 +67,9 @@ public class StoryModeManager
 	{
 		for (int i = 0; i < StoryModeInfoData.ms_StoryModeInfos.Length; i++)
 		{
-			StoryModeManager.s_UnlockLevel[i] = PlayerPrefs.GetInt("StoryModeUnlockLevel" + i, -1);
+			StoryModeManager.s_UnlockLevel[i] = PlayerPrefs.GetInt(UNLOCK_LEVEL_KEY + i, -1);
 		}
-		StoryModeManager.s_UnlockChapterId = PlayerPrefs.GetInt("StoryModeUnlockChapter", 0);
+		StoryModeManager.s_UnlockChapterId = PlayerPrefs.GetInt(UNLOCK_CHAPTER_KEY, 0);
 	}
 
 	public static StoryModeInfo CurrentStoryModeInfo()
@@ -78,7 +77,7 @@ public class StoryModeManager
 		// The index in the chapter comes from the flat level id, for example 22 % 9 = 4. This
 		// assumes the chapter id matches the level id, as PlayLevel and the currentLevelId setter
 		// ensure.
-		return StoryModeInfoData.ms_StoryModeInfos[StoryModeManager.s_CurrentChapterId][StoryModeManager.s_CurrentLevelId % 9];
+		return StoryModeInfoData.ms_StoryModeInfos[StoryModeManager.s_CurrentChapterId][StoryModeManager.s_CurrentLevelId % LEVEL_CAPACITY];
 	}
 
 	public static int CurrentSelectChapterDuration(int chapterIndex)
@@ -92,7 +91,7 @@ public class StoryModeManager
 	public static void PlayLevel(int levelId)
 	{
 		StoryModeManager.s_CurrentLevelId = levelId;
-		StoryModeManager.s_CurrentChapterId = levelId / 9;
+		StoryModeManager.s_CurrentChapterId = levelId / LEVEL_CAPACITY;
 	}
 
 	/// <summary>
@@ -104,7 +103,7 @@ public class StoryModeManager
 	public static bool UnlockNewLevelAndChapter()
 	{
 		bool result = false;
-		if (StoryModeInfoData.ms_StoryModeInfos[StoryModeManager.s_CurrentChapterId][StoryModeManager.s_CurrentLevelId % 9].IsAccomplished && StoryModeManager.s_CurrentChapterId == StoryModeManager.s_UnlockChapterId)
+		if (StoryModeInfoData.ms_StoryModeInfos[StoryModeManager.s_CurrentChapterId][StoryModeManager.s_CurrentLevelId % LEVEL_CAPACITY].IsAccomplished && StoryModeManager.s_CurrentChapterId == StoryModeManager.s_UnlockChapterId)
 		{
 			// This step can raise the unlocked chapter without saving it. The next condition can
 			// then raise it a second time in the same call.
@@ -115,16 +114,16 @@ public class StoryModeManager
 			if (StoryModeManager.s_CurrentChapterId < 9 && PainCarInfoManager.GetCarInfoById(StoryModeManager.s_CurrentChapterId).UnlockCurrency() == 0 || (StoryModeManager.s_CurrentChapterId >= 9 && StoryModeManager.s_CurrentChapterId < StoryModeInfoData.ms_StoryModeInfos.Length))
 			{
 				StoryModeManager.s_UnlockChapterId++;
-				PlayerPrefs.SetInt("StoryModeUnlockChapter", StoryModeManager.s_UnlockChapterId);
+				PlayerPrefs.SetInt(UNLOCK_CHAPTER_KEY, StoryModeManager.s_UnlockChapterId);
 				result = true;
 			}
 		}
 		// For index 0, the test is -1 == -1, so the first level of a chapter counts as the next
 		// one to pass. The stored value is the current index, which equals the incremented slot.
-		if (StoryModeManager.s_UnlockLevel[StoryModeManager.s_CurrentChapterId] == StoryModeManager.s_CurrentLevelId % 9 - 1)
+		if (StoryModeManager.s_UnlockLevel[StoryModeManager.s_CurrentChapterId] == StoryModeManager.s_CurrentLevelId % LEVEL_CAPACITY - 1)
 		{
 			StoryModeManager.s_UnlockLevel[StoryModeManager.s_CurrentChapterId]++;
-			PlayerPrefs.SetInt("StoryModeUnlockLevel" + StoryModeManager.s_CurrentChapterId, StoryModeManager.s_CurrentLevelId % 9);
+			PlayerPrefs.SetInt(UNLOCK_LEVEL_KEY + StoryModeManager.s_CurrentChapterId, StoryModeManager.s_CurrentLevelId % LEVEL_CAPACITY);
 			result = true;
 		}
 		return result;
@@ -162,16 +161,16 @@ public class StoryModeManager
 			{
 				return string.Empty;
 			}
-			int num = StoryModeManager.s_CurrentLevelId % 9;
-			if (num == 0)
+			int levelIndex = StoryModeManager.s_CurrentLevelId % LEVEL_CAPACITY;
+			if (levelIndex == 0)
 			{
 				return PainCarInfoManager.GetCarInfoById(StoryModeManager.s_CurrentChapterId).Name + "_B";
 			}
-			if (num == 2)
+			if (levelIndex == 2)
 			{
 				return PainCarInfoManager.GetCarInfoById(StoryModeManager.s_CurrentChapterId).Name + "_A";
 			}
-			if (num == 5)
+			if (levelIndex == 5)
 			{
 				return PainCarInfoManager.GetCarInfoById(StoryModeManager.s_CurrentChapterId).Name + "_S";
 			}
@@ -182,11 +181,11 @@ public class StoryModeManager
 	public static bool IsUnlockLevel(int levelId)
 	{
 		UnityEngine.Debug.Log("mUnlockLevel[mChapterId] : " + StoryModeManager.s_UnlockLevel[StoryModeManager.s_CurrentChapterId]);
-		UnityEngine.Debug.Log("levelId % LEVEL_CAPACITY : " + levelId % 9);
+		UnityEngine.Debug.Log("levelId % LEVEL_CAPACITY : " + levelId % LEVEL_CAPACITY);
 		// A level is playable when its index is at most one past the highest passed index. Chapter
 		// 0 with -1 stored unlocks only index 0. The chapter used is the current chapter, not one
 		// derived from levelId.
-		return StoryModeManager.s_UnlockLevel[StoryModeManager.s_CurrentChapterId] + 1 >= levelId % 9;
+		return StoryModeManager.s_UnlockLevel[StoryModeManager.s_CurrentChapterId] + 1 >= levelId % LEVEL_CAPACITY;
 	}
 
 	public static bool IsUnlockLevel(int chapterId, int levelId)
@@ -199,7 +198,7 @@ public class StoryModeManager
 	/// </summary>
 	public static bool IsPassedLevel(int levelId)
 	{
-		return StoryModeManager.s_UnlockLevel[levelId / 9] >= levelId % 9;
+		return StoryModeManager.s_UnlockLevel[levelId / LEVEL_CAPACITY] >= levelId % LEVEL_CAPACITY;
 	}
 
 	public static bool IsPassedLevel(int chapterId, int levelIndex)
