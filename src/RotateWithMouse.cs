@@ -16,7 +16,7 @@ public class RotateWithMouse : MonoBehaviour
 	private float XViewAngle = 0.0f;//X轴的旋转角度，即车辆上下位置
     private float speed = 1f;
 	private float yspeed = 5;
-    private float touchsenstives = 0.1f;
+    private float touchSensitivity = 0.1f;
     private TouchPhase[] lastTouchPhases = new TouchPhase[2];
     private float unit;
 
@@ -29,8 +29,8 @@ public class RotateWithMouse : MonoBehaviour
     public Camera carCamera;
     public Camera lightCamera;
 
-    private float caramerimitBottomEu = 7;
-    private float caramerimitTopEu = 45;
+    private float cameraLimitBottomEu = 7;
+    private float cameraLimitTopEu = 45;
 
     private float limitBottomfieldOfView = 16;
     private float limitTopfieldOfView = 25;
@@ -177,21 +177,21 @@ public class RotateWithMouse : MonoBehaviour
                 if (viewAngle < -20) viewAngle = -20;
                 float tempAngle = viewAngle;
 
-                float conent = Mathf.Abs((viewAngle / touchsenstives) / 10f);
+                float decayScale = Mathf.Abs((viewAngle / touchSensitivity) / 10f);
 
-                float num = 0.07f;
+                float decayRate = 0.07f;
                 if (Mathf.Abs(viewAngle) < 1)
                 {
-                    num = 0.03f;
+                    decayRate = 0.03f;
                 }
 
                 if (viewAngle > 0)
                 {
-                    viewAngle -= num * conent;
+                    viewAngle -= decayRate * decayScale;
                 }
                 else
                 {
-                    viewAngle += num * conent;
+                    viewAngle += decayRate * decayScale;
                 }
                 if (Mathf.Abs(viewAngle) < 0.01f)
                 {
@@ -199,7 +199,7 @@ public class RotateWithMouse : MonoBehaviour
                 }
                 // Rotates only while the decay has not flipped the sign or reached zero. Otherwise
                 // the spin stops outright.
-                if (tempAngle * viewAngle > 0 && conent > 0)
+                if (tempAngle * viewAngle > 0 && decayScale > 0)
                 {
                     carCamera.transform.RotateAround(transform.position, Vector3.up, -viewAngle);
                 }
@@ -247,8 +247,8 @@ public class RotateWithMouse : MonoBehaviour
     }
 
     /// <summary>
-    /// Applies the horizontal orbit, then the vertical tilt kept between caramerimitBottomEu and
-    /// caramerimitTopEu.
+    /// Applies the horizontal orbit, then the vertical tilt kept between cameraLimitBottomEu and
+    /// cameraLimitTopEu.
     /// </summary>
     void AngleChange2OX()
     {
@@ -265,13 +265,13 @@ public class RotateWithMouse : MonoBehaviour
             float curXAngle = Mathf.Asin(carCamera.transform.position.y / Vector3.Distance(carCamera.transform.position, transform.position)) * Mathf.Rad2Deg;
             // Trims the step so the new elevation, cur − step, stays inside the limits. For
             // example, with cur 10, bottom 7 and step 5, the step becomes 3.
-            if ((curXAngle - lastXAngle) < caramerimitBottomEu)
+            if ((curXAngle - lastXAngle) < cameraLimitBottomEu)
             {
-                lastXAngle = curXAngle - caramerimitBottomEu;
+                lastXAngle = curXAngle - cameraLimitBottomEu;
             }
-            else if (curXAngle - lastXAngle > caramerimitTopEu)
+            else if (curXAngle - lastXAngle > cameraLimitTopEu)
             {
-                lastXAngle = curXAngle - caramerimitTopEu;
+                lastXAngle = curXAngle - cameraLimitTopEu;
             }
             carCamera.transform.RotateAround(transform.position + Vector3.up * 1.5f, carCamera.transform.right, -lastXAngle);//carCamera.transform.right沿着摄像机的x方向的向量
         }
@@ -399,15 +399,15 @@ public class RotateWithMouse : MonoBehaviour
     /// The first argument sets the lower field-of-view limit and the second the upper one. Both are
     /// divided by Constant.vpScreenRatio.
     /// </summary>
-    public void ResetFieldOfViewRange(float topValue, float bottomValue)
+    public void ResetFieldOfViewRange(float bottomValue, float topValue)
     {
-        limitBottomfieldOfView = topValue / Constant.vpScreenRatio;
-        limitTopfieldOfView = bottomValue / Constant.vpScreenRatio;
+        limitBottomfieldOfView = bottomValue / Constant.vpScreenRatio;
+        limitTopfieldOfView = topValue / Constant.vpScreenRatio;
     }
-    public void ResetAngleRange(float topValue, float bottomValue)
+    public void ResetAngleRange(float bottomValue, float topValue)
     {
-        caramerimitBottomEu = topValue;
-        caramerimitTopEu = bottomValue;
+        cameraLimitBottomEu = bottomValue;
+        cameraLimitTopEu = topValue;
     }
     float lastTouchMouseDistance = -1;
     Constant.FloatIntDelegate randomBackgroundViewfloatIntDelegate;
@@ -447,11 +447,11 @@ public class RotateWithMouse : MonoBehaviour
                     carCamera.transform.RotateAround(transform.position + Vector3.up * 1.5f, carCamera.transform.right, Time.deltaTime * 2 * yAngle);
                     // Reverses the tilt direction at the elevation limits, so the tilt bounces
                     // between them.
-                    if (curXAngle <= caramerimitBottomEu)
+                    if (curXAngle <= cameraLimitBottomEu)
                     {
                         yAngle = Mathf.Abs(yAngle);
                     }
-                    else if (curXAngle >= caramerimitTopEu)
+                    else if (curXAngle >= cameraLimitTopEu)
                     {
                         yAngle = -Mathf.Abs(yAngle);
                     }
@@ -500,9 +500,9 @@ public class RotateWithMouse : MonoBehaviour
     {
         isStopping = false;
         // Random.Range(int, int) leaves out the upper bound, so 1..5 gives about a 3 in 5 chance
-        // of orbit drift. Each rate is -1, 0 or 1 times screenScale.
-        int num = Random.Range(1, 6);
-        if (num <= 3)
+        // of orbit drift. Each rate is -1, 0 or 1 times vpScreenRatio.
+        int roll = Random.Range(1, 6);
+        if (roll <= 3)
         {
             isRotatePutoff = true;
             xAngle = Random.Range(-1, 2) * Constant.vpScreenRatio;

@@ -12,7 +12,7 @@ public class RotateWithMouseBak : MonoBehaviour
     private float XViewAngle = 0.0f;
     private float speed = 1.6f;
     private float yspeed = 5;
-    private float touchsenstives = 0.1f;
+    private float touchSensitivity = 0.1f;
     private TouchPhase[] lastTouchPhases = new TouchPhase[2];
     private float unit;
     private float lastmouseangle;
@@ -103,18 +103,18 @@ public class RotateWithMouseBak : MonoBehaviour
                 if (viewAngle < -5) viewAngle = -5;
                 float tempAngle = viewAngle;
 
-                // Truncates to an int, so spins under 0.5 degrees give conent 0 and stop at once.
-                // For example, a spin of 3 gives conent 6 and shrinks by 0.42 each frame.
-                int conent = (int)Mathf.Abs((viewAngle / touchsenstives) / 5);
+                // Truncates to an int, so spins under 0.5 degrees give decayScale 0 and stop at once.
+                // For example, a spin of 3 gives decayScale 6 and shrinks by 0.42 each frame.
+                int decayScale = (int)Mathf.Abs((viewAngle / touchSensitivity) / 5);
                 if (viewAngle > 0)
                 {
-                    viewAngle -= 0.07f * conent;
+                    viewAngle -= 0.07f * decayScale;
                 }
                 else
                 {
-                    viewAngle += 0.07f * conent;
+                    viewAngle += 0.07f * decayScale;
                 }
-                if (tempAngle * viewAngle > 0 && conent > 0)
+                if (tempAngle * viewAngle > 0 && decayScale > 0)
                 {
 
                     this.transform.Rotate(0, viewAngle, 0, Space.World);
