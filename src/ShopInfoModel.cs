@@ -65,29 +65,29 @@ public class ShopInfoModel {
                 return new int[]{8,0};
             }
             //除车辆类型购买的折扣，组成类型均是item
-            int postDefant;
+            int baseValue;
             //金币，钻石，珍珠,人民币分别单独处理与最便宜的项比较
             if (selectBuyInfo.Type.Equals(GameData.ItemTypeEnum.coin.ToString())) {
                 if (selectBuyInfo.PayType.Equals(GameData.CurrencyTypeEnum.DIA.ToString())) {
                     // Diamonds count as 300 coins each, so 5 diamonds give a base value of 1500.
-                    postDefant = selectBuyInfo.Value * 300;
+                    baseValue = selectBuyInfo.Value * 300;
                 } else if (selectBuyInfo.PayType.Equals(GameData.CurrencyTypeEnum.RMB.ToString())) {
                     // One RMB is 10 diamonds, so 2 RMB give 2 * 10 * 300 = 6000.
-                    postDefant = selectBuyInfo.Value * 10 * 300;//一块钱＝10颗钻石
+                    baseValue = selectBuyInfo.Value * 10 * 300;//一块钱＝10颗钻石
                 } else {
-                    postDefant = selectBuyInfo.Value;
+                    baseValue = selectBuyInfo.Value;
                 }
             } else if (selectBuyInfo.Type.Equals(GameData.ItemTypeEnum.diamond.ToString())) {
-                postDefant = selectBuyInfo.Value * 10;//钻石换算成金币计算
+                baseValue = selectBuyInfo.Value * 10;//钻石换算成金币计算
             } else {
                 // Scales the base item's discount by the count ratio: 20 against a base of 10 with
                 // discount 50 gives 100.
-                postDefant = (int)(((float)selectBuyInfo.Value / postBuyInfo.Value) * postBuyInfo.CarId);
+                baseValue = (int)(((float)selectBuyInfo.Value / postBuyInfo.Value) * postBuyInfo.CarId);
             }
             int discount = selectBuyInfo.CarId;
             // Returns {rating out of 10, saving}. With a base value of 80 and a discount of 100 it
             // gives {8, 20}. A discount of zero divides by zero here.
-            return new int[]{Mathf.RoundToInt(((float)postDefant / discount) * 10), discount - postDefant};
+            return new int[]{Mathf.RoundToInt(((float)baseValue / discount) * 10), discount - baseValue};
         } else {
             //修理包折扣判断
             if (info.typeKey.Equals(ShopInfo.TypeEnum.repair.ToString()) && GetShopInfoIndex(info) == 3) {
@@ -143,9 +143,9 @@ public class ShopInfoModel {
         return null;
     }
 
-    public static ShopInfo GetShopInfo(string k, int index) {
+    public static ShopInfo GetShopInfo(string type, int index) {
         // No bounds check is made, so an index outside the array throws.
-        return GetShopInfoArray(k)[index];
+        return GetShopInfoArray(type)[index];
     }
 
     /**
