@@ -83,9 +83,9 @@ public class PlatformUtil
     {
         platform.UMeng_Pay(resourceNum, virtualMoneyAmount, Payment.curPayWay);
     }
-    public static void Pay(double cash, string source, int coin, double cash1)
+    public static void Pay(double money, string item, int number, double price)
     {
-        platform.UMeng_Pay(cash, source, coin, cash1, Payment.curPayWay);
+        platform.UMeng_Pay(money, item, number, price, Payment.curPayWay);
     }
     public static void Buy(string item, int amount, double price)
     {

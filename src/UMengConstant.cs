@@ -1572,15 +1572,15 @@ public class UMengConstant
         endTime = new TimeSpan(System.DateTime.Now.Ticks).TotalSeconds;
         // If no start method has run since the app launched, startTime is still 0 and the
         // difference is huge; the cap below turns it into 99.
-        double count = (endTime - startTime);
-        if (count > 99)
+        double seconds = (endTime - startTime);
+        if (seconds > 99)
         {
             // Capped so the label stays two digits: 150.4 s becomes "99".
-            count = 99;
+            seconds = 99;
         }
         // Rounds to the nearest second and pads to two digits: 3.6 s gives "04". A negative
         // difference gives a label such as "-03".
-        return string.Format("{0:D2}", Mathf.RoundToInt((float)count));
+        return string.Format("{0:D2}", Mathf.RoundToInt((float)seconds));
     }
 
     /// <summary>
@@ -1592,7 +1592,7 @@ public class UMengConstant
         // Reads FPSCounter2's current values; the figures cover whatever period that counter has
         // collected.
         float averageFPS = FPSCounter2.averageFPS;
-        float minumFPS = FPSCounter2.minimumFPS;
+        float minimumFPS = FPSCounter2.minimumFPS;
         //((fps - 1) / 10)并且大于4的都归到4去
         int average = (int)(averageFPS - 1) / 10;
         if (average > 4)
@@ -1600,13 +1600,13 @@ public class UMengConstant
             average = 4;
         }
         // The minimum frame rate uses the same buckets: 9 gives 0, 33 gives 3.
-        int minum = (int)(minumFPS - 1) / 10;
-        if (minum > 4)
+        int minimum = (int)(minimumFPS - 1) / 10;
+        if (minimum > 4)
         {
-            minum = 4;
+            minimum = 4;
         }
         // The minimum comes first, then the average: minimum 9 and average 58.7 give "0_4".
-        return string.Format(TAB_X_Y, minum, average);
+        return string.Format(TAB_X_Y, minimum, average);
     }
 
     /// <summary>

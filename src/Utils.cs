@@ -96,7 +96,7 @@ public class Utils {
 	public static string FormatThreeDigit(int value){
 		return FormatDigit(value,"{0:D3}");
 	}
-	public static string FormatDigit(int value,string str){
-		return String.Format(str,value);
+	public static string FormatDigit(int value,string format){
+		return String.Format(format,value);
 	}
 }
