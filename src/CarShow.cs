@@ -24,7 +24,7 @@ public class CarShow : MonoBehaviour {
     private Vector2 v = new Vector2(0, 0);
     public static bool isEnable = true;
 
-    int j = 5;
+    int queueSize = 5;
     float dt = 0.2f;
     int touchIndex = -1;
     /// <summary>
@@ -49,7 +49,7 @@ public class CarShow : MonoBehaviour {
 
     // 入队
     private void Enqueue( Vector2 v2 ) {
-        int rear = (index + 1) <= j - 1 ? (index + 1) : 0;
+        int rear = (index + 1) <= queueSize - 1 ? (index + 1) : 0;
         
         V2Queue[rear] = v2;
         T2Queue[rear] = Time.time;
@@ -65,12 +65,12 @@ public class CarShow : MonoBehaviour {
         int front = index;
         int rear = index;
         float t = T2Queue[front] - dt;
-        int last = (rear - 1) <= -1 ? j -1 : (rear - 1);
+        int last = (rear - 1) <= -1 ? queueSize -1 : (rear - 1);
         while (T2Queue[last] >= t && last != front) {
             rear = last;
-            last = (rear - 1) <= -1 ? j - 1 : (rear - 1);
+            last = (rear - 1) <= -1 ? queueSize - 1 : (rear - 1);
         }
-        int count = (front - rear + j) % j + 1;
+        int count = (front - rear + queueSize) % queueSize + 1;
         if (count < 2 || T2Queue[front] < Time.time - dt) {
             return Vector2.zero;
         }

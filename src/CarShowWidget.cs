@@ -73,9 +73,9 @@ public class CarShowWidget : AbstractWidget
         if (this.CarShowModel.GetComponent<CarLightRotation>())
             this.CarShowModel.GetComponent<CarLightRotation>().Hide();
         //生成新的car
-        Transform transform = this.CarShowModel.GetComponent<Transform>();
+        Transform modelTransform = this.CarShowModel.GetComponent<Transform>();
         //生成界面显示用车辆
-        GameObject viewCar = CarFacotry.CreateViewCar(carInfo.SkinName, transform.localPosition, transform.localRotation);
+        GameObject viewCar = CarFacotry.CreateViewCar(carInfo.SkinName, modelTransform.localPosition, modelTransform.localRotation);
         //灯光转动效果
         if (!viewCar.GetComponent<CarLightRotation>())
         {
@@ -93,7 +93,7 @@ public class CarShowWidget : AbstractWidget
         // place it.
         viewCar.GetComponent<Rigidbody>().useGravity = false;
         viewCar.GetComponent<Rigidbody>().isKinematic = true;
-        viewCar.GetComponent<Transform>().parent = transform.parent;
+        viewCar.GetComponent<Transform>().parent = modelTransform.parent;
 
         // While the holder car is shown, the new car's own shadow child is removed.
         if (ViewHolderCar.activeSelf)
@@ -237,38 +237,38 @@ public class CarShowWidget : AbstractWidget
                 Rotate.Disabled();
                 Rotate.viewAngleVar = 0;
 
-                Vector3 direction = new Vector3();
+                Vector3 eased = new Vector3();
                 {
                     // OutCubic(t, start, delta, duration) eases from start to start + delta as t
                     // goes from 0 to duration.
                     float tween = elapsed;
-                    direction.x = Easing.OutCubic(tween, cameraStartPosition.x, cameraPositionDelta.x, duration);
-                    direction.y = Easing.OutCubic(tween, cameraStartPosition.y, cameraPositionDelta.y, duration);
-                    direction.z = Easing.OutCubic(tween, cameraStartPosition.z, cameraPositionDelta.z, duration);
+                    eased.x = Easing.OutCubic(tween, cameraStartPosition.x, cameraPositionDelta.x, duration);
+                    eased.y = Easing.OutCubic(tween, cameraStartPosition.y, cameraPositionDelta.y, duration);
+                    eased.z = Easing.OutCubic(tween, cameraStartPosition.z, cameraPositionDelta.z, duration);
 
-                    upgradeCameraObj.transform.localPosition = direction;
+                    upgradeCameraObj.transform.localPosition = eased;
                     upgradeCameraObj.GetComponent<Camera>().fieldOfView = Easing.OutCubic(tween, cameraStartFieldOfView, fieldOfViewDelta, duration);
                     // The background camera follows the upgrade camera's field of view on every
                     // tween frame.
                     backgroundCameraObj.GetComponent<Camera>().fieldOfView = upgradeCameraObj.GetComponent<Camera>().fieldOfView;
 
-                    direction.x = Easing.OutCubic(tween, screenshotStartPosition.x, screenshotPositionDelta.x, duration);
-                    direction.y = Easing.OutCubic(tween, screenshotStartPosition.y, screenshotPositionDelta.y, duration);
-                    direction.z = Easing.OutCubic(tween, screenshotStartPosition.z, screenshotPositionDelta.z, duration);
+                    eased.x = Easing.OutCubic(tween, screenshotStartPosition.x, screenshotPositionDelta.x, duration);
+                    eased.y = Easing.OutCubic(tween, screenshotStartPosition.y, screenshotPositionDelta.y, duration);
+                    eased.z = Easing.OutCubic(tween, screenshotStartPosition.z, screenshotPositionDelta.z, duration);
 
-                    Screenshot.transform.localPosition = direction;
+                    Screenshot.transform.localPosition = eased;
 
-                    direction.x = Easing.OutCubic(tween, screenshotStartAngles.x, screenshotAnglesDelta.x, duration);
-                    direction.y = Easing.OutCubic(tween, screenshotStartAngles.y, screenshotAnglesDelta.y, duration);
-                    direction.z = Easing.OutCubic(tween, screenshotStartAngles.z, screenshotAnglesDelta.z, duration);
+                    eased.x = Easing.OutCubic(tween, screenshotStartAngles.x, screenshotAnglesDelta.x, duration);
+                    eased.y = Easing.OutCubic(tween, screenshotStartAngles.y, screenshotAnglesDelta.y, duration);
+                    eased.z = Easing.OutCubic(tween, screenshotStartAngles.z, screenshotAnglesDelta.z, duration);
 
-                    Screenshot.transform.localEulerAngles = direction;
+                    Screenshot.transform.localEulerAngles = eased;
 
-                    direction.x = Easing.OutCubic(tween, rotateStartAngles.x, rotateAnglesDelta.x, duration);
-                    direction.y = Easing.OutCubic(tween, rotateStartAngles.y, rotateAnglesDelta.y, duration);
-                    direction.z = Easing.OutCubic(tween, rotateStartAngles.z, rotateAnglesDelta.z, duration);
+                    eased.x = Easing.OutCubic(tween, rotateStartAngles.x, rotateAnglesDelta.x, duration);
+                    eased.y = Easing.OutCubic(tween, rotateStartAngles.y, rotateAnglesDelta.y, duration);
+                    eased.z = Easing.OutCubic(tween, rotateStartAngles.z, rotateAnglesDelta.z, duration);
 
-                    Rotate.transform.localEulerAngles = direction;
+                    Rotate.transform.localEulerAngles = eased;
                 }
             }
             else

@@ -247,8 +247,8 @@ public class CarView : AbstractView
         cooldownTitleLabel.text = i18n.GetString(1034);
         // Remaining time is start plus cooldown minus now; with 3 s from 12:00:00 checked at
         // 12:00:01, 2 s remain.
-        TimeSpan dayDiff = currentPainCarInfo.UpgradeColddownStartTime().AddSeconds(currentPainCarInfo.UpgradeColddownTime()) - DateTime.Now;
-        cooldownTimeLabel.text = Utils.ConvertTime2String((float)dayDiff.TotalSeconds);
+        TimeSpan remaining = currentPainCarInfo.UpgradeColddownStartTime().AddSeconds(currentPainCarInfo.UpgradeColddownTime()) - DateTime.Now;
+        cooldownTimeLabel.text = Utils.ConvertTime2String((float)remaining.TotalSeconds);
         // Plays the upgrade animation if the cooldown has just ended.
         currentPainCarInfo.CheckUpgradeSuccess(PlayUpgradeAnimation);
     }
@@ -325,7 +325,7 @@ public class CarView : AbstractView
     {
         // Bar length scales with the car's top speed: 160 of 270 gives (int)(160/270*197) = 116 px
         // when MAX_SPEED is 270.
-        speedProgress.ResetLengthWithBack(currentPainCar.MaxSpeed, (int)(currentPainCar.MaxSpeed / GameData.MAX_SPEED * 197), 197);
+        speedProgress.ResetLengthWithBack(currentPainCar.MaxSpeed, (int)(currentPainCar.MaxSpeed / GameData.MAX_SPEED * MAX_PROGRESS_WIDTH_SPEED), MAX_PROGRESS_WIDTH_SPEED);
         speedProgress.SetValue(currentPainCar.CurrentSpeed);
 
         stabilityProgress.ResetLengthWithBack(GameData.MAX_STABILITY, 197, 197);
