@@ -987,11 +987,11 @@ public static class Constant
     /// The target is only recorded in replaceToScene. The scene actually loaded is always
     /// SCENE_LOADING. An empty toScene keeps whatever target was recorded before.
     /// </summary>
-    public static void ReplaceSceneWithLoading(string formScene, string toScene)
+    public static void ReplaceSceneWithLoading(string fromScene, string toScene)
     {
-        if (!string.IsNullOrEmpty(formScene))
+        if (!string.IsNullOrEmpty(fromScene))
         {
-            m_replaceFromScene = formScene;
+            m_replaceFromScene = fromScene;
         }
         if (!string.IsNullOrEmpty(toScene))
         {

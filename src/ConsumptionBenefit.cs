@@ -18,15 +18,15 @@ public class ConsumptionBenefit
     private string mBenefitIcon;               // 奖励图标　
     #endregion
 
-    public ConsumptionBenefit(int p_id, int p_consumption, string p_consumptionType, string p_benfitbellongto, int p_benefit, string p_icon, int p_benefitescri)
+    public ConsumptionBenefit(int p_id, int p_consumption, string p_consumptionType, string p_benefitBelongTo, int p_benefit, string p_icon, int p_benefitDescription)
     {
         mID = p_id;
         mConsumption = p_consumption;
         mConsumptionType = p_consumptionType;
         mBenefit = p_benefit;
         mBenefitIcon = p_icon;
-        mBenefitDescription = p_benefitescri;
-        mBenefitBelongTo = p_benfitbellongto;
+        mBenefitDescription = p_benefitDescription;
+        mBenefitBelongTo = p_benefitBelongTo;
 
         Key = "ConsumptionBenefit" + p_id;
         // Ids must stay unique and stable, or claimed flags attach to other milestones.
