@@ -177,7 +177,7 @@ public class CarView : AbstractView
             {
                 bossIcon.spriteName = StoryModeInfoData.ms_StoryModeInfos.Length.ToString();
             }
-            else if (StoryModeManager.IsPassedLevel(StoryModeManager.unlockChapterId * 9 - 1))
+            else if (StoryModeManager.IsPassedLevel(StoryModeManager.unlockChapterId * StoryModeManager.LEVEL_CAPACITY - 1))
             {
                 bossIcon.spriteName = StoryModeManager.unlockChapterId.ToString();
             }

@@ -83,16 +83,16 @@ public class ItemUpgradeWidget : AbstractWidget
             
             if (!string.IsNullOrEmpty(levelPointSpriteName))
             {
-                var color = NGUITools.AddSprite(mLevelNode, mAtlas, levelPointSpriteName);
-                color.type = UISprite.Type.Simple;
-                color.pivot = UIWidget.Pivot.Center;
+                var pointSprite = NGUITools.AddSprite(mLevelNode, mAtlas, levelPointSpriteName);
+                pointSprite.type = UISprite.Type.Simple;
+                pointSprite.pivot = UIWidget.Pivot.Center;
                 // The marker sits at the segment's middle, since segments are left-pivoted.
-                color.transform.localPosition = item.transform.localPosition + new Vector3(mItemWidth / 2, 2, 0);
-                color.depth = 16;
-                color.color = new Color(0, 1, 1, 0.5f);
-                color.width = 30;
-                color.height = 30;
-                mSpecialColorSpriteList.Add(color);
+                pointSprite.transform.localPosition = item.transform.localPosition + new Vector3(mItemWidth / 2, 2, 0);
+                pointSprite.depth = 16;
+                pointSprite.color = new Color(0, 1, 1, 0.5f);
+                pointSprite.width = 30;
+                pointSprite.height = 30;
+                mSpecialColorSpriteList.Add(pointSprite);
             }
         }
     }

@@ -367,12 +367,12 @@ public class PainCarInfo
     {
         // Story levels are numbered nine per class; class 1 needs level 11 for the A skin and 14
         // for S.
-        return !mLocked && StoryModeManager.IsPassedLevel(this.mClassIndex * 9 + 2);
+        return !mLocked && StoryModeManager.IsPassedLevel(this.mClassIndex * StoryModeManager.LEVEL_CAPACITY + 2);
     }
 
     public bool IsFinalSkinUnlock()
     {
-        return !mLocked && StoryModeManager.IsPassedLevel(this.mClassIndex * 9 + 5);
+        return !mLocked && StoryModeManager.IsPassedLevel(this.mClassIndex * StoryModeManager.LEVEL_CAPACITY + 5);
     }
 
     public string GetResourcePath()
