@@ -12,11 +12,11 @@ public class AudioUtil{
 			// 0 stops the music and 1 starts it; any other value leaves the current state
 			// unchanged.
 			switch(GameSettings.MusicSwith){
-			case 0:
+			case (int)GameSettings.SwitchEnum.OFF:
 				if(go.audio.isPlaying)
 					go.audio.Stop();
 				break;
-			case 1:
+			case (int)GameSettings.SwitchEnum.ON:
 				if(go.audio.isPlaying == false && go.audio.enabled == true){
 			
 					// A silent source is started with its volume tween enabled so the music fades
@@ -44,7 +44,7 @@ public class AudioUtil{
 	/// playing.
 	/// </summary>
 	public static void PlaySoundEffect(AudioClip ac){
-		if(GameSettings.SoundSwitch == 1){
+		if(GameSettings.SoundSwitch == (int)GameSettings.SwitchEnum.ON){
 			GameObject	go	=	GameObject.FindGameObjectWithTag("SoundEffect");
 			if(null != go){
 				go.audio.clip = ac;

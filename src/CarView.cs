@@ -330,7 +330,7 @@ public class CarView : AbstractView
 
         stabilityProgress.ResetLengthWithBack(GameData.MAX_STABILITY, 197, 197);
         // The bar is drawn at 8 minus stability, while the label shows the raw stability value.
-        stabilityProgress.SetValue(8 - currentPainCar.Stability);
+        stabilityProgress.SetValue(GameData.MAX_STABILITY - currentPainCar.Stability);
         stabilityProgress.SetValueOnly(currentPainCar.Stability);
     }
 
