@@ -325,7 +325,7 @@ public class CarShowWidget : AbstractWidget
 
         ViewHolderCar.SetActive(true);
 
-        // Integer field of view divided by Ratio; the zoom range below is plus or minus 5 around
+        // Integer field of view divided by vpScreenRatio; the zoom range below is plus or minus 5 around
         // the unscaled value, e.g. 50 to 60.
         upgradeCameraObj.GetComponent<Camera>().fieldOfView = backgroundViewFieldOfView / Constant.vpScreenRatio;
         backgroundCameraObj.GetComponent<Camera>().fieldOfView = upgradeCameraObj.GetComponent<Camera>().fieldOfView;
