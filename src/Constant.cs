@@ -714,7 +714,7 @@ public static class Constant
     // 特效线复位时保留的横向位移比例为(1 - SKILLUPMAXEFF)
     public const float SKILLUPMAXEFF = 1f;
 
-    // 联系方式
+    // 联系方式(占位，并非真实联系方式)
     public const string PLAYER_ID = "000-0000-0000";
     public const string CELL_QQ = "00000000";
     public const string QQ_GROUP = "00000000";
