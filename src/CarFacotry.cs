@@ -86,8 +86,7 @@ public class CarFacotry
 
 	public static GameObject CreateRaceCar(string type, Vector3 pos, Quaternion rot)
 	{
-		GameObject carPrefab = null;
-        carPrefab = LoadCar(type, CARS_PREFAB_PATH);
+		GameObject carPrefab = LoadCar(type, CARS_PREFAB_PATH);
 
         if (carPrefab != null)
         {

@@ -138,8 +138,7 @@ public class RotateWithMouseBak : MonoBehaviour
                 if (lastTouchMouseDistance > 0)
                 {
                     // 计算滑动比(变小是放大，变大是缩小)
-                    float ratio = 0f;
-                    ratio = lastTouchMouseDistance / currentMouseDistance;
+                    float ratio = lastTouchMouseDistance / currentMouseDistance;
                     if (carCamera.GetComponent<Camera>().fieldOfView * ratio < FieldOfViewMin)
                     {
                         ratio = FieldOfViewMin / carCamera.GetComponent<Camera>().fieldOfView;
