@@ -77,35 +77,35 @@ public class RaceConfig
 	/// </summary>
 	public static RaceConfig GetLevelConfig(NewLevelInfo newLevelInfo, VehicleInfo playerChoise)
 	{
-		List<VehicleInfo> list = new List<VehicleInfo>();
-		string text = null;
+		List<VehicleInfo> rivals = new List<VehicleInfo>();
+		string bossId = null;
 		if (StoryModeManager.CurrentStoryModeInfo().Star_level <= 0)
 		{
-			text = StoryModeManager.currentBossId;
+			bossId = StoryModeManager.currentBossId;
 		}
-		int num = 0;
-		int num2 = 0;
+		int firstInsertIndex = 0;
+		int bossCarId = 0;
 		// This is the number of rivals to fill, the racer count minus the hero. A boss takes up
 		// one of these slots.
-		int num3 = newLevelInfo.PositionOfStar - 1;
-		if (!string.IsNullOrEmpty(text))
+		int rivalsLeft = newLevelInfo.PositionOfStar - 1;
+		if (!string.IsNullOrEmpty(bossId))
 		{
-			num2 = StoryModeManager.currentChapterId;
-			list.Add(new VehicleInfo(false, "boss", "head", PainCarInfoManager.GetCarInfoById(num2), text));
-			num3--;
+			bossCarId = StoryModeManager.currentChapterId;
+			rivals.Add(new VehicleInfo(false, "boss", "head", PainCarInfoManager.GetCarInfoById(bossCarId), bossId));
+			rivalsLeft--;
 			// With a boss present, random inserts start at index 1, so the boss always stays first
 			// in the list.
-			num = 1;
+			firstInsertIndex = 1;
 		}
 		// Car ids 1 to 8 are tried in order. The hero's car and the boss's car are skipped, and
 		// the loop stops once every slot is filled.
-		for (int i = 1; i < 9 && num3 > 0; i++)
+		for (int i = 1; i < 9 && rivalsLeft > 0; i++)
 		{
-			if (i != PainCarInfoManager.CurrentCarId() && i != num2)
+			if (i != PainCarInfoManager.CurrentCarId() && i != bossCarId)
 			{
 				// Random.Range with int arguments excludes the upper bound. An equal min and max
 				// returns min, so the first AI goes to index 0, or to 1 after the boss.
-				int index = UnityEngine.Random.Range(num, list.Count);
+				int index = UnityEngine.Random.Range(firstInsertIndex, rivals.Count);
 				Debug.Log(string.Concat(new object[]
 				{
 					"insert index:",
@@ -115,15 +115,15 @@ public class RaceConfig
 					", ",
 					index,
 					",",
-					list.Count,
+					rivals.Count,
 					",",
-					UnityEngine.Random.Range(0, list.Count)
+					UnityEngine.Random.Range(0, rivals.Count)
 				}));
-				list.Insert(index, new VehicleInfo(false, "ai_" + i, "head", PainCarInfoData.Infos[i], null));
-				num3--;
+				rivals.Insert(index, new VehicleInfo(false, "ai_" + i, "head", PainCarInfoData.Infos[i], null));
+				rivalsLeft--;
 			}
 		}
-		VehicleInfo[] vehicles = list.ToArray();
+		VehicleInfo[] vehicles = rivals.ToArray();
 		RaceConst.RoadDirection dir = newLevelInfo.GetCar ? RaceConst.RoadDirection.Positive : RaceConst.RoadDirection.Reverse;
 		// Gift, racer and gear counts are passed as 0. The racer total comes from the vehicles
 		// array instead.
