@@ -113,14 +113,13 @@ public class RaceManager : MonoBehaviour
 		this.roadDirMaterital.mainTextureScale = new Vector2(RaceManager.levelConfig.roadDir.Equals(RaceConst.RoadDirection.Reverse) ? -1f : 1f, 1f);
 		this.m_LapFont = new LapFont(this.m_raceway);
 		this._CreateAllCars();
-		GameObject gameObject = GameObject.FindWithTag("MainCamera");
-		this.m_CarCamrea = gameObject.GetComponent<CarCamera>();
+		GameObject cameraObject = GameObject.FindWithTag("MainCamera");
+		this.m_CarCamrea = cameraObject.GetComponent<CarCamera>();
 		this.m_CarCamrea.Setup(levelObj, this.m_heroCar);
-		GameObject gameObject2 = UnityEngine.Object.Instantiate(this.prefabRaceUI) as GameObject;
+		GameObject raceUIObject = UnityEngine.Object.Instantiate(this.prefabRaceUI) as GameObject;
 		// The UI is parked far above the track so it stays out of the race scene's view.
-		gameObject2.transform.position = new Vector3(0f, 10000f, 0f);
-		RaceUI_NGUI raceUI = gameObject2.GetComponent<RaceUI_NGUI>();
-		this.m_RaceUI = raceUI;
+		raceUIObject.transform.position = new Vector3(0f, 10000f, 0f);
+		this.m_RaceUI = raceUIObject.GetComponent<RaceUI_NGUI>();
 		this.m_RaceUI.Setup(this);
 		this._PrepareStatus();
 		this.SwitchStatus(RaceStatus.Idle);
@@ -210,23 +209,23 @@ public class RaceManager : MonoBehaviour
 
 	public WMCar CreateVehicle(int carId, VehicleInfo raceCarData, Vector3 position, Quaternion rotation, bool bAuto, bool bPreviewState)
 	{
-		GameObject gameObject = CarFacotry.CreateRaceCar(raceCarData.m_prefabName, position, rotation);
-		WMCar wMCar = null;
+		GameObject carObject = CarFacotry.CreateRaceCar(raceCarData.m_prefabName, position, rotation);
+		WMCar car = null;
 		if (bAuto)
 		{
-			wMCar = gameObject.AddComponent<WMCar_AI>();
+			car = carObject.AddComponent<WMCar_AI>();
 		}
 		else
 		{
-			wMCar = gameObject.AddComponent<WMCar_Hero>();
+			car = carObject.AddComponent<WMCar_Hero>();
 		}
-		wMCar.Setup(carId, raceCarData, this, bAuto);
+		car.Setup(carId, raceCarData, this, bAuto);
 		if (bPreviewState)
 		{
 			// Cars start paused and stay still until time is resumed.
-			wMCar.OnPauseGame();
+			car.OnPauseGame();
 		}
-		return wMCar;
+		return car;
 	}
 
 	public static int GetPlayerCount()
@@ -244,16 +243,16 @@ public class RaceManager : MonoBehaviour
 		AudioUtil.StopBackgroundMusic();
 		RaceManager.levelConfig = levelConfig;
 		RaceManager.heroVehicle = heroVehicle;
-		int aICount = RaceManager.levelConfig.GetAICount();
+		int aiCount = RaceManager.levelConfig.GetAICount();
 		// The hero's position is clamped to the range 0 to the AI count, since anything outside it
 		// has no spawn slot. For example, 7 with 3 rivals becomes 3.
 		if (heroPosition < 0)
 		{
 			RaceManager.heroPosition = 0;
 		}
-		else if (heroPosition > aICount)
+		else if (heroPosition > aiCount)
 		{
-			RaceManager.heroPosition = aICount;
+			RaceManager.heroPosition = aiCount;
 		}
 		else
 		{
@@ -368,11 +367,11 @@ public class RaceManager : MonoBehaviour
 
 	private void SendMessage2OtherGameObject(string message)
 	{
-		UnityEngine.Object[] array = UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
-		for (int i = 0; i < array.Length; i++)
+		UnityEngine.Object[] objects = UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
+		for (int i = 0; i < objects.Length; i++)
 		{
-			GameObject gameObject = (GameObject)array[i];
-			gameObject.SendMessage(message, SendMessageOptions.DontRequireReceiver);
+			GameObject target = (GameObject)objects[i];
+			target.SendMessage(message, SendMessageOptions.DontRequireReceiver);
 		}
 	}
 
@@ -383,12 +382,12 @@ public class RaceManager : MonoBehaviour
 	public void UpdateStandings(bool forceNow)
 	{
 		this.updateDeltaTime += Time.deltaTime;
-		if (!forceNow && this.updateDeltaTime <= 0.3f)
+		if (!forceNow && this.updateDeltaTime <= RaceManager.UPDATESTANDINGSPERIOD)
 		{
 			return;
 		}
 		this.updateDeltaTime = 0f;
-		WMCar wMCar = null;
+		WMCar car = null;
 		// This is a bubble sort with a car ahead at the lower index. Each pass fixes the last
 		// place in the unsorted range before that rank is assigned. m_cars ends up sorted by
 		// standing, not by spawn order.
@@ -398,9 +397,9 @@ public class RaceManager : MonoBehaviour
 			{
 				if (this.m_cars[j].Behind(this.m_cars[j + 1]))
 				{
-					wMCar = this.m_cars[j];
+					car = this.m_cars[j];
 					this.m_cars[j] = this.m_cars[j + 1];
-					this.m_cars[j + 1] = wMCar;
+					this.m_cars[j + 1] = car;
 				}
 			}
 			this.m_cars[i].UpdateStanding(i);
@@ -600,21 +599,21 @@ public class RaceManager : MonoBehaviour
 			this.m_SoundCrontroller.StopAll();
 			this.m_LapFont.Reset();
 			Transform startPoint = this.m_raceway.startPoint;
-			Transform transform = this.bossCar.transform;
-			Transform transform2 = this.m_CarCamrea.transform;
+			Transform bossTransform = this.bossCar.transform;
+			Transform cameraTransform = this.m_CarCamrea.transform;
 			this.m_CarCamrea.carObserver.enabled = false;
 			this.m_CarCamrea.enabled = false;
 			this.m_CarCamrea.mainCamera.fieldOfView = this.m_CarCamrea.fieldOfViewMin;
 			// The camera is first placed relative to the start point, then re-parented to the
 			// boss. Because of that, the last move of the boss carries the camera with it.
-			transform2.parent = startPoint;
-			transform2.localPosition = new Vector3(0f, 0.79f, -3f);
-			transform2.localEulerAngles = new Vector3(0f, 0f, 0f);
-			transform.parent = startPoint;
-			transform.localPosition = new Vector3(1f, 0.1f, 0f);
-			transform.localEulerAngles = new Vector3(0f, 230f, 0f);
-			transform2.parent = transform;
-			transform.localPosition = new Vector3(4.2f, 0.1f, 0f);
+			cameraTransform.parent = startPoint;
+			cameraTransform.localPosition = new Vector3(0f, 0.79f, -3f);
+			cameraTransform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			bossTransform.parent = startPoint;
+			bossTransform.localPosition = new Vector3(1f, 0.1f, 0f);
+			bossTransform.localEulerAngles = new Vector3(0f, 230f, 0f);
+			cameraTransform.parent = bossTransform;
+			bossTransform.localPosition = new Vector3(4.2f, 0.1f, 0f);
 		}
 	}
 }

@@ -44,14 +44,13 @@ public class RaceResource : MonoBehaviour
 	/// </summary>
 	private void Awake()
 	{
-		GameObject gameObject = UnityEngine.Object.Instantiate(this.raceCamera, base.transform.position, base.transform.rotation) as GameObject;
-		GameObject gameObject2 = UnityEngine.Object.Instantiate(this.raceSound, base.transform.position, base.transform.rotation) as GameObject;
-		gameObject2.transform.parent = gameObject.transform.GetChild(0);
-		gameObject2.transform.localPosition = Vector3.zero;
-		SoundController component = gameObject2.GetComponent<SoundController>();
-		GameObject gameObject3 = UnityEngine.Object.Instantiate(this.raceManager, base.transform.position, base.transform.rotation) as GameObject;
-		RaceManager component2 = gameObject3.GetComponent<RaceManager>();
-		component2.Setup(this, component);
+		GameObject cameraObject = UnityEngine.Object.Instantiate(this.raceCamera, base.transform.position, base.transform.rotation) as GameObject;
+		GameObject soundObject = UnityEngine.Object.Instantiate(this.raceSound, base.transform.position, base.transform.rotation) as GameObject;
+		soundObject.transform.parent = cameraObject.transform.GetChild(0);
+		soundObject.transform.localPosition = Vector3.zero;
+		SoundController soundController = soundObject.GetComponent<SoundController>();
+		GameObject managerObject = UnityEngine.Object.Instantiate(this.raceManager, base.transform.position, base.transform.rotation) as GameObject;
+		managerObject.GetComponent<RaceManager>().Setup(this, soundController);
 	}
 
 	public void NewLap()
