@@ -64,30 +64,30 @@ public class Skidmarks : MonoBehaviour
         }
 
         // markIndex keeps counting past markWidth; the modulo maps it into the ring.
-        Skidmarks.markSection markSection = this.sections[this.markIndex % this.markWidth];
-        markSection.pos = pos + normal * this.groundOffset;
-        markSection.normal = normal;
-        markSection.intensity = intensity;
-        markSection.lastIndex = lastIndex;
+        Skidmarks.markSection section = this.sections[this.markIndex % this.markWidth];
+        section.pos = pos + normal * this.groundOffset;
+        section.normal = normal;
+        section.intensity = intensity;
+        section.lastIndex = lastIndex;
         if (lastIndex != -1)
         {
-            Skidmarks.markSection markSection2 = this.sections[lastIndex % this.markWidth];
-            Vector3 rhs = markSection.pos - markSection2.pos;
+            Skidmarks.markSection lastSection = this.sections[lastIndex % this.markWidth];
+            Vector3 segment = section.pos - lastSection.pos;
             // Side direction across the track; it is zero when two points coincide, giving a
             // zero-width segment.
-            Vector3 normalized = Vector3.Cross(rhs, normal).normalized;
-            markSection.posl = markSection.pos + normalized * this.markWidthScale * 0.5f;
-            markSection.posr = markSection.pos - normalized * this.markWidthScale * 0.5f;
-            markSection.tangent = new Vector4(normalized.x, normalized.y, normalized.z, 1f);
+            Vector3 side = Vector3.Cross(segment, normal).normalized;
+            section.posl = section.pos + side * this.markWidthScale * 0.5f;
+            section.posr = section.pos - side * this.markWidthScale * 0.5f;
+            section.tangent = new Vector4(side.x, side.y, side.z, 1f);
 
             // The first point of a strip has no width of its own, so it takes this point's edges
             // and tangent. Its edges are set to the current position, so that first segment has no
             // length.
-            if (markSection2.lastIndex == -1)
+            if (lastSection.lastIndex == -1)
             {
-                markSection2.tangent = markSection.tangent;
-                markSection2.posl = markSection.pos + normalized * this.markWidthScale * 0.5f;
-                markSection2.posr = markSection.pos - normalized * this.markWidthScale * 0.5f;
+                lastSection.tangent = section.tangent;
+                lastSection.posl = section.pos + side * this.markWidthScale * 0.5f;
+                lastSection.posr = section.pos - side * this.markWidthScale * 0.5f;
             }
         }
 
@@ -122,58 +122,58 @@ public class Skidmarks : MonoBehaviour
         }
 
         // Each segment is a quad: 4 vertices and 2 triangles, or 6 indices.
-        Vector3[] array = new Vector3[this.numMarkSections * 4];
-        Vector3[] array2 = new Vector3[this.numMarkSections * 4];
-        Vector4[] array3 = new Vector4[this.numMarkSections * 4];
-        Color[] array4 = new Color[this.numMarkSections * 4];
-        Vector2[] array5 = new Vector2[this.numMarkSections * 4];
-        int[] array6 = new int[this.numMarkSections * 6];
+        Vector3[] vertices = new Vector3[this.numMarkSections * 4];
+        Vector3[] normals = new Vector3[this.numMarkSections * 4];
+        Vector4[] tangents = new Vector4[this.numMarkSections * 4];
+        Color[] colors = new Color[this.numMarkSections * 4];
+        Vector2[] uvs = new Vector2[this.numMarkSections * 4];
+        int[] triangles = new int[this.numMarkSections * 6];
         this.numMarkSections = 0;
         for (int j = 0; j < this.markIndex && j < this.markWidth; j++)
         {
             if (this.sections[j].lastIndex != -1 && this.sections[j].lastIndex > this.markIndex - this.markWidth)
             {
-                Skidmarks.markSection markSection = this.sections[j];
-                Skidmarks.markSection markSection2 = this.sections[markSection.lastIndex % this.markWidth];
-                array[this.numMarkSections * 4] = markSection2.posl;
-                array[this.numMarkSections * 4 + 1] = markSection2.posr;
-                array[this.numMarkSections * 4 + 2] = markSection.posl;
-                array[this.numMarkSections * 4 + 3] = markSection.posr;
-                array2[this.numMarkSections * 4] = markSection2.normal;
-                array2[this.numMarkSections * 4 + 1] = markSection2.normal;
-                array2[this.numMarkSections * 4 + 2] = markSection.normal;
-                array2[this.numMarkSections * 4 + 3] = markSection.normal;
-                array3[this.numMarkSections * 4] = markSection2.tangent;
-                array3[this.numMarkSections * 4 + 1] = markSection2.tangent;
-                array3[this.numMarkSections * 4 + 2] = markSection.tangent;
-                array3[this.numMarkSections * 4 + 3] = markSection.tangent;
+                Skidmarks.markSection section = this.sections[j];
+                Skidmarks.markSection lastSection = this.sections[section.lastIndex % this.markWidth];
+                vertices[this.numMarkSections * 4] = lastSection.posl;
+                vertices[this.numMarkSections * 4 + 1] = lastSection.posr;
+                vertices[this.numMarkSections * 4 + 2] = section.posl;
+                vertices[this.numMarkSections * 4 + 3] = section.posr;
+                normals[this.numMarkSections * 4] = lastSection.normal;
+                normals[this.numMarkSections * 4 + 1] = lastSection.normal;
+                normals[this.numMarkSections * 4 + 2] = section.normal;
+                normals[this.numMarkSections * 4 + 3] = section.normal;
+                tangents[this.numMarkSections * 4] = lastSection.tangent;
+                tangents[this.numMarkSections * 4 + 1] = lastSection.tangent;
+                tangents[this.numMarkSections * 4 + 2] = section.tangent;
+                tangents[this.numMarkSections * 4 + 3] = section.tangent;
                 // Only alpha carries intensity; the colour stays black.
-                array4[this.numMarkSections * 4] = new Color(0f, 0f, 0f, markSection2.intensity);
-                array4[this.numMarkSections * 4 + 1] = new Color(0f, 0f, 0f, markSection2.intensity);
-                array4[this.numMarkSections * 4 + 2] = new Color(0f, 0f, 0f, markSection.intensity);
-                array4[this.numMarkSections * 4 + 3] = new Color(0f, 0f, 0f, markSection.intensity);
-                array5[this.numMarkSections * 4] = new Vector2(0f, 0f);
-                array5[this.numMarkSections * 4 + 1] = new Vector2(1f, 0f);
-                array5[this.numMarkSections * 4 + 2] = new Vector2(0f, 1f);
-                array5[this.numMarkSections * 4 + 3] = new Vector2(1f, 1f);
+                colors[this.numMarkSections * 4] = new Color(0f, 0f, 0f, lastSection.intensity);
+                colors[this.numMarkSections * 4 + 1] = new Color(0f, 0f, 0f, lastSection.intensity);
+                colors[this.numMarkSections * 4 + 2] = new Color(0f, 0f, 0f, section.intensity);
+                colors[this.numMarkSections * 4 + 3] = new Color(0f, 0f, 0f, section.intensity);
+                uvs[this.numMarkSections * 4] = new Vector2(0f, 0f);
+                uvs[this.numMarkSections * 4 + 1] = new Vector2(1f, 0f);
+                uvs[this.numMarkSections * 4 + 2] = new Vector2(0f, 1f);
+                uvs[this.numMarkSections * 4 + 3] = new Vector2(1f, 1f);
 
-                array6[this.numMarkSections * 6] = this.numMarkSections * 4;
+                triangles[this.numMarkSections * 6] = this.numMarkSections * 4;
                 // Index order gives the winding that makes faces point along the normal.
-                array6[this.numMarkSections * 6 + 2] = this.numMarkSections * 4 + 1;
-                array6[this.numMarkSections * 6 + 1] = this.numMarkSections * 4 + 2;
-                array6[this.numMarkSections * 6 + 3] = this.numMarkSections * 4 + 2;
-                array6[this.numMarkSections * 6 + 5] = this.numMarkSections * 4 + 1;
-                array6[this.numMarkSections * 6 + 4] = this.numMarkSections * 4 + 3;
+                triangles[this.numMarkSections * 6 + 2] = this.numMarkSections * 4 + 1;
+                triangles[this.numMarkSections * 6 + 1] = this.numMarkSections * 4 + 2;
+                triangles[this.numMarkSections * 6 + 3] = this.numMarkSections * 4 + 2;
+                triangles[this.numMarkSections * 6 + 5] = this.numMarkSections * 4 + 1;
+                triangles[this.numMarkSections * 6 + 4] = this.numMarkSections * 4 + 3;
                 this.numMarkSections++;
             }
         }
 
         // Triangles are set after the vertices so their indices are within range.
-        mesh.vertices = array;
-        mesh.normals = array2;
-        mesh.tangents = array3;
-        mesh.triangles = array6;
-        mesh.colors = array4;
-        mesh.uv = array5;
+        mesh.vertices = vertices;
+        mesh.normals = normals;
+        mesh.tangents = tangents;
+        mesh.triangles = triangles;
+        mesh.colors = colors;
+        mesh.uv = uvs;
     }
 }
