@@ -48,7 +48,7 @@ public class CarCamera : MonoBehaviour {
 
 	private ViewPoint lastViewPoint;
 	public ViewPoint currentViewPoint;
-    private Vector3 temp_distance_idx;
+    private Vector3 viewOffset;
     private Vector3 shakeEuler = new Vector3(0f, 0f, 0f);
     private float viewLerp;
     private float viewSpeed = 1f;
@@ -99,7 +99,7 @@ public class CarCamera : MonoBehaviour {
         SetView(!isThirdView, true);
     }
 
-    private void SetNewViewPoint(ViewPoint p, bool v) {
+    private void SetNewViewPoint(ViewPoint p, bool effect) {
         // A new view is refused while a switch is still blending, so a second switch cannot start
         // from a half-blended position.
         if (currentViewPoint != p && viewLerp <= 0f) {
@@ -107,11 +107,11 @@ public class CarCamera : MonoBehaviour {
             currentViewPoint = p;
             // Offset from the old view to the new one; LateUpdate subtracts it scaled by viewLerp,
             // so the camera starts at the old position and slides to the new.
-            temp_distance_idx = currentViewPoint.position - lastViewPoint.position;
+            viewOffset = currentViewPoint.position - lastViewPoint.position;
             // With no effect, viewLerp is 0 and the new view applies at once; with it, the blend
             // runs from 1 down at viewSpeed per second, taking one second at the default speed of
             // 1.
-            viewLerp = ((!v) ? 0 : 1);
+            viewLerp = ((!effect) ? 0 : 1);
         }
     }
 
@@ -174,16 +174,16 @@ public class CarCamera : MonoBehaviour {
 
         if (_nitro_anim > 0f) {
             if (_nitro) {
-                float f1 = Easing.OutCubic(0.5f - _nitro_anim, fieldOfViewMin, fieldOfViewMax - fieldOfViewMin, 0.5f);
+                float fov = Easing.OutCubic(0.5f - _nitro_anim, fieldOfViewMin, fieldOfViewMax - fieldOfViewMin, 0.5f);
                 // The field of view only ever grows while boosting and only shrinks after, so
                 // restarting the ease mid-way never jumps it back.
-                if (f1 > mainCamera.fieldOfView) {
-                    mainCamera.fieldOfView = f1;
+                if (fov > mainCamera.fieldOfView) {
+                    mainCamera.fieldOfView = fov;
                 }
             } else {
-                float f2 = Easing.OutCubic(1f - _nitro_anim, fieldOfViewMax, fieldOfViewMin - fieldOfViewMax, 1f);
-                if (f2 < mainCamera.fieldOfView) {
-                    mainCamera.fieldOfView = f2;
+                float fov = Easing.OutCubic(1f - _nitro_anim, fieldOfViewMax, fieldOfViewMin - fieldOfViewMax, 1f);
+                if (fov < mainCamera.fieldOfView) {
+                    mainCamera.fieldOfView = fov;
                 }
             }
             _nitro_anim -= Time.deltaTime;
@@ -212,7 +212,7 @@ public class CarCamera : MonoBehaviour {
             distance = Mathf.Lerp(currentViewPoint.distance, lastViewPoint.distance, viewLerp);
             height = Mathf.Lerp(currentViewPoint.height, lastViewPoint.height, viewLerp);
 
-            currentPosition = carBodyTransform.TransformPoint(currentViewPoint.position - temp_distance_idx * viewLerp);
+            currentPosition = carBodyTransform.TransformPoint(currentViewPoint.position - viewOffset * viewLerp);
         } else {
             distance = currentViewPoint.distance;
             height = currentViewPoint.height;
@@ -223,23 +223,23 @@ public class CarCamera : MonoBehaviour {
         //drift view
         if (car.driftState && car.driftTime > 0.1f) {
             float dt = 0f;
-            float a = car.BodyRotationAngle;
+            float driftAngle = car.BodyRotationAngle;
             float smoothTime = 0.05f;
 
             if (car.driftStopTime > 0f) {
                 smoothTime = Mathf.Lerp(0.05f, 0.01f, car.driftStopTime * 5f);
             }
 
-            currentEulerAngles.y = Mathf.SmoothDampAngle(currentEulerAngles.y, a, ref dt, smoothTime);
+            currentEulerAngles.y = Mathf.SmoothDampAngle(currentEulerAngles.y, driftAngle, ref dt, smoothTime);
 
             // A drift angle at RaceConst.MAX_ROTATION_ANGLE_DRIFT pulls the camera in by 0.5; half
             // that angle pulls it in by 0.125.
             float dis = currentEulerAngles.y / RaceConst.MAX_ROTATION_ANGLE_DRIFT;
             distance -= dis * dis * 0.5f;
 
-            Vector3 v = currentPosition - carBodyTransform.forward * distance + carBodyTransform.up * height;
+            Vector3 orbitPosition = currentPosition - carBodyTransform.forward * distance + carBodyTransform.up * height;
             // Only a fifth of the smoothed drift angle swings the camera around the look point.
-            desiredPosition = RaceUtils.RotatePointAroundPivot(v, currentPosition, currentEulerAngles * 0.2f);
+            desiredPosition = RaceUtils.RotatePointAroundPivot(orbitPosition, currentPosition, currentEulerAngles * 0.2f);
         } else {
             desiredPosition = currentPosition - smoothDir * distance + carBodyTransform.up * height;
         }

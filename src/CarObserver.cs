@@ -126,8 +126,8 @@ public class CarObserverCountDown : CarObserverPath {
     }
 
     public void ShowCountDownNum(int index, Vector3 position, Quaternion rotation) {
-        GameObject go = Resources.Load(_NUMS[index]) as GameObject;
-        GameObject numGo = Object.Instantiate(go) as GameObject;
+        GameObject prefab = Resources.Load(_NUMS[index]) as GameObject;
+        GameObject numGo = Object.Instantiate(prefab) as GameObject;
         Transform numTransform = numGo.transform;
 
         GameObject lookAtGo = new GameObject("step" + viewStep);

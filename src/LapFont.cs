@@ -49,8 +49,8 @@ public class LapFont
 		{
 			lap = 3;
 		}
-		GameObject gameObject = Resources.Load(LapFont.pagname[lap]) as GameObject;
-		this.go = (UnityEngine.Object.Instantiate(gameObject) as GameObject);
+		GameObject prefab = Resources.Load(LapFont.pagname[lap]) as GameObject;
+		this.go = (UnityEngine.Object.Instantiate(prefab) as GameObject);
 		Transform transform = this.go.transform;
 		// The banner hangs 2.5 units above the start point and is turned 180° so it faces
 		// approaching cars.
