@@ -241,7 +241,7 @@ public class WMCar : WMH1
 	/// <summary>
 	/// Offset added to each rear light's local position as it is found.
 	/// </summary>
-	private static readonly Vector3 TIRE_SMOKE = new Vector3(0, 0.1f, -0.15f);
+	private static readonly Vector3 REAR_LIGHT_OFFSET = new Vector3(0, 0.1f, -0.15f);
 	protected override void OnSetupComponent( Transform trans)
 	{
 		string targetName = trans.name;
@@ -272,7 +272,7 @@ public class WMCar : WMH1
             // would overflow it. They start hidden until TurnOnBlackLights.
             arrBackLightOb[backLight++] = trans.gameObject;
             trans.gameObject.SetActive(false);
-            trans.transform.localPosition += TIRE_SMOKE;
+            trans.transform.localPosition += REAR_LIGHT_OFFSET;
 		}
 		else
 		{

@@ -9,7 +9,7 @@ public class WMCar_Hero : WMCar
 	public Transform viewTransform;
 	
 	AbstractDriver originalDriver;
-	GameObject matrix;
+	GameObject crashEffect;
 	GameObject goCrashFire;
 	ParticleEmitter[] arrCrashParticle;
 
@@ -33,7 +33,7 @@ public class WMCar_Hero : WMCar
 
 	bool jumpIn;
 
-	float jumpTime;
+	float jumpDistance;
 	
 	public override void Setup( int raceID, VehicleInfo info, RaceManager manager, bool automode)
 	{
@@ -56,7 +56,7 @@ public class WMCar_Hero : WMCar
 		GearUp(0, false);
 
 		// Background music volume changes once the car is within 200 of the end of the lap.
-		jumpTime = manager.m_raceway.RoadLength - 200;
+		jumpDistance = manager.m_raceway.RoadLength - 200;
 		jumpIn = false;
 	}
 
@@ -87,7 +87,7 @@ public class WMCar_Hero : WMCar
 		}
 
 
-		if(!jumpIn && wayKnow.reachCounter >= 0 && wayKnow.lapDistance > jumpTime)
+		if(!jumpIn && wayKnow.reachCounter >= 0 && wayKnow.lapDistance > jumpDistance)
 		{
 			jumpIn = true;
 			carSoundControl.SetBackgroundMusicVol(0.8f);
@@ -121,14 +121,14 @@ public class WMCar_Hero : WMCar
 	/// Numbers outside 0..gearCount-1 are ignored, so shifting never goes past the first or last
 	/// gear.
 	/// </summary>
-	private void GearUp(int number, bool withEfect = true)
+	private void GearUp(int number, bool withEffect = true)
 	{
 		if(number < 0 || number >= gearCount)
 		{
 			return;
 		}
 
-		if(withEfect)
+		if(withEffect)
 		{
 			OnShiftGearStart();
 			carSoundControl.PlayToolSound(SoundController.SoundType.AUIDO_GEARSHIFT);
@@ -161,9 +161,9 @@ public class WMCar_Hero : WMCar
 			carDriver.Reset();
 		}
 		
-		if(matrix)
+		if(crashEffect)
 		{
-			matrix.SetActive(false);
+			crashEffect.SetActive(false);
 			crashFireOn = false;
 			CancelInvoke("StopCrashFire");
 		}
@@ -181,13 +181,13 @@ public class WMCar_Hero : WMCar
 		go.transform.localEulerAngles = new Vector3( 0, 180, 0);
 
 			
-		matrix = go;
+		crashEffect = go;
 		
-		goCrashFire = this.matrix.GetComponentInChildren<Light>().gameObject;
+		goCrashFire = this.crashEffect.GetComponentInChildren<Light>().gameObject;
 		
-		matrix.SetActive(true);
+		crashEffect.SetActive(true);
 		
-		arrCrashParticle = matrix.GetComponentsInChildren<ParticleEmitter>();
+		arrCrashParticle = crashEffect.GetComponentsInChildren<ParticleEmitter>();
 		crashFireOn 	 = false;
 	}
 	
@@ -200,9 +200,9 @@ public class WMCar_Hero : WMCar
 		set
 		{
 			goCrashFire.SetActive( value);
-			if(value && !matrix.activeSelf)
+			if(value && !crashEffect.activeSelf)
 			{
-				matrix.SetActive(true);
+				crashEffect.SetActive(true);
 			}
 			for( int i=0; i<arrCrashParticle.Length; ++i)
 			{
@@ -319,7 +319,7 @@ public class WMCar_Hero : WMCar
 		if( carSpeedKM > 60)
 		{
 			pos.y = gearRightPos.y;
-			matrix.transform.localPosition = pos;
+			crashEffect.transform.localPosition = pos;
 			crashFireOn = true;
 
 			CancelInvoke("StopCrashFire");
@@ -336,12 +336,12 @@ public class WMCar_Hero : WMCar
     void OnCollideRoadside(int layer, float turnAngle, Vector3 particlePos)
     {
         crashTime = Time.time;
-        Vector3 posedd = carTransform.TransformPoint(rearWheelCenter);
+        Vector3 pivot = carTransform.TransformPoint(rearWheelCenter);
         // The car turns about its rear wheel centre, so the nose swings away from the thing it
         // hit.
-        carTransform.RotateAround(posedd, carTransform.up, turnAngle);
-        Vector3 wpos = bodyTransform.InverseTransformPoint(particlePos);
-        SetupCrash(wpos);
+        carTransform.RotateAround(pivot, carTransform.up, turnAngle);
+        Vector3 hitPos = bodyTransform.InverseTransformPoint(particlePos);
+        SetupCrash(hitPos);
         if (layer == 14)
         {
             carSoundControl.PlayCrash(SoundController.SoundType.AUDIO_CRASHCAR, 1);
@@ -350,7 +350,7 @@ public class WMCar_Hero : WMCar
         {
             // Side hits near the car's centre line (|x| < 0.75) play the road sound, wider hits
             // play the rock sound.
-            carSoundControl.PlayCrash(Mathf.Abs(wpos.x) < 0.75f ? SoundController.SoundType.AUDIO_CRASHROAD_Light : SoundController.SoundType.AUDIO_CRASHROAD_Heavy
+            carSoundControl.PlayCrash(Mathf.Abs(hitPos.x) < 0.75f ? SoundController.SoundType.AUDIO_CRASHROAD_Light : SoundController.SoundType.AUDIO_CRASHROAD_Heavy
                             , 1);
         }
 
@@ -395,13 +395,13 @@ public class WMCar_Hero : WMCar
 		}
     }
 
-	float prefectTime;
+	float driftStartDistance;
     protected override void OnDriftStart()
     {
         base.OnDriftStart();
 
         collideCount = 0;
-        prefectTime = wayKnow.passDistance;
+        driftStartDistance = wayKnow.passDistance;
     }
 
     protected override void OnDriftStop()
@@ -409,7 +409,7 @@ public class WMCar_Hero : WMCar
         base.OnDriftStop();
 
         // A "perfect" sound needs a drift of over 150 distance with no side hits during a race.
-        if (raceManager.CurrentStatus == RaceStatus.Racing && collideCount == 0 && (wayKnow.passDistance - prefectTime) > 150)
+        if (raceManager.CurrentStatus == RaceStatus.Racing && collideCount == 0 && (wayKnow.passDistance - driftStartDistance) > 150)
         {
             carSoundControl.PlayToolSound(SoundController.SoundType.AUDIO_PERFECT);
         }
