@@ -55,7 +55,7 @@ public class RaceConst
     /// <summary>
     /// The race tutorial runs on the first level (level id 0).
     /// </summary>
-    public static bool cyf
+    public static bool IsTutorialLevel
     {
         get
         {
@@ -166,7 +166,7 @@ public class RaceConst
     {
         get
         {
-            return RaceManager.levelConfig.raceMode.type == 0;
+            return RaceManager.levelConfig.raceMode.type == RACE_MODE_CIRCUIT;
         }
     }
 
@@ -174,7 +174,7 @@ public class RaceConst
     {
         get
         {
-            return RaceManager.levelConfig.raceMode.type == 1;
+            return RaceManager.levelConfig.raceMode.type == RACE_MODE_TIME_ATTACK;
         }
     }
 

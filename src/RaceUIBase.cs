@@ -68,47 +68,47 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
 			v = -v;
 		}
 		//minute
-		int h1 = v / 6000;
-		v -= h1 * 6000;
+		int minutes = v / 6000;
+		v -= minutes * 6000;
 		
 		//second
-		int h2 = v / 100;
+		int seconds = v / 100;
 		
 		//hundredth of a second
-		int h3 = v % 100;
+		int hundredths = v % 100;
 		
-		if (h1 > 9)
+		if (minutes > 9)
 		{
-			mFormatSecondsStringBuilder.Append(h1);
+			mFormatSecondsStringBuilder.Append(minutes);
 		}
 		else
 		{
 			mFormatSecondsStringBuilder.Append("0");
-			mFormatSecondsStringBuilder.Append(h1);
+			mFormatSecondsStringBuilder.Append(minutes);
 		}
 		
 		mFormatSecondsStringBuilder.Append(":");
 		
-		if (h2 > 9)
+		if (seconds > 9)
 		{
-			mFormatSecondsStringBuilder.Append(h2);
+			mFormatSecondsStringBuilder.Append(seconds);
 		}
 		else
 		{
 			mFormatSecondsStringBuilder.Append("0");
-			mFormatSecondsStringBuilder.Append(h2);
+			mFormatSecondsStringBuilder.Append(seconds);
 		}
 		
 		mFormatSecondsStringBuilder.Append(".");
 		
-		if (h3 > 9)
+		if (hundredths > 9)
 		{
-			mFormatSecondsStringBuilder.Append(h3);
+			mFormatSecondsStringBuilder.Append(hundredths);
 		}
 		else
 		{
 			mFormatSecondsStringBuilder.Append("0");
-			mFormatSecondsStringBuilder.Append(h3);
+			mFormatSecondsStringBuilder.Append(hundredths);
 		}
 		
 		return mFormatSecondsStringBuilder.ToString();
@@ -457,7 +457,7 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
 	}
     #endregion
 
-	public WMCar carGameObject {
+	public WMCar watchCar {
 		get {
 			return this.mWatchCar;
 		}

@@ -85,7 +85,7 @@ public class RaceUI_NGUI : RaceUIBase
 
 	private int lastGearBoxValue = -1;
 
-	string[] driftTextArray = new string[3];
+	string[] lapTimeTexts = new string[3];
 
 	void Awake() {
 		Input.multiTouchEnabled = true;
@@ -165,7 +165,7 @@ public class RaceUI_NGUI : RaceUIBase
 	private void UpdateSymbols() {
 		// Splits the speed into hundreds, tens and units, e.g. 187 gives 1, 8 and 7; a sprite is
 		// only reassigned when its digit changes.
-		int value = (int)(((WMB1)mWatchCar).carSpeedKM * RaceConst.DEFAULT_SPEED_RATIO);
+		int value = (int)(mWatchCar.carSpeedKM * RaceConst.DEFAULT_SPEED_RATIO);
 		int hundred = value / 100;
 		if(hundred != livNum100) {
 			livNum100 = hundred;
@@ -177,9 +177,9 @@ public class RaceUI_NGUI : RaceUIBase
 			livNum10 = ten;
 			spriteSpilt.spriteName = RaceConst.arrSpeedFont[value / 10];
 		}
-		int level = value % 10;
-		if(level != livNum1) {
-			livNum1 = level;
+		int unit = value % 10;
+		if(unit != livNum1) {
+			livNum1 = unit;
 			spriteSpilt2.spriteName = RaceConst.arrSpeedFont[livNum1];
 		}
 	}
@@ -201,8 +201,8 @@ public class RaceUI_NGUI : RaceUIBase
 		int cLap = mWatchCar.currentNum;
 		// Lap time goes in hundredths of a second; the lap index must stay within the three lap
 		// labels.
-		driftTextArray[cLap] = RaceUIBase.FormatSeconds(cLap + 1, (int)(mWatchCar.passTotalTime[cLap] * 100));
-		lableTime[cLap].text = driftTextArray[cLap];
+		lapTimeTexts[cLap] = RaceUIBase.FormatSeconds(cLap + 1, (int)(mWatchCar.passTotalTime[cLap] * 100));
+		lableTime[cLap].text = lapTimeTexts[cLap];
 		
 		if(lastGearBoxValue != mGameLogic.m_heroCar.gearNumber) {
 			lastGearBoxValue = mGameLogic.m_heroCar.gearNumber;
@@ -307,7 +307,7 @@ public class RaceUI_NGUI : RaceUIBase
 		}
 	}
 
-	private void LeftStart(RaceUI_ButtonX p0) {
+	private void LeftStart(RaceUI_ButtonX button) {
 		// Ignores left steering while the right button owns the steering, i.e. was pressed after
 		// this one.
 		if(controlWay == 2) {
@@ -318,11 +318,11 @@ public class RaceUI_NGUI : RaceUIBase
 		steeringWheel = -1;
 		
 		// Steering grows with hold time, e.g. 0.2 s held gives -0.6.
-		gyroTurnValue = -(p0.pressTime * 3);
+		gyroTurnValue = -(button.pressTime * 3);
 	}
 	
-	private void LeftRelease(RaceUI_ButtonX p0, bool p1) {
-		if(p1) {
+	private void LeftRelease(RaceUI_ButtonX button, bool down) {
+		if(down) {
 			controlWay = 1;
 			steeringWheel = -1;
 		}
@@ -337,18 +337,18 @@ public class RaceUI_NGUI : RaceUIBase
 		}
 	}
 	
-	private void RightStart(RaceUI_ButtonX p0) {
+	private void RightStart(RaceUI_ButtonX button) {
 		if(controlWay == 1) {
 			return;
 		}
 		controlWay = 2;
 		steeringWheel = 1;
 		
-		gyroTurnValue = p0.pressTime * 3;
+		gyroTurnValue = button.pressTime * 3;
 	}
 	
-	private void RightRelease(RaceUI_ButtonX p0, bool p1) {
-		if(p1) {
+	private void RightRelease(RaceUI_ButtonX button, bool down) {
+		if(down) {
 			controlWay = 2;
 			steeringWheel = 1;
 		}
@@ -361,12 +361,12 @@ public class RaceUI_NGUI : RaceUIBase
 		}
 	}
 	
-	private void BrakeStart(RaceUI_ButtonX p0) {
+	private void BrakeStart(RaceUI_ButtonX button) {
 		driftWay = true;
 	}
 	
-	private void BrakeRelease(RaceUI_ButtonX p0, bool p1) {
-		if(p1) {
+	private void BrakeRelease(RaceUI_ButtonX button, bool down) {
+		if(down) {
 			driftWay = true;
 			// Lights come on only after 0.3 s of holding; a release before then cancels the
 			// pending call.
@@ -375,7 +375,7 @@ public class RaceUI_NGUI : RaceUIBase
 		else {
 			driftWay = false;
 			CancelInvoke("TurnOnBlackLights");
-			mWatchCar.TurnOnBlackLights(p1);
+			mWatchCar.TurnOnBlackLights(down);
 		}
 	}
 
@@ -386,17 +386,17 @@ public class RaceUI_NGUI : RaceUIBase
 	public override bool ShowHelp() {
 		gameObject.SetActive(true);
 		// The tutorial is built once; later calls return false while it exists.
-		if(RaceConst.cyf && tutorialController == null) {
-			GameObject prefeb = Resources.Load("Prefab/Race/_RaceTutorial") as GameObject;
-			tutorialController = AddChild(prefeb).GetComponent<TutorialController>();
+		if(RaceConst.IsTutorialLevel && tutorialController == null) {
+			GameObject prefab = Resources.Load("Prefab/Race/_RaceTutorial") as GameObject;
+			tutorialController = AddChild(prefab).GetComponent<TutorialController>();
 			tutorialController.ShowHelp(this);
 			return true;
 		}
 		return false;
 	}
 
-	GameObject AddChild(GameObject prefeb) {
-		GameObject child = Object.Instantiate(prefeb) as GameObject;
+	GameObject AddChild(GameObject prefab) {
+		GameObject child = Object.Instantiate(prefab) as GameObject;
 		child.transform.parent = contentPane;
 		return child;
 	}
@@ -436,7 +436,7 @@ public class RaceUI_NGUI : RaceUIBase
 			if(!RaceConst.IsShowNitroMax) {
 				ShowThreeNitroOffer();
 			}
-			else if(!((WMB1)mWatchCar).carNitro) {
+			else if(!mWatchCar.carNitro) {
 				ShowFullNitroOffer();
 			}
 		}

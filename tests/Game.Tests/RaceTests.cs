@@ -74,7 +74,7 @@ public class RaceRuleTests : GameTest
 	public void TheTouchButtonsSteerBrakeAndDriftTheHero()
 	{
 		RaceUI_NGUI ui = Race(1, 260).m_RaceUI;
-		WMCar hero = ui.carGameObject;
+		WMCar hero = ui.watchCar;
 		Assert.True(hero.carSpeedKM > 60f && hero.carSteer == 0f);
 		Touch(ui.buttonLeft, true);
 		Step(15);
