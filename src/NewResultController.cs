@@ -39,9 +39,9 @@ public class NewResultController : AbstractController
     /// </summary>
     public static AbstractController Create(RaceRegister[] registers)
     {
-        GameObject obj2 = (GameObject) UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Prefab/View/NewViewResult"));
-        obj2.GetComponent<NewResultController>().Init(registers);
-        return obj2.GetComponent<NewResultController>();
+        GameObject obj = (GameObject) UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Prefab/View/NewViewResult"));
+        obj.GetComponent<NewResultController>().Init(registers);
+        return obj.GetComponent<NewResultController>();
     }
 
     public override void Back(GameObject go)
@@ -55,7 +55,7 @@ public class NewResultController : AbstractController
         for (int i = 0; i < _registers.Length; i++)
         {
             RaceRegister register = registers[i];
-            // The racer with canWin set is the player; if several have it, the last one wins. If
+            // The racer with m_auto set is the player; if several have it, the last one wins. If
             // none has it, _playerRegister stays null and UpdateResult fails.
             if (register.vehicle.m_auto)
             {
@@ -85,9 +85,9 @@ public class NewResultController : AbstractController
             {
                 info = _carInfo;
             }
-            NewLevelInfo infoById = NewLevelInfoData.infoOfNewChapter[StoryModeManager.currentLevelId];
-            VehicleInfo m_vehicleInfo = new VehicleInfo(true, GameSettings.HeroName, GameSettings.HeroHead, info, null);
-            RaceManager.StartLevel(RaceConfig.GetLevelConfig(infoById, m_vehicleInfo), m_vehicleInfo, infoById.PositionOfTip);
+            NewLevelInfo levelInfo = NewLevelInfoData.infoOfNewChapter[StoryModeManager.currentLevelId];
+            VehicleInfo vehicleInfo = new VehicleInfo(true, GameSettings.HeroName, GameSettings.HeroHead, info, null);
+            RaceManager.StartLevel(RaceConfig.GetLevelConfig(levelInfo, vehicleInfo), vehicleInfo, levelInfo.PositionOfTip);
         }
     }
 
@@ -107,17 +107,17 @@ public class NewResultController : AbstractController
         bool isSuccessed = false;
         // Rank is zero-based: first place earns 3 stars, third place or worse earns none and
         // leaves the saved star count as it was.
-        int num = 3 - _playerRegister.rank;
-        if (num > 0)
+        int stars = 3 - _playerRegister.rank;
+        if (stars > 0)
         {
-            StoryModeManager.CurrentStoryModeInfo().Star_level = num;
+            StoryModeManager.CurrentStoryModeInfo().Star_level = stars;
         }
         // Only first place counts as a win; the rank < 3 check adds nothing.
         if ((_playerRegister.rank < 3) && (_playerRegister.rank == 0))
         {
             isSuccessed = true;
         }
-        _view.UpdateResult(isSuccessed, num, _playerRegister.rank + 1);
+        _view.UpdateResult(isSuccessed, stars, _playerRegister.rank + 1);
         // 0x12 is 18, so the analytics label cycles through 0 to 17.
         UMengConstant.OnEvent("FPS", string.Format("Race_{0}_FPS_{1}", Utils.FormatDoubleDigit(StoryModeManager.currentLevelId % 0x12), UMengConstant.FormatFPS()));
         if (isSuccessed)

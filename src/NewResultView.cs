@@ -61,7 +61,7 @@ public class NewResultView : AbstractView
     private bool KeyMissionCarPass = false;
     private bool KeyMissionFreeSkinPass = false;
 
-    static private Color successColor = new Color(0, (float)0.6, 1);
+    static private Color successColor = new Color(0, 0.6f, 1);
     static private Color failedColor = new Color(1, 0, 0);
 
     // Called when the script instance is being loaded.
