@@ -21,7 +21,7 @@ public class EffectNitroFull : MonoBehaviour {
 		
 		if (mAnimationTime < 0.5f)
         {
-            sprite.cachedTransform.localScale = Vector3.Lerp(Vector3.one, TARGET_SCALE, mAnimationTime*2f);;
+            sprite.cachedTransform.localScale = Vector3.Lerp(Vector3.one, TARGET_SCALE, mAnimationTime*2f);
         }
         else if (mAnimationTime < 1f)
         {

@@ -35,7 +35,7 @@ public class GravityInputTip : MonoBehaviour {
 		
 		// Only the rotation since the previous frame is applied, so the angle accumulates toward
 		// 60 degrees per swing.
-		trans.Rotate(0, 0, direct * 60f / 0.5f * (time - shakeTimestamp));
+		trans.Rotate(0, 0, direct * 60f / EVENT_TIME * (time - shakeTimestamp));
 		
 		shakeTimestamp = time;
 	}

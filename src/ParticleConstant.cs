@@ -263,8 +263,8 @@ public class ParticleConstant : MonoBehaviour {
 	/// 显示升级性能点1粒子效果
 	/// </summary>
 	/// <param name="sv">槽对象，以此设定父节点及层级.</param>
-	/// <param name="tfFWupYM">特效容器要求的对象.</param>
-	public static GameObject ShowEffectUpgradePerformance01(GameObject sv,Transform tfFWupYM,UIWidget effectDepth)
+	/// <param name="tf">特效容器要求的对象.</param>
+	public static GameObject ShowEffectUpgradePerformance01(GameObject sv,Transform tf,UIWidget effectDepth)
 	{
 		GameObject go=(GameObject)Object.Instantiate(Resources.Load(EFFECT_UPGRADE_PERFORMANCE_01));
 		go.transform.parent=sv.transform;
@@ -281,7 +281,7 @@ public class ParticleConstant : MonoBehaviour {
 		ParticleWidget[] particles=go.GetComponentsInChildren<ParticleWidget>();
 		foreach(ParticleWidget particle in particles)
 		{
-			particle.parent=tfFWupYM;
+			particle.parent=tf;
 		}
 		return go;
 	}

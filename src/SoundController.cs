@@ -158,7 +158,7 @@ public class SoundController : MonoBehaviour {
         return GetClip(SoundType.AUDIO_CARCTR);
     }
 
-    public void PlaySkid(bool flag, float val) {
+    public void PlaySkid(bool skidding, float val) {
         if (null==car) {
             return;
         }
@@ -169,7 +169,7 @@ public class SoundController : MonoBehaviour {
             else {
                 // Any active skid is at least 0.3 volume, e.g. val 0.5 gives 0.8; values of 0.7 or
                 // more clamp to 1.
-                skidAudio.volume = flag ? Mathf.Clamp01(val + 0.3f) : 0;
+                skidAudio.volume = skidding ? Mathf.Clamp01(val + 0.3f) : 0;
             }
         }
     }
@@ -183,8 +183,8 @@ public class SoundController : MonoBehaviour {
         PlaySound(at, 1, 0);
     }
 
-    public void PlayToolSound(SoundType at,float v) {
-        PlaySound(at, v, 0);
+    public void PlayToolSound(SoundType at,float vol) {
+        PlaySound(at, vol, 0);
     }
 
     public void StopToolSound() {

@@ -19,10 +19,9 @@ public class StrategyGroup {
     public void SetTopSpeed(float top, float time2100) {
         topSpeed = top;
         time = time2100;
-        float kmh = top;
         for (int i = 0; i < MAX_OPPONENT; ++i) {
             if (null != cars[i]) {
-                cars[i].SetTopSpeed(kmh, time2100);
+                cars[i].SetTopSpeed(top, time2100);
             }
         }
     }
@@ -232,8 +231,7 @@ public abstract class StrategyManager : MonoBehaviour {
     }
 
     protected void AdjustVelocityRatios(float d) {
-        float vv = 1 + V_RATIO * d / waitRange;
-        SetVelocityRatio(vv);
+        SetVelocityRatio(1 + V_RATIO * d / waitRange);
     }
 
     /// <summary>

@@ -5,10 +5,10 @@ public class WMCar_EngineData : WMEngineData
 	public float nitroByNormal  = 30;
     public float nitroByShift   = 10;
 
-	public WMCar_EngineData( float top, float a)
+	public WMCar_EngineData( float top, float accel)
 	{
 		topSpeed = top;
-		accel100 = a;
+		accel100 = accel;
 	}
 
 	/// <summary>
