@@ -127,14 +127,14 @@ public class AnimationStrip : MonoBehaviour
     {
         if (!IsAnimationFinished())
         {
-            float inRealTime = RealTime.inRealTime;
+            float deltaTime = RealTime.deltaTime;
             // Frame time is capped at 0.1 s so a long stall advances the slide by only a small
             // step instead of jumping to the end.
-            if (inRealTime > 0.1f)
+            if (deltaTime > 0.1f)
             {
-                inRealTime = 0.1f;
+                deltaTime = 0.1f;
             }
-            _elapsedTime += inRealTime;
+            _elapsedTime += deltaTime;
             if (!_isMoveInFinished)
             {
                 if (_elapsedTime >= _duration)

@@ -72,10 +72,8 @@ public class RealTime : MonoBehaviour
 	float mRealTime;
 	float mRawDelta;
 
-	// Stock: the frame's real time, at most 1 s.
+	// The frame's real time, at most 1 s, as NGUI's RealTime.deltaTime.
 	public static float deltaTime { get { return Mathf.Min(Inst.mRawDelta, 1f); } }
-	// The game's NGUI build: the frame's real time uncapped (its callers cap it themselves).
-	public static float inRealTime { get { return Inst.mRawDelta; } }
 
 	static RealTime Inst
 	{
