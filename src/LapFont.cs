@@ -3,13 +3,13 @@ using UnityEngine;
 
 public class LapFont
 {
-	private GameObject go;
+	private GameObject banner;
 
 	private int m_result;
 
 	private WMRaceWay m_raceway;
 
-	private static readonly string[] pagname = new string[]
+	private static readonly string[] prefabPaths = new string[]
 	{
 		"Prefab/Font/GO",
 		"Prefab/Font/LAP2",
@@ -17,13 +17,13 @@ public class LapFont
 		"Prefab/Font/Finish"
 	};
 
-	private static readonly Vector3 go_eulerAngles = new Vector3(0f, 180f, 0f);
+	private static readonly Vector3 bannerEulerAngles = new Vector3(0f, 180f, 0f);
 
 	public LapFont(WMRaceWay raceway)
 	{
 		this.m_raceway = raceway;
 		this.m_result = -1;
-		this.go = null;
+		this.banner = null;
 	}
 
 	/// <summary>
@@ -38,10 +38,10 @@ public class LapFont
 			return;
 		}
 		this.m_result = lap;
-		if (this.go != null)
+		if (this.banner != null)
 		{
-			UnityEngine.Object.DestroyImmediate(this.go);
-			this.go = null;
+			UnityEngine.Object.DestroyImmediate(this.banner);
+			this.banner = null;
 		}
 		// On the level's last lap the finish banner is used. With a 2-lap level, lap 2 shows
 		// "Finish".
@@ -49,22 +49,22 @@ public class LapFont
 		{
 			lap = 3;
 		}
-		GameObject prefab = Resources.Load(LapFont.pagname[lap]) as GameObject;
-		this.go = (UnityEngine.Object.Instantiate(prefab) as GameObject);
-		Transform transform = this.go.transform;
+		GameObject prefab = Resources.Load(LapFont.prefabPaths[lap]) as GameObject;
+		this.banner = (UnityEngine.Object.Instantiate(prefab) as GameObject);
+		Transform transform = this.banner.transform;
 		// The banner hangs 2.5 units above the start point and is turned 180° so it faces
 		// approaching cars.
 		transform.parent = this.m_raceway.startPoint;
 		transform.localPosition = Vector3.up * 2.5f;
-		transform.localEulerAngles = LapFont.go_eulerAngles;
+		transform.localEulerAngles = LapFont.bannerEulerAngles;
 	}
 
 	public void Reset()
 	{
-		if (this.go != null)
+		if (this.banner != null)
 		{
-			UnityEngine.Object.DestroyImmediate(this.go);
-			this.go = null;
+			UnityEngine.Object.DestroyImmediate(this.banner);
+			this.banner = null;
 		}
 		// -1 means that no banner has been shown yet.
 		this.m_result = -1;

@@ -13,8 +13,8 @@ public class MiniMap : AbstractWidget {
 
     private int vehicleCnt;
 
-    private Transform[] newPoints;
-    private Transform[] record;
+    private Transform[] markers;
+    private Transform[] carTransforms;
     private float offsetScale;
     private Vector3 mapOrigin;
 
@@ -41,8 +41,8 @@ public class MiniMap : AbstractWidget {
 
         GameObject child = null;
 
-        newPoints = new Transform[vehicleCnt];
-        record = new Transform[vehicleCnt];
+        markers = new Transform[vehicleCnt];
+        carTransforms = new Transform[vehicleCnt];
         for (int i = 0; i < vehicleCnt; i++) {
             // Pointers pair by index with carStateComponents, so GetPlayerCount must not exceed
             // that list.
@@ -57,8 +57,8 @@ public class MiniMap : AbstractWidget {
             child.transform.localEulerAngles = Vector3.zero;
             child.transform.localScale = Vector3.one;
 
-            newPoints[i] = child.transform;
-            record[i] = manager.m_cars[i].carTransform;
+            markers[i] = child.transform;
+            carTransforms[i] = manager.m_cars[i].carTransform;
         }
     }
 
@@ -68,11 +68,11 @@ public class MiniMap : AbstractWidget {
 
     void Update() {
         for (int i = 0; i < vehicleCnt; i++) {
-            Vector3 vec = record[i].position;
+            Vector3 vec = carTransforms[i].position;
                 // World x and z become map x and y; height is dropped.
                 vec.y = vec.z;
                 vec.z = 0f;
-                newPoints[i].localPosition = (vec - mapOrigin) * offsetScale;
+                markers[i].localPosition = (vec - mapOrigin) * offsetScale;
             
         }
     }
