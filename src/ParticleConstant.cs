@@ -66,12 +66,12 @@ public class ParticleConstant : MonoBehaviour {
 	/// 宝箱下面粒子
 	/// </summary>
 	/// <returns>返回宝箱下大光圈对象.</returns>
-	/// <param name="paremt">父节点.</param>
+	/// <param name="parent">父节点.</param>
 	/// <param name="effectDepth">特效的深度.</param>
-	public static GameObject ShowEffectBox(GameObject paremt, UIWidget effectDepth)
+	public static GameObject ShowEffectBox(GameObject parent, UIWidget effectDepth)
 	{
 			GameObject effectLightBox=(GameObject)Object.Instantiate(Resources.Load(EFFECT_BOX));
-			effectLightBox.transform.parent=paremt.transform;
+			effectLightBox.transform.parent=parent.transform;
 			// Z of -1 places the glow one unit in front of the parent in local space, so it sits
 			// over the box sprite.
 			effectLightBox.transform.localPosition=new Vector3(0,0,-1);
@@ -93,12 +93,12 @@ public class ParticleConstant : MonoBehaviour {
 	/// <summary>
 	/// 打开宝箱发光效果
 	/// </summary>
-	/// <param name="paremt">父节点.</param>
+	/// <param name="parent">父节点.</param>
 	/// <param name="effectDepth">特效的深度.</param>
-	public static void ShowEffectOpenBox(GameObject paremt, UIWidget effectDepth)
+	public static void ShowEffectOpenBox(GameObject parent, UIWidget effectDepth)
 	{
 			GameObject effectOpenBox=(GameObject)Object.Instantiate(Resources.Load(EFFECT_OPEN_BOX));
-			effectOpenBox.transform.parent=paremt.transform;
+			effectOpenBox.transform.parent=parent.transform;
 			// Same placement as the box glow: centred on the parent and one unit forward in Z.
 			effectOpenBox.transform.localPosition=new Vector3(0,0,-1);
 			effectOpenBox.transform.localEulerAngles=new Vector3(0,0,0);
@@ -186,17 +186,17 @@ public class ParticleConstant : MonoBehaviour {
 	/// <summary>
 	/// 对按钮放到上面的粒子效果
 	/// </summary>
-	/// <param name="paremt">父对象.</param>
+	/// <param name="parent">父对象.</param>
 	/// <param name="gameObject">目标.</param>
 	/// <param name="effectDepth">目标的深度.</param>
 	/// <param name="particleRealVelocityX">按钮x方向粒子初始速度.</param>
 	/// <param name="particleRealVelocityY">按钮y方向粒子初始速度.</param>
 	/// <param name="particleScaleX">缩放x 比例，务必大于1,不大于整体效果无作用.</param>
 	/// <param name="startPosition">设粒子初始位置，该处是基于按钮中心的偏离值.</param>
-	public static void ShowEffectBtnScan(GameObject paremt, GameObject gameObject,UIWidget effectDepth,float particleRealVelocityX,float particleRealVelocityY,float particleScaleX,Vector3 startPosition)
+	public static void ShowEffectBtnScan(GameObject parent, GameObject gameObject,UIWidget effectDepth,float particleRealVelocityX,float particleRealVelocityY,float particleScaleX,Vector3 startPosition)
 	{
 		GameObject effectBtnScan=(GameObject)Object.Instantiate(Resources.Load(EFFECT_BTN_SCAN));
-		effectBtnScan.transform.parent=paremt.transform;
+		effectBtnScan.transform.parent=parent.transform;
 		// Fixed offset of 115 units to the left of the parent's centre, one unit forward;
 		// gameObject, the velocity, scale and startPosition arguments do not affect the spawned
 		// effect.
@@ -214,14 +214,14 @@ public class ParticleConstant : MonoBehaviour {
 	/// <summary>
 	/// 中心发光新(播放循环)
 	/// </summary>
-	/// <param name="paremt">父对象.</param>
+	/// <param name="parent">父对象.</param>
 	/// <param name="tf">特效的父节点.</param>
 	/// <param name="go">定位对象.</param>
 	/// <param name="effectDepth">特效的深度.</param>
-	public static void ShowEffectHaloNew(GameObject paremt, Transform tf,GameObject go,UIWidget effectDepth)
+	public static void ShowEffectHaloNew(GameObject parent, Transform tf,GameObject go,UIWidget effectDepth)
 	{
 		GameObject effHalo=(GameObject)Object.Instantiate(Resources.Load(EFFECT_HALONEW));
-		effHalo.transform.parent=paremt.transform;
+		effHalo.transform.parent=parent.transform;
 		// A null go centres the halo on the parent; otherwise it takes go's local x and y and
 		// keeps Z at -1.
 		effHalo.transform.localPosition=(null==go)? new Vector3(0, 0, -1):new Vector3(go.transform.localPosition.x, go.transform.localPosition.y, -1);
@@ -472,13 +472,13 @@ public class ParticleConstant : MonoBehaviour {
 	/// <summary>
 	/// 零件点击闪动变化效果（大绿光）
 	/// </summary>
-	/// <param name="partentObj">Parent object.</param>
+	/// <param name="parentObj">Parent object.</param>
 	/// <param name="effectDepth">Effect depth.</param>
-    public static GameObject ShowEffectItemLightBig(GameObject partentObj, UIWidget effectDepth)
+    public static GameObject ShowEffectItemLightBig(GameObject parentObj, UIWidget effectDepth)
     {
 		GameObject go=(GameObject)Object.Instantiate(Resources.Load(EFFECT_ITEM_LIGHT_BIG));
-		go.transform.parent=partentObj.transform;
-		// Same rule: the widget's local position is reused inside partentObj's space.
+		go.transform.parent=parentObj.transform;
+		// Same rule: the widget's local position is reused inside parentObj's space.
 		go.transform.localPosition = effectDepth.transform.localPosition;
 		go.transform.localEulerAngles=new Vector3(0,0,0);
 		go.transform.localScale=new Vector3(1,1,1);

@@ -124,7 +124,7 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
 	};
 
     protected float mSenserValue;
-	protected int ctdown;
+	protected int countDown;
 
     /// <summary>
     /// A pause request is served before the status check and ends the frame, so the pause runs one
@@ -316,7 +316,7 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
 
     public virtual void ShowCountDown(int num)
     {
-        ctdown = num;
+        countDown = num;
     }
 
 

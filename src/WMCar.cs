@@ -154,7 +154,7 @@ public class WMCar : WMH1
 		raceId			= raceID;
 
 		info.m_engineData.AdjustSpeedByGlobalRatio();
-		SetEngineData((WMEngineData)info.m_engineData);
+		SetEngineData(info.m_engineData);
 		
 		autoDrive 			= automode;
 		raceManager 		= manager;

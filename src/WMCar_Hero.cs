@@ -96,7 +96,7 @@ public class WMCar_Hero : WMCar
 
     private void OnShiftGearStart()
     {
-		for(int i=0; i<3; ++i)
+		for(int i=0; i<MIN_DISPLAY_WHEEL; ++i)
 		{
 			if(nitroShiftFire[i] != null)
 			{
@@ -107,7 +107,7 @@ public class WMCar_Hero : WMCar
 
     private void OnShiftGearStop()
     {
-		for(int i=0; i<3; ++i)
+		for(int i=0; i<MIN_DISPLAY_WHEEL; ++i)
 		{
 			if(nitroShiftFire[i] != null)
 			{
