@@ -172,7 +172,6 @@ public class CarController : AbstractController
     public static void Create(CommonController commonController)
     {
         GameObject obj = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewCar"));
-        CarController carObj = obj.GetComponent<CarController>();
-        carObj.Init(commonController);
+        obj.GetComponent<CarController>().Init(commonController);
     }
 }

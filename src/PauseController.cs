@@ -74,7 +74,7 @@ public class PauseController : AbstractController
     /**静态方法，创建Pause界面*/
     public static AbstractController Create()
     {
-        GameObject uiPrefab = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewPause"));
-        return uiPrefab.GetComponent<PauseController>();
+        GameObject obj = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewPause"));
+        return obj.GetComponent<PauseController>();
     }
 }

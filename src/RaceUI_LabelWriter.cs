@@ -67,9 +67,9 @@ public class RaceUI_LabelWriter : AbstractWidget
 			seconds += (currentTime - lastUpdate);
 			// Each character appears after 0.03 s, e.g. 0.1 s elapsed reveals 3 characters; a long
 			// frame jumps ahead, capped at charCount.
-			int i = (int)(seconds / secondsPerChar);
-			if(i > currentCharCount) {
-				currentCharCount = i > charCount ? charCount : i;
+			int shownCount = (int)(seconds / secondsPerChar);
+			if(shownCount > currentCharCount) {
+				currentCharCount = shownCount > charCount ? charCount : shownCount;
 				label.text = target.Substring(0, charIndexes[currentCharCount - 1]);
 
 				if(currentCharCount == charCount) {
