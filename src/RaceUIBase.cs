@@ -68,47 +68,47 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
 			v = -v;
 		}
 		//minute
-		int h1 = v / 6000;
-		v -= h1 * 6000;
+		int minutes = v / 6000;
+		v -= minutes * 6000;
 		
 		//second
-		int h2 = v / 100;
+		int seconds = v / 100;
 		
 		//hundredth of a second
-		int h3 = v % 100;
+		int hundredths = v % 100;
 		
-		if (h1 > 9)
+		if (minutes > 9)
 		{
-			mFormatSecondsStringBuilder.Append(h1);
+			mFormatSecondsStringBuilder.Append(minutes);
 		}
 		else
 		{
 			mFormatSecondsStringBuilder.Append("0");
-			mFormatSecondsStringBuilder.Append(h1);
+			mFormatSecondsStringBuilder.Append(minutes);
 		}
 		
 		mFormatSecondsStringBuilder.Append(":");
 		
-		if (h2 > 9)
+		if (seconds > 9)
 		{
-			mFormatSecondsStringBuilder.Append(h2);
+			mFormatSecondsStringBuilder.Append(seconds);
 		}
 		else
 		{
 			mFormatSecondsStringBuilder.Append("0");
-			mFormatSecondsStringBuilder.Append(h2);
+			mFormatSecondsStringBuilder.Append(seconds);
 		}
 		
 		mFormatSecondsStringBuilder.Append(".");
 		
-		if (h3 > 9)
+		if (hundredths > 9)
 		{
-			mFormatSecondsStringBuilder.Append(h3);
+			mFormatSecondsStringBuilder.Append(hundredths);
 		}
 		else
 		{
 			mFormatSecondsStringBuilder.Append("0");
-			mFormatSecondsStringBuilder.Append(h3);
+			mFormatSecondsStringBuilder.Append(hundredths);
 		}
 		
 		return mFormatSecondsStringBuilder.ToString();
@@ -124,7 +124,7 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
 	};
 
     protected float mSenserValue;
-	protected int ctdown;
+	protected int countDown;
 
     /// <summary>
     /// A pause request is served before the status check and ends the frame, so the pause runs one
@@ -316,7 +316,7 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
 
     public virtual void ShowCountDown(int num)
     {
-        ctdown = num;
+        countDown = num;
     }
 
 
@@ -457,7 +457,7 @@ public abstract class RaceUIBase : AbstractController, ItemSettingWidget.Setting
 	}
     #endregion
 
-	public WMCar carGameObject {
+	public WMCar watchCar {
 		get {
 			return this.mWatchCar;
 		}
