@@ -110,14 +110,14 @@ public class SettingController : AbstractController
 
     public void SoundSwitchOn(GameObject go)
     {
-        NGUITools.globalVolume = 1;
+        NGUITools.soundVolume = 1;
         GameSettings.SoundSwitch = 1;
         _OnSettingChanged("sound_switch", GameSettings.SoundSwitch);
     }
 
     public void SoundSwitchOff(GameObject go)
     {
-        NGUITools.globalVolume = 0;
+        NGUITools.soundVolume = 0;
         GameSettings.SoundSwitch = 0;
         _OnSettingChanged("sound_switch", GameSettings.SoundSwitch);
     }

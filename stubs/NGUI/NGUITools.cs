@@ -8,8 +8,6 @@ public static class NGUITools
 
 	// Volume of NGUI's UI sounds.
 	public static float soundVolume { get { return mGlobalVolume; } set { mGlobalVolume = value; } }
-	// The game's NGUI build's name for that same volume (stock NGUI keeps it in the private mGlobalVolume).
-	public static float globalVolume { get { return mGlobalVolume; } set { mGlobalVolume = value; } }
 
 	public static void PlaySound(AudioClip clip) { PlaySound(clip, 1f); }
 
