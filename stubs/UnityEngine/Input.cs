@@ -1,4 +1,4 @@
-// Stands in for Unity 4's Input and Screen: state the host sets (keys and mouse-ups last one frame until Input.EndFrame).
+// Stands in for Unity 4's Input and Screen: state the host sets (key-ups last one frame until Input.EndFrame; no mouse).
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -16,7 +16,6 @@ namespace UnityEngine
 	public static class Input
 	{
 		static readonly HashSet<KeyCode> keysUp = new HashSet<KeyCode>();
-		static readonly bool[] buttons = new bool[3], buttonsUp = new bool[3];
 
 		public static Vector3 acceleration { get; set; }
 		public static Vector3 mousePosition { get; set; }
@@ -26,16 +25,11 @@ namespace UnityEngine
 		public static Touch GetTouch(int index) { return touches[index]; }
 		public static float GetAxis(string axisName) { return 0f; }
 		public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key); }
-		public static bool GetMouseButton(int button) { return buttons[button]; }
-		public static bool GetMouseButtonUp(int button) { return buttonsUp[button]; }
+		public static bool GetMouseButton(int button) { return false; }
+		public static bool GetMouseButtonUp(int button) { return false; }
 
-		// Host side: a key released this frame, a mouse button pressed or released.
+		// Host side: a key released this frame.
 		public static void KeyUp(KeyCode key) { keysUp.Add(key); }
-		public static void SetMouseButton(int button, bool down)
-		{
-			if (buttons[button] && !down) buttonsUp[button] = true;
-			buttons[button] = down;
-		}
 		// Host side: a finger put down at a screen point (Began, then Stationary) or lifted (Ended for one frame).
 		public static void SetTouch(int fingerId, Vector2 position, bool down)
 		{
@@ -50,7 +44,6 @@ namespace UnityEngine
 		{
 			touches = System.Array.ConvertAll(System.Array.FindAll(touches, x => x.phase != TouchPhase.Ended), x => { x.phase = TouchPhase.Stationary; return x; });
 			keysUp.Clear();
-			System.Array.Clear(buttonsUp, 0, buttonsUp.Length);
 		}
 	}
 

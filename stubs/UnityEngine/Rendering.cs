@@ -122,11 +122,8 @@ namespace UnityEngine
 		public bool emit = true;
 		public float minSize = 0.1f, maxSize = 0.1f, minEnergy = 3f, maxEnergy = 3f, minEmission = 50f, maxEmission = 50f;
 		public Vector3 localVelocity, worldVelocity;
-		public int emitted;
 
-		public void Emit() { emitted += (int)Random.Range(minEmission, maxEmission); }
-		public void Emit(int count) { emitted += count; }
-		public void Emit(Vector3 pos, Vector3 velocity, float size, float energy, Color color) { emitted++; }
+		public void Emit(Vector3 pos, Vector3 velocity, float size, float energy, Color color) { }
 	}
 
 	public class ParticleSystem : Component
@@ -157,7 +154,7 @@ namespace UnityEngine
 
 	public class LightmapData
 	{
-		public Texture2D lightmapFar, lightmapNear;
+		public Texture2D lightmapFar;
 	}
 
 	// The scenes' lightmaps: three slots, the most any scene's script writes.
@@ -168,9 +165,7 @@ namespace UnityEngine
 
 	public static class QualitySettings
 	{
-		static int level = 2;
-		public static int GetQualityLevel() { return level; }
-		public static void SetQualityLevel(int index) { level = index; }
+		public static void SetQualityLevel(int index) { }
 	}
 
 	public enum FullScreenMovieControlMode { Full, Minimal, CancelOnInput, Hidden }
@@ -178,11 +173,9 @@ namespace UnityEngine
 
 	public static class Handheld
 	{
-		public static string lastMovie;
 		// No video: returns at once.
 		public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode, FullScreenMovieScalingMode scalingMode)
 		{
-			lastMovie = path;
 			return true;
 		}
 	}
